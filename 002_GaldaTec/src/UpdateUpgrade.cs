@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Xml;
+using System.Net;
+using System.Windows.Forms;
+
+namespace GaldaTec
+{
+    class UpdateUpgrade
+    {
+        /// <summary>
+        /// 版本升级
+        /// </summary>
+        public void CheckUpgrade()
+        {
+            try
+            {
+                string[] newCode = Connectioncs.GetNewUpgradeCode();
+                if (newCode == null) return;
+                string currCode = Connectioncs.GetCurrentUpgradeCode();
+                if (currCode != "" && newCode[0].Trim() != currCode)
+                {
+                    string fPath = System.IO.Directory.GetParent(Application.ExecutablePath).ToString();
+                    DownLoadOneFile(newCode[1].Trim(), fPath + newCode[1].Trim().Substring(newCode[1].Trim().LastIndexOf('/')), newCode[0].Trim());
+                }
+            }
+            catch
+            {
+
+            }
+        }
+        private void DownLoadOneFile(string url, string filePath, string verCode)
+        {
+            FileStream fs = new FileStream(filePath, FileMode.Create, FileAccess.Write);
+            WebRequest request = WebRequest.Create(url);
+
+            try
+            {
+                WebResponse response = request.GetResponse();
+                Stream stream = response.GetResponseStream();
+                byte[] buffer = new byte[1024];
+                int i = 0;
+                long downloadLen = 0;
+                bool stopped = false;
+                while (!stopped)
+                {
+                    i = stream.Read(buffer, 0, buffer.Length);
+                    if (i > 0)
+                    {
+                        fs.Write(buffer, 0, i);
+                        downloadLen += i;
+                    }
+                    else
+                    {
+                        stopped = true;
+                    }
+                }
+
+                fs.Flush();
+                string infoPath = Directory.GetParent(Application.ExecutablePath).ToString() + "\\updateinfo.xml";
+                XmlDocument xmlDoc = new XmlDocument();
+                xmlDoc.Load(infoPath);
+                xmlDoc.DocumentElement.SetAttribute("upgradecode", verCode);
+                xmlDoc.Save(infoPath);
+            }
+            catch
+            {
+            }
+            finally
+            {
+                fs.Close();
+                request = null;
+            }
+        }
+
+
+    }
+}

@@ -1,0 +1,1035 @@
+using System;
+using System.Windows.Forms;
+
+namespace GaldaTec
+{
+	/// <summary>
+	/// Shows up to six subscribed regions in groupBox1 to groupBox6. returnstr holds one
+	/// '☆'-separated record per subscription, and record i is always drawn in groupBox(i+1).
+	/// </summary>
+	public class WeatherForm : Form
+	{
+		private delegate void myWeiTuo();
+
+		private delegate void WeiTuo(bool bol, string str);
+
+		private int coucou = 0;
+
+		private string[] returnstr = null;
+
+		private ComboBox comboBoxProvince;
+
+		private ComboBox comboBoxCity;
+
+		private ComboBox comboBoxCounty;
+
+		private Label label1;
+
+		private Button buttonAdd;
+
+		private Label labelTip;
+
+		private ToolTip toolTipStr;
+
+		private Panel panelData;
+
+		private GroupBox groupBox4;
+
+		private GroupBox groupBox3;
+
+		private GroupBox groupBox5;
+
+		private GroupBox groupBox2;
+
+		private GroupBox groupBox6;
+
+		private GroupBox groupBox1;
+
+		private Label labelDing;
+
+		private GroupBox groupBoxShow;
+
+		private Label pictureBox1;
+
+		private System.ComponentModel.IContainer components = null;
+
+		public WeatherForm()
+		{
+			this.InitializeComponent();
+		}
+
+		private void WeatherForm_Load(object sender, EventArgs e)
+		{
+			this.labelTip.Location = new System.Drawing.Point(base.Width / 2 - 100, base.Height / 2);
+			string text = "北京|天津|重庆|上海|安徽|福建|甘肃|广东|广西|贵州|海南|河北|河南|湖北|湖南|黑龙江|吉林|江苏|江西|辽宁|内蒙古|宁夏|青海|山东|陕西|山西|四川|西藏|新疆|云南|浙江|香港|澳门|台湾";
+			string[] dataSource = text.Split(new char[]
+			{
+				'|'
+			});
+			this.comboBoxProvince.DataSource = dataSource;
+			this.comboBoxProvince.SelectedIndex = 0;
+			string text2 = "北京";
+			dataSource = text2.Split(new char[]
+			{
+				'|'
+			});
+			this.comboBoxCity.DataSource = dataSource;
+			this.comboBoxCity.SelectedIndex = 0;
+			string text3 = "北京|朝阳|海淀|丰台|石景山|门头沟|房山|通州|顺义|昌平|大兴|怀柔|平谷|延庆|密云";
+			dataSource = text3.Split(new char[]
+			{
+				'|'
+			});
+			this.comboBoxCounty.DataSource = dataSource;
+			this.comboBoxCounty.SelectedIndex = 0;
+			PublicClass.TimeDelay(100);
+			// Subscriptions are loaded off the UI thread so the form can show first. Results reach
+			// the controls through BeginInvoke in GetUserWeatherTwo and lablet.
+			System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.GetUserWeather));
+			thread.IsBackground = true;
+			thread.Start();
+		}
+
+		public void GetUserWeather()
+		{
+			// With a blank user name nothing is loaded, and labelTip keeps its initial loading
+			// text, which button1_Click treats as still loading.
+			if (!string.IsNullOrEmpty(MainForm.pMainWin.lbUserText.Trim()))
+			{
+				// A request is the payload, then '☆' and a command name. A null reply ends up
+				// reported as no subscriptions.
+				this.returnstr = GetWeather.GetCityWeather(MainForm.pMainWin.lbUserText.Trim() + "☆selAccordingUserGetWeather");
+				this.GetUserWeatherTwo();
+			}
+		}
+
+		/// <summary>
+		/// Draws every record of returnstr into its slot. It only adds controls, so a caller that
+		/// redraws must clear the boxes first, as DelWeather does.
+		/// </summary>
+		public void GetUserWeatherTwo()
+		{
+			// This runs on the loader thread at first, so it re-enters itself on the UI thread.
+			if (this.panelData.InvokeRequired)
+			{
+				this.panelData.BeginInvoke(new WeatherForm.myWeiTuo(this.GetUserWeatherTwo));
+				return;
+			}
+			if (this.returnstr != null)
+			{
+				int num = this.returnstr.Length;
+				this.coucou = num;
+				GroupBox groupBox = null;
+				if (this.coucou > 0)
+				{
+					try
+					{
+						for (int i = 0; i < num; i++)
+						{
+							// Record fields: [0] is sent as the id on delete, [1] and [2] form the
+							// box title, [3] and [6] the heading, [9] current conditions and [10]
+							// the daily forecasts.
+							string text = this.returnstr[i];
+							string[] array = text.Split(new char[]
+							{
+								'☆'
+							});
+							if (i == 0)
+							{
+								this.groupBox1.Visible = true;
+								this.groupBox1.Text = array[1] + "-" + array[2];
+								this.groupBox1.Tag = array;
+								groupBox = this.groupBox1;
+							}
+							else
+							{
+								if (i == 1)
+								{
+									this.groupBox2.Visible = true;
+									this.groupBox2.Text = array[1] + "-" + array[2];
+									this.groupBox2.Tag = array;
+									groupBox = this.groupBox2;
+								}
+								else
+								{
+									if (i == 2)
+									{
+										this.groupBox3.Visible = true;
+										this.groupBox3.Text = array[1] + "-" + array[2];
+										this.groupBox3.Tag = array;
+										groupBox = this.groupBox3;
+									}
+									else
+									{
+										if (i == 3)
+										{
+											this.groupBox4.Visible = true;
+											this.groupBox4.Text = array[1] + "-" + array[2];
+											this.groupBox4.Tag = array;
+											groupBox = this.groupBox4;
+										}
+										else
+										{
+											if (i == 4)
+											{
+												this.groupBox5.Visible = true;
+												this.groupBox5.Text = array[1] + "-" + array[2];
+												this.groupBox5.Tag = array;
+												groupBox = this.groupBox5;
+											}
+											else
+											{
+												if (i == 5)
+												{
+													this.groupBox6.Visible = true;
+													this.groupBox6.Text = array[1] + "-" + array[2];
+													this.groupBox6.Tag = array;
+													groupBox = this.groupBox6;
+												}
+											}
+										}
+									}
+								}
+							}
+							// For a seventh or later record groupBox still refers to groupBox6, so
+							// this name check skips the record instead of drawing over slot six.
+							if (groupBox.Name.ToString() == "groupBox" + (i + 1).ToString())
+							{
+								this.addGB(groupBox, 8, 25, 0, 0, array[3] + "(" + array[6] + ")", false);
+								// [9] holds seven '|' values: update time, temperature, wind
+								// direction, wind level, humidity, pressure and wind speed.
+								string[] array3 = array[9].Split(new char[]
+								{
+									'|'
+								});
+								// Days in [10] are separated by '‖'. Only the first day is used in
+								// the summary box.
+								string[] array4 = array[10].Split(new char[]
+								{
+									'‖'
+								})[0].Split(new char[]
+								{
+									'|'
+								});
+								if (array3.Length == 7)
+								{
+									this.addGB(groupBox, 100, 150, 0, 0, "更新时间:" + array3[0], false);
+									// This line reads array4[3] before the length check below. A
+									// day entry with fewer than four fields throws here and the
+									// catch reports a load failure.
+									this.addGB(groupBox, 8, 50, 0, 0, "实时天气:" + array4[3] + array3[1], false);
+									this.addGB(groupBox, 8, 100, 0, 0, "湿度:" + array3[4], false);
+									this.addGB(groupBox, 8, 125, 0, 0, "风向:" + array3[2], false);
+									this.addGB(groupBox, 100, 125, 0, 0, "风级:" + array3[3], false);
+									this.addGB(groupBox, 8, 150, 0, 0, "风速:" + array3[6], false);
+									this.addGB(groupBox, 100, 100, 0, 0, "气压:" + array3[5], false);
+									this.addGBlink(groupBox, 125, 170, array, "未来7天预报");
+									this.addImg(groupBox, 178, 9, 20, "");
+								}
+								if (array4.Length > 4)
+								{
+									// A 13-field day has two halves, [3]/[4] and [9]/[10]. The
+									// weather texts are joined with "转" when they differ, e.g. "晴"
+									// and "多云" give "晴转多云". The temperatures are shown from [10]
+									// to [4] with their prefixes stripped.
+									if (array4.Length == 13)
+									{
+										string text2 = array4[3];
+										if (array4[3].Trim() != array4[9].Trim())
+										{
+											text2 = text2 + "转" + array4[9];
+										}
+										this.addGB(groupBox, 8, 75, 0, 0, "今天:" + text2 + " " + array4[10].Replace("低温", "") + "至" + array4[4].Replace("高温", ""), false);
+									}
+									else
+									{
+										this.addGB(groupBox, 8, 75, 0, 0, array4[3] + " " + array4[4].Replace("低温", ""), false);
+									}
+									this.addImg(groupBox, 140, 25, 50, array4[2]);
+								}
+							}
+						}
+					}
+					catch
+					{
+						// Any missing field lands here. Controls already added to the boxes stay.
+						this.lablet(true, "天气信息加载失败,请重新进入!");
+						return;
+					}
+					this.lablet(false, "");
+					return;
+				}
+				this.lablet(true, "你还没有定制任何城市的天气预报");
+				return;
+			}
+			else
+			{
+				this.lablet(true, "你还没有定制任何城市的天预报");
+			}
+		}
+
+		public void addGBlink(GroupBox gb, int x, int y, object id, string textstr)
+		{
+			LinkLabel linkLabel = new LinkLabel();
+			linkLabel.Height = 20;
+			linkLabel.AutoSize = true;
+			linkLabel.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular);
+			linkLabel.Text = textstr;
+			// The whole record rides in Tag so SelOneShow can build the detail view from it.
+			linkLabel.Tag = id;
+			linkLabel.Location = new System.Drawing.Point(x, y);
+			linkLabel.LinkBehavior = LinkBehavior.NeverUnderline;
+			linkLabel.MouseMove += new MouseEventHandler(this.mouseMoveLink);
+			linkLabel.MouseLeave += new EventHandler(this.mouseLeaveLink);
+			linkLabel.Click += new EventHandler(this.SelOneShow);
+			gb.Controls.Add(linkLabel);
+		}
+
+		public void SelOneShow(object sender, EventArgs e)
+		{
+			string[] array = (string[])((LinkLabel)sender).Tag;
+			if (array != null)
+			{
+				this.panelData.Visible = false;
+				this.pictureBox1.Visible = true;
+				// label2_Click clears groupBoxShow's controls, which also removes the close label,
+				// so it is added back each time.
+				this.groupBoxShow.Controls.Add(this.pictureBox1);
+				this.groupBoxShow.Visible = true;
+				try
+				{
+					int num = 8;
+					// The county is added to the title only when it differs from the city.
+					if (array[2] != array[3])
+					{
+						this.groupBoxShow.Text = array[1] + "-" + array[2] + "-" + array[3] + "天气预报";
+					}
+					else
+					{
+						this.groupBoxShow.Text = array[1] + "-" + array[2] + "天气预报";
+					}
+					// num is an x cursor. Each addGB returns the right edge of the label it
+					// placed, and a gap is added.
+					num = this.addGB(this.groupBoxShow, 300, 18, 0, 0, array[3] + "(" + array[6] + ")", false) + 20;
+					// The postal code is shown only when it is exactly six characters long.
+					if (array[7].Length == 6)
+					{
+						this.addGB(this.groupBoxShow, num, 18, 0, 0, "邮编:(" + array[7] + ")", false);
+					}
+					num = 8;
+					string[] array2 = array[9].Split(new char[]
+					{
+						'|'
+					});
+					// num2 is the y cursor and moves down after each row.
+					int num2 = 38;
+					if (array2.Length == 7)
+					{
+						num = this.addGB(this.groupBoxShow, 100, num2, 0, 0, "更新时间:" + array2[0], false) + 10;
+						num = this.addGB(this.groupBoxShow, num, num2, 0, 0, "实时气温:" + array2[1], false) + 10;
+						num = this.addGB(this.groupBoxShow, num, num2, 0, 0, "湿度:" + array2[4], false) + 10;
+						num = this.addGB(this.groupBoxShow, num, num2, 0, 0, "风向:" + array2[2], false) + 10;
+						num = this.addGB(this.groupBoxShow, num, num2, 0, 0, "风级:" + array2[3], false) + 10;
+						num = this.addGB(this.groupBoxShow, num, num2, 0, 0, "风速:" + array2[6], false) + 10;
+						num = this.addGB(this.groupBoxShow, num, num2, 0, 0, "气压:" + array2[5], false);
+						num2 += 20;
+					}
+					string[] array3 = array[10].Split(new char[]
+					{
+						'‖'
+					});
+					if (array3.Length > 1)
+					{
+						for (int i = 0; i < array3.Length; i++)
+						{
+							// At most seven days are drawn. Later entries are ignored.
+							if (i == 7)
+							{
+								return;
+							}
+							// From here on, array holds the current day's fields, not the record.
+							array = array3[i].Split(new char[]
+							{
+								'|'
+							});
+							if (i == 0)
+							{
+								this.addGB(this.groupBoxShow, 30, 56, 200, 21, "时间", true);
+								this.addGB(this.groupBoxShow, 230, 56, 200, 21, "天气现象", true);
+								this.addGB(this.groupBoxShow, 430, 56, 100, 21, "气温", true);
+								this.addGB(this.groupBoxShow, 530, 56, 100, 21, "风向", true);
+								this.addGB(this.groupBoxShow, 630, 56, 110, 21, "风力", true);
+								num2 += 20;
+							}
+							// Rows 1, 4 and 6 are shaded and rows 0, 2, 3 and 5 are not. The
+							// pattern restarts after the banner inserted before day 3.
+							bool flag = true;
+							if (i % 2 == 0 && i < 3)
+							{
+								flag = false;
+							}
+							else
+							{
+								if ((i + 1) % 2 == 0 && i >= 3)
+								{
+									flag = false;
+								}
+							}
+							if (i == 3)
+							{
+								this.addGB(this.groupBoxShow, 30, num2, 710, 21, "未来4-7天天气预报 仅供参考", true);
+								num2 += 25;
+							}
+							// A 7- or 8-field day takes one row. A 13- or 14-field day takes two
+							// rows, with the date cell 41 high spanning both.
+							if (array.Length == 7 || array.Length == 8)
+							{
+								this.addGB(this.groupBoxShow, 30, num2, 100, 21, array[0], flag);
+								this.addGB(this.groupBoxShow, 130, num2, 100, 21, array[1], flag);
+								// The icon is added before the empty cell label, so it stays in
+								// front of it in z-order. The label only paints the cell
+								// background.
+								this.addImg(this.groupBoxShow, 280, num2 - 1, 100, array[2]);
+								this.addGB(this.groupBoxShow, 230, num2, 100, 21, "", flag);
+								this.addGB(this.groupBoxShow, 330, num2, 100, 21, array[3], flag);
+								this.addGB(this.groupBoxShow, 430, num2, 100, 21, array[4], flag);
+								this.addGB(this.groupBoxShow, 530, num2, 100, 21, array[5], flag);
+								this.addGB(this.groupBoxShow, 630, num2, 110, 21, array[6], flag);
+								num2 += 25;
+							}
+							else
+							{
+								if (array.Length == 13 || array.Length == 14)
+								{
+									this.addGB(this.groupBoxShow, 30, num2, 100, 41, array[0], flag);
+									this.addGB(this.groupBoxShow, 130, num2, 100, 21, array[1], flag);
+									this.addImg(this.groupBoxShow, 280, num2 - 1, 100, array[2]);
+									this.addGB(this.groupBoxShow, 230, num2, 100, 21, "", flag);
+									this.addGB(this.groupBoxShow, 330, num2, 100, 21, array[3], flag);
+									this.addGB(this.groupBoxShow, 430, num2, 100, 21, array[4], flag);
+									this.addGB(this.groupBoxShow, 530, num2, 100, 21, array[5], flag);
+									this.addGB(this.groupBoxShow, 630, num2, 110, 21, array[6], flag);
+									num2 += 20;
+									this.addGB(this.groupBoxShow, 130, num2, 100, 21, array[7], flag);
+									this.addImg(this.groupBoxShow, 280, num2 - 1, 100, array[8]);
+									this.addGB(this.groupBoxShow, 230, num2, 100, 21, "", flag);
+									this.addGB(this.groupBoxShow, 330, num2, 100, 21, array[9], flag);
+									this.addGB(this.groupBoxShow, 430, num2, 100, 21, array[10], flag);
+									this.addGB(this.groupBoxShow, 530, num2, 100, 21, array[11], flag);
+									this.addGB(this.groupBoxShow, 630, num2, 110, 21, array[12], flag);
+									num2 += 25;
+								}
+							}
+						}
+					}
+				}
+				catch
+				{
+					this.addGB(this.groupBoxShow, 230, 200, 100, 21, "加载信息失败", false);
+				}
+			}
+		}
+
+		/// <summary>
+		/// w selects the kind: 50 is a large remote icon, 20 is the delete button whose Tag is the
+		/// owning box, and any other value is a 24x23 remote icon. Returns the right edge.
+		/// </summary>
+		public int addImg(GroupBox gb, int x, int y, int w, string imgUrl)
+		{
+			PictureBox pictureBox = new PictureBox();
+			if (w == 50)
+			{
+				pictureBox.Size = new System.Drawing.Size(w, w);
+				pictureBox.ImageLocation = "http://www.weather-images.example/images/WeatherImg/" + imgUrl;
+				pictureBox.Cursor = Cursors.Arrow;
+			}
+			else
+			{
+				if (w == 20)
+				{
+					pictureBox.Width = 20;
+					pictureBox.Height = 20;
+					pictureBox.Image = Properties.Resources.weatherdelete;
+					this.toolTipStr.SetToolTip(pictureBox, "取消定制");
+					pictureBox.Tag = gb;
+					pictureBox.Click += new EventHandler(this.DelWeather);
+					pictureBox.Cursor = Cursors.Hand;
+				}
+				else
+				{
+					pictureBox.Size = new System.Drawing.Size(24, 23);
+					pictureBox.ImageLocation = "http://www.weather-images.example/images/WeatherImg/" + imgUrl;
+				}
+			}
+			pictureBox.Location = new System.Drawing.Point(x, y);
+			pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+			gb.Controls.Add(pictureBox);
+			return x + pictureBox.Width;
+		}
+
+		public void DelWeather(object sender, EventArgs e)
+		{
+			GroupBox groupBox = (GroupBox)((PictureBox)sender).Tag;
+			if (MessageBox.Show("您确定取消该城市天气预报的定制吗", "温馨提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+			{
+				string text = groupBox.Name.ToString().Trim();
+				// The slot number is the last character of the box name, e.g. "groupBox3" gives 3
+				// and record index 2. This holds only while the names end in a single digit.
+				text = text.Substring(text.Length - 1, 1);
+				string[] array = this.returnstr;
+				// The new array is one shorter. The record in the chosen slot is skipped and the
+				// others keep their order.
+				this.returnstr = new string[array.Length - 1];
+				int num = 0;
+				for (int i = 0; i < array.Length; i++)
+				{
+					if (int.Parse(text) - 1 != i)
+					{
+						this.returnstr[num] = array[i];
+						num++;
+					}
+					else
+					{
+						string[] array2 = (string[])groupBox.Tag;
+						// The first element of the server reply must equal the remaining count.
+						// With 4 subscriptions, deleting one needs the reply "3". Any other reply,
+						// an empty one or null restores the old array unchanged.
+						array2 = GetWeather.GetCityWeather(MainForm.pMainWin.lbUserText.Trim() + "," + array2[0] + "☆DelUserWeather");
+						if (array2 != null)
+						{
+							int num2 = array2.Length;
+							if (num2 > 0)
+							{
+								if (this.returnstr.Length != int.Parse(array2[0]))
+								{
+									this.returnstr = array;
+									MessageBox.Show("取消定制失败!");
+									return;
+								}
+							}
+							else
+							{
+								this.returnstr = array;
+								MessageBox.Show("取消定制失败!");
+								return;
+							}
+						}
+						else
+						{
+							this.returnstr = array;
+							MessageBox.Show("取消定制失败!");
+							return;
+						}
+					}
+				}
+				// All six boxes are cleared and redrawn so the remaining records shift up to fill
+				// the freed slot and stay aligned with their returnstr index. GetUserWeatherTwo
+				// also resets coucou, and when nothing remains it shows the no-subscription
+				// message.
+				this.groupBox1.Visible = false;
+				this.groupBox1.Controls.Clear();
+				this.groupBox2.Controls.Clear();
+				this.groupBox2.Visible = false;
+				this.groupBox3.Controls.Clear();
+				this.groupBox3.Visible = false;
+				this.groupBox4.Controls.Clear();
+				this.groupBox4.Visible = false;
+				this.groupBox5.Controls.Clear();
+				this.groupBox5.Visible = false;
+				this.groupBox6.Controls.Clear();
+				this.groupBox6.Visible = false;
+				this.GetUserWeatherTwo();
+			}
+		}
+
+		/// <summary>
+		/// w 0 gives an auto-sized label, otherwise a fixed, centred cell. bol shades it grey.
+		/// Returns the right edge so labels can be chained.
+		/// </summary>
+		public int addGB(GroupBox gb, int x, int y, int w, int h, string textstr, bool bol)
+		{
+			Label label = new Label();
+			label.BackColor = System.Drawing.Color.Transparent;
+			if (w == 0)
+			{
+				label.AutoSize = true;
+			}
+			else
+			{
+				label.Height = h;
+				label.Width = w;
+				label.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			}
+			if (bol)
+			{
+				label.BackColor = System.Drawing.Color.FromArgb(215, 215, 215);
+			}
+			label.Font = new System.Drawing.Font("新宋体", 9f, System.Drawing.FontStyle.Regular);
+			label.Text = textstr;
+			label.Location = new System.Drawing.Point(x, y);
+			gb.Controls.Add(label);
+			return x + label.Width;
+		}
+
+		public void mouseMoveLink(object sender, MouseEventArgs e)
+		{
+			((LinkLabel)sender).LinkColor = System.Drawing.Color.Red;
+		}
+
+		public void mouseLeaveLink(object sender, EventArgs e)
+		{
+			((LinkLabel)sender).LinkColor = System.Drawing.Color.Blue;
+		}
+
+		/// <summary>
+		/// true shows the message. false hides and clears it, which also lifts the loading check in
+		/// button1_Click.
+		/// </summary>
+		public void lablet(bool bol, string str)
+		{
+			if (this.labelTip.InvokeRequired)
+			{
+				this.labelTip.BeginInvoke(new WeatherForm.WeiTuo(this.lablet), new object[]
+				{
+					bol,
+					str
+				});
+				return;
+			}
+			if (bol)
+			{
+				this.labelTip.Visible = true;
+				this.labelTip.Text = str;
+				return;
+			}
+			this.labelTip.Visible = false;
+			this.labelTip.Text = "";
+			this.labelTip.ForeColor = System.Drawing.Color.Black;
+		}
+
+		private void comboBoxProvince_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			string text = this.comboBoxProvince.Text.ToString().Trim();
+			string[] array = GetWeather.GetCityWeather(text + "☆selCity");
+			// An empty or null reply keeps the previous city list.
+			if (array != null && array.Length > 0)
+			{
+				this.comboBoxCity.DataSource = array;
+			}
+		}
+
+		private void comboBoxCity_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			string text = this.comboBoxCity.Text;
+			string[] array = GetWeather.GetCityWeather(text + "☆selCounty");
+			if (array != null && array.Length > 0)
+			{
+				this.comboBoxCounty.DataSource = array;
+				// The county named like the city is preselected when present.
+				for (int i = 0; i < this.comboBoxCounty.Items.Count; i++)
+				{
+					if (this.comboBoxCounty.Items[i].ToString() == this.comboBoxCity.Text)
+					{
+						this.comboBoxCounty.SelectedIndex = i;
+						break;
+					}
+				}
+			}
+		}
+
+		private void button1_Click(object sender, EventArgs e)
+		{
+			// The detail view is closed first so the new box is visible.
+			this.label2_Click(sender, e);
+			// The tip still shows its designer text until lablet(false, "") or an error message
+			// replaces it. While it does, subscribing is refused.
+			if (this.labelTip.Text == "正在加载数据,请稍后...")
+			{
+				this.labelDing.ForeColor = System.Drawing.Color.Red;
+				this.labelDing.Text = "正在加载数据,请稍后定制";
+				return;
+			}
+			// There are only six boxes, so a seventh subscription is refused.
+			if (this.coucou < 6)
+			{
+				this.labelDing.ForeColor = System.Drawing.Color.Black;
+				this.labelDing.Text = "正在定制天气,请稍后...";
+				PublicClass.TimeDelay(100);
+				string text = this.comboBoxProvince.Text.ToString().Trim();
+				string text2 = this.comboBoxCity.Text.ToString().Trim();
+				string text3 = this.comboBoxCounty.Text.ToString().Trim();
+				if (!string.IsNullOrEmpty(MainForm.pMainWin.lbUserText.Trim()))
+				{
+					string[] array = GetWeather.GetCityWeather(string.Concat(new string[]
+					{
+						text,
+						",",
+						text2,
+						",",
+						text3,
+						",",
+						MainForm.pMainWin.lbUserText.Trim(),
+						"☆selAddUserWeather"
+					}));
+					if (array != null)
+					{
+						GroupBox groupBox = null;
+						int num = array.Length;
+						if (num > 0)
+						{
+							// The new record is drawn in slot coucou+1 and appended to the end of
+							// returnstr, keeping record i in groupBox(i+1) as DelWeather expects.
+							int num2 = this.coucou;
+							string[] array2 = array[0].Split(new char[]
+							{
+								'☆'
+							});
+							if (num2 == 0)
+							{
+								this.groupBox1.Visible = true;
+								this.groupBox1.Text = array2[1] + "-" + array2[2];
+								this.groupBox1.Tag = array2;
+								groupBox = this.groupBox1;
+							}
+							else
+							{
+								if (num2 == 1)
+								{
+									this.groupBox2.Visible = true;
+									this.groupBox2.Text = array2[1] + "-" + array2[2];
+									this.groupBox2.Tag = array2;
+									groupBox = this.groupBox2;
+								}
+								else
+								{
+									if (num2 == 2)
+									{
+										this.groupBox3.Visible = true;
+										this.groupBox3.Text = array2[1] + "-" + array2[2];
+										this.groupBox3.Tag = array2;
+										groupBox = this.groupBox3;
+									}
+									else
+									{
+										if (num2 == 3)
+										{
+											this.groupBox4.Visible = true;
+											this.groupBox4.Text = array2[1] + "-" + array2[2];
+											this.groupBox4.Tag = array2;
+											groupBox = this.groupBox4;
+										}
+										else
+										{
+											if (num2 == 4)
+											{
+												this.groupBox5.Visible = true;
+												this.groupBox5.Text = array2[1] + "-" + array2[2];
+												this.groupBox5.Tag = array2;
+												groupBox = this.groupBox5;
+											}
+											else
+											{
+												if (num2 == 5)
+												{
+													this.groupBox6.Visible = true;
+													this.groupBox6.Text = array2[1] + "-" + array2[2];
+													this.groupBox6.Tag = array2;
+													groupBox = this.groupBox6;
+												}
+											}
+										}
+									}
+								}
+							}
+							if (groupBox.Name.ToString() == "groupBox" + (num2 + 1))
+							{
+								this.addGB(groupBox, 8, 25, 0, 0, array2[3] + "(" + array2[6] + ")", false);
+								string[] array4 = array2[9].Split(new char[]
+								{
+									'|'
+								});
+								string[] array5 = array2[10].Split(new char[]
+								{
+									'‖'
+								})[0].Split(new char[]
+								{
+									'|'
+								});
+								if (array4.Length == 7)
+								{
+									this.addGB(groupBox, 100, 150, 0, 0, "更新时间:" + array4[0], false);
+									this.addGB(groupBox, 8, 50, 0, 0, "实时天气:" + array5[3] + array4[1], false);
+									this.addGB(groupBox, 8, 100, 0, 0, "湿度:" + array4[4], false);
+									this.addGB(groupBox, 8, 125, 0, 0, "风向:" + array4[2], false);
+									this.addGB(groupBox, 100, 125, 0, 0, "风级:" + array4[3], false);
+									this.addGB(groupBox, 8, 150, 0, 0, "风速:" + array4[6], false);
+									this.addGB(groupBox, 100, 100, 0, 0, "气压:" + array4[5], false);
+									this.addGBlink(groupBox, 125, 170, array2, "未来7天预报");
+									this.addImg(groupBox, 178, 9, 20, "");
+								}
+								if (array5.Length > 4)
+								{
+									if (array5.Length == 13)
+									{
+										string text4 = array5[3];
+										if (array5[3].Trim() != array5[9].Trim())
+										{
+											text4 = text4 + "转" + array5[9];
+										}
+										this.addGB(groupBox, 8, 75, 0, 0, "今天:" + text4 + " " + array5[10].Replace("低温", "") + "至" + array5[4].Replace("高温", ""), false);
+									}
+									else
+									{
+										this.addGB(groupBox, 8, 75, 0, 0, array5[3] + " " + array5[4].Replace("低温", ""), false);
+									}
+									this.addImg(groupBox, 140, 25, 50, array5[2]);
+								}
+								int num3 = 0;
+								if (this.returnstr != null)
+								{
+									num3 = this.returnstr.Length;
+								}
+								// The records are copied into an array one longer, with the new
+								// record last.
+								string[] array6 = new string[num3 + 1];
+								for (int i = 0; i < num3 + 1; i++)
+								{
+									if (i == num3)
+									{
+										array6[i] = array[0];
+									}
+									else
+									{
+										array6[i] = this.returnstr[i];
+									}
+								}
+								this.returnstr = new string[num3 + 1];
+								this.returnstr = array6;
+								this.coucou = array6.Length;
+							}
+							this.labelDing.Text = "";
+							this.lablet(false, "");
+							return;
+						}
+						// An empty reply covers both failure and an already subscribed region.
+						this.labelDing.ForeColor = System.Drawing.Color.Red;
+						this.labelDing.Text = "定制失败或你已经定制了该城市天气";
+						return;
+					}
+					else
+					{
+						this.labelDing.ForeColor = System.Drawing.Color.Red;
+						this.labelDing.Text = "定制失败或你已经定制了该城市天气";
+						return;
+					}
+				}
+				else
+				{
+					this.labelDing.ForeColor = System.Drawing.Color.Red;
+					this.labelDing.Text = "请登录后定制天气";
+					return;
+				}
+			}
+			this.labelDing.ForeColor = System.Drawing.Color.Red;
+			this.labelDing.Text = "最多只能定制6个城市的天气预报!";
+		}
+
+		private void label2_Click(object sender, EventArgs e)
+		{
+			this.groupBoxShow.Visible = false;
+			this.panelData.Visible = true;
+			this.pictureBox1.Visible = false;
+			this.groupBoxShow.Controls.Clear();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			this.comboBoxProvince = new ComboBox();
+			this.comboBoxCity = new ComboBox();
+			this.comboBoxCounty = new ComboBox();
+			this.label1 = new Label();
+			this.buttonAdd = new Button();
+			this.labelTip = new Label();
+			this.toolTipStr = new ToolTip(this.components);
+			this.panelData = new Panel();
+			this.groupBox6 = new GroupBox();
+			this.groupBox4 = new GroupBox();
+			this.groupBox3 = new GroupBox();
+			this.groupBox5 = new GroupBox();
+			this.groupBox2 = new GroupBox();
+			this.groupBox1 = new GroupBox();
+			this.labelDing = new Label();
+			this.groupBoxShow = new GroupBox();
+			this.pictureBox1 = new Label();
+			this.panelData.SuspendLayout();
+			this.groupBoxShow.SuspendLayout();
+			base.SuspendLayout();
+			this.comboBoxProvince.Anchor = AnchorStyles.Top;
+			this.comboBoxProvince.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.comboBoxProvince.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.comboBoxProvince.FormattingEnabled = true;
+			this.comboBoxProvince.Location = new System.Drawing.Point(223, 5);
+			this.comboBoxProvince.Name = "comboBoxProvince";
+			this.comboBoxProvince.Size = new System.Drawing.Size(81, 20);
+			this.comboBoxProvince.TabIndex = 112;
+			this.comboBoxProvince.SelectedIndexChanged += new EventHandler(this.comboBoxProvince_SelectedIndexChanged);
+			this.comboBoxCity.Anchor = AnchorStyles.Top;
+			this.comboBoxCity.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.comboBoxCity.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.comboBoxCity.FormattingEnabled = true;
+			this.comboBoxCity.Location = new System.Drawing.Point(308, 6);
+			this.comboBoxCity.Name = "comboBoxCity";
+			this.comboBoxCity.Size = new System.Drawing.Size(87, 20);
+			this.comboBoxCity.TabIndex = 113;
+			this.comboBoxCity.SelectedIndexChanged += new EventHandler(this.comboBoxCity_SelectedIndexChanged);
+			this.comboBoxCounty.Anchor = AnchorStyles.Top;
+			this.comboBoxCounty.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.comboBoxCounty.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.comboBoxCounty.FormattingEnabled = true;
+			this.comboBoxCounty.Location = new System.Drawing.Point(401, 6);
+			this.comboBoxCounty.Name = "comboBoxCounty";
+			this.comboBoxCounty.Size = new System.Drawing.Size(92, 20);
+			this.comboBoxCounty.TabIndex = 114;
+			this.label1.Anchor = AnchorStyles.Top;
+			this.label1.AutoSize = true;
+			this.label1.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.label1.Location = new System.Drawing.Point(178, 11);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(41, 12);
+			this.label1.TabIndex = 115;
+			this.label1.Text = "地区：";
+			this.buttonAdd.Anchor = AnchorStyles.Top;
+			this.buttonAdd.FlatStyle = FlatStyle.Popup;
+			this.buttonAdd.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.buttonAdd.ForeColor = System.Drawing.Color.WhiteSmoke;
+			this.buttonAdd.Image = Properties.Resources.buttonbg;
+			this.buttonAdd.Location = new System.Drawing.Point(502, 3);
+			this.buttonAdd.Name = "buttonAdd";
+			this.buttonAdd.Size = new System.Drawing.Size(75, 25);
+			this.buttonAdd.TabIndex = 116;
+			this.buttonAdd.Text = "定制";
+			this.buttonAdd.UseVisualStyleBackColor = true;
+			this.buttonAdd.Click += new EventHandler(this.button1_Click);
+			this.labelTip.Anchor = AnchorStyles.Top;
+			this.labelTip.AutoSize = true;
+			this.labelTip.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.labelTip.Location = new System.Drawing.Point(587, 11);
+			this.labelTip.Name = "labelTip";
+			this.labelTip.Size = new System.Drawing.Size(137, 12);
+			this.labelTip.TabIndex = 117;
+			this.labelTip.Text = "正在加载数据,请稍后...";
+			this.toolTipStr.IsBalloon = true;
+			this.panelData.Anchor = AnchorStyles.Top;
+			this.panelData.AutoScroll = true;
+			this.panelData.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+			this.panelData.Controls.Add(this.groupBox6);
+			this.panelData.Controls.Add(this.groupBox4);
+			this.panelData.Controls.Add(this.groupBox3);
+			this.panelData.Controls.Add(this.groupBox5);
+			this.panelData.Controls.Add(this.groupBox2);
+			this.panelData.Controls.Add(this.groupBox1);
+			this.panelData.Location = new System.Drawing.Point(0, 34);
+			this.panelData.Name = "panelData";
+			this.panelData.Size = new System.Drawing.Size(783, 409);
+			this.panelData.TabIndex = 118;
+			this.groupBox6.Location = new System.Drawing.Point(545, 211);
+			this.groupBox6.Name = "groupBox6";
+			this.groupBox6.Size = new System.Drawing.Size(200, 190);
+			this.groupBox6.TabIndex = 2;
+			this.groupBox6.TabStop = false;
+			this.groupBox6.Text = "groupBox6";
+			this.groupBox6.Visible = false;
+			this.groupBox4.Location = new System.Drawing.Point(37, 211);
+			this.groupBox4.Name = "groupBox4";
+			this.groupBox4.Size = new System.Drawing.Size(200, 190);
+			this.groupBox4.TabIndex = 3;
+			this.groupBox4.TabStop = false;
+			this.groupBox4.Text = "groupBox4";
+			this.groupBox4.Visible = false;
+			this.groupBox3.Location = new System.Drawing.Point(545, 9);
+			this.groupBox3.Name = "groupBox3";
+			this.groupBox3.Size = new System.Drawing.Size(200, 190);
+			this.groupBox3.TabIndex = 1;
+			this.groupBox3.TabStop = false;
+			this.groupBox3.Text = "groupBox3";
+			this.groupBox3.Visible = false;
+			this.groupBox5.Location = new System.Drawing.Point(291, 211);
+			this.groupBox5.Name = "groupBox5";
+			this.groupBox5.Size = new System.Drawing.Size(200, 190);
+			this.groupBox5.TabIndex = 4;
+			this.groupBox5.TabStop = false;
+			this.groupBox5.Text = "groupBox5";
+			this.groupBox5.Visible = false;
+			this.groupBox2.Location = new System.Drawing.Point(291, 9);
+			this.groupBox2.Name = "groupBox2";
+			this.groupBox2.Size = new System.Drawing.Size(200, 190);
+			this.groupBox2.TabIndex = 1;
+			this.groupBox2.TabStop = false;
+			this.groupBox2.Text = "groupBox2";
+			this.groupBox2.Visible = false;
+			this.groupBox1.Location = new System.Drawing.Point(37, 9);
+			this.groupBox1.Name = "groupBox1";
+			this.groupBox1.Size = new System.Drawing.Size(200, 190);
+			this.groupBox1.TabIndex = 0;
+			this.groupBox1.TabStop = false;
+			this.groupBox1.Text = "groupBox1";
+			this.groupBox1.Visible = false;
+			this.labelDing.AutoSize = true;
+			this.labelDing.Location = new System.Drawing.Point(577, 13);
+			this.labelDing.Name = "labelDing";
+			this.labelDing.Size = new System.Drawing.Size(0, 12);
+			this.labelDing.TabIndex = 119;
+			this.groupBoxShow.Anchor = AnchorStyles.Top;
+			this.groupBoxShow.Controls.Add(this.pictureBox1);
+			this.groupBoxShow.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.groupBoxShow.Location = new System.Drawing.Point(2, 36);
+			this.groupBoxShow.Name = "groupBoxShow";
+			this.groupBoxShow.Size = new System.Drawing.Size(778, 442);
+			this.groupBoxShow.TabIndex = 0;
+			this.groupBoxShow.TabStop = false;
+			this.groupBoxShow.Text = "未来7天天气";
+			this.groupBoxShow.Visible = false;
+			this.pictureBox1.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+			this.pictureBox1.AutoSize = true;
+			this.pictureBox1.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.pictureBox1.Location = new System.Drawing.Point(740, 15);
+			this.pictureBox1.Name = "pictureBox1";
+			this.pictureBox1.Size = new System.Drawing.Size(29, 12);
+			this.pictureBox1.TabIndex = 118;
+			this.pictureBox1.Text = "关闭";
+			this.pictureBox1.Click += new EventHandler(this.label2_Click);
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
+			this.AutoScaleMode = AutoScaleMode.Font;
+			this.BackColor = System.Drawing.Color.WhiteSmoke;
+			base.ClientSize = new System.Drawing.Size(790, 490);
+			base.Controls.Add(this.groupBoxShow);
+			base.Controls.Add(this.labelTip);
+			base.Controls.Add(this.labelDing);
+			base.Controls.Add(this.buttonAdd);
+			base.Controls.Add(this.label1);
+			base.Controls.Add(this.comboBoxCounty);
+			base.Controls.Add(this.comboBoxCity);
+			base.Controls.Add(this.comboBoxProvince);
+			base.Controls.Add(this.panelData);
+			base.FormBorderStyle = FormBorderStyle.None;
+			base.Name = "WeatherForm";
+			this.Text = "天气预报";
+			base.Load += new EventHandler(this.WeatherForm_Load);
+			this.panelData.ResumeLayout(false);
+			this.groupBoxShow.ResumeLayout(false);
+			this.groupBoxShow.PerformLayout();
+			base.ResumeLayout(false);
+			base.PerformLayout();
+		}
+	}
+}
