@@ -104,9 +104,9 @@ namespace GaldaTec
                         num = 2;
                     }
                     this.button1.Text = "撤销";
-                    // Stored as daily flag, action code, picker text, in that order, with the same
-                    // action codes passed to NewShutDownMethod.
-                    CommonClass.WriteFile(num2 + "," + num + "," + this.dateTimePicker1.Text, "ShoutDowninfo", "6", "1");
+                    // Stored as picker text, action code, daily flag, the order the constructor reads
+                    // back, with the same action codes passed to NewShutDownMethod.
+                    CommonClass.WriteFile(this.dateTimePicker1.Text + "," + num + "," + num2, "ShoutDowninfo", "6", "1");
                 }
             }
             else
