@@ -14,7 +14,10 @@ namespace GaldaTec
         #region --交通--
         #endregion
 
-        #region --生活与学习--
+        #region --生活--
+        #endregion
+
+        #region --学习--
         #endregion
 
         #region --其它查询--
