@@ -40,9 +40,14 @@ namespace GaldaTec
         /// </summary>
         public string lbUserText
         {
-            get { return lbUser.Text; }
-            set { lbUser.Text = value ?? ""; }
+            get { return userName; }
+            set
+            {
+                userName = value ?? "";
+                lbUser.Text = userName;
+            }
         }
+        private string userName = "";//工作线程也会读取，所以不读标签
 
         /// <summary>
         /// 登录状态文字，登录进行中为“稍等..”
