@@ -264,7 +264,7 @@ namespace GaldaTec
 			}
 			else
 			{
-				this.lablet(true, "你还没有定制任何城市的天预报");
+				this.lablet(true, "你还没有定制任何城市的天气预报");
 			}
 		}
 
