@@ -481,7 +481,7 @@ namespace GaldaTec
             }
             PictureBox selectpictrue = (PictureBox)sender;
             DeletelMyToolList(selectpictrue.Tag.ToString().Split('-')[0]);
-              if (Connectioncs.ToolToMyPanel(MainForm.pMainWin.lbUserText, 4, selectpictrue.Tag.ToString().Split('-')[0],"")!=null)
+              if (Connectioncs.ToolToMyPanel(MainForm.pMainWin.lbUserText, 3, selectpictrue.Tag.ToString().Split('-')[0],"")!=null)
                   LoadToolList();
               else
                   MessageBox.Show("取消定制失败!");
