@@ -36,6 +36,7 @@ namespace GaldaTec
             this.lbVersion = new System.Windows.Forms.Label();
             this.btnHome = new System.Windows.Forms.Button();
             this.btnBBS = new System.Windows.Forms.Button();
+            this.btnError = new System.Windows.Forms.Button();
             this.cBSkin = new System.Windows.Forms.ComboBox();
             this.panelBody = new System.Windows.Forms.Panel();
             this.panelDesk = new System.Windows.Forms.Panel();
@@ -66,6 +67,7 @@ namespace GaldaTec
             this.panelTop.Controls.Add(this.lbVersion);
             this.panelTop.Controls.Add(this.btnHome);
             this.panelTop.Controls.Add(this.btnBBS);
+            this.panelTop.Controls.Add(this.btnError);
             this.panelTop.Controls.Add(this.cBSkin);
             this.panelTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelTop.Location = new System.Drawing.Point(0, 0);
@@ -98,6 +100,7 @@ namespace GaldaTec
             this.lbLogin.Location = new System.Drawing.Point(260, 14);
             this.lbLogin.Name = "lbLogin";
             this.lbLogin.Text = "登录";
+            this.lbLogin.Click += new System.EventHandler(this.lbLogin_Click);
             // 
             // lbVersion
             // 
@@ -123,6 +126,14 @@ namespace GaldaTec
             this.btnBBS.Size = new System.Drawing.Size(60, 23);
             this.btnBBS.Text = "论坛";
             this.btnBBS.Click += new System.EventHandler(this.btnBBS_Click);
+            // 
+            // btnError
+            // 
+            this.btnError.Location = new System.Drawing.Point(650, 9);
+            this.btnError.Name = "btnError";
+            this.btnError.Size = new System.Drawing.Size(60, 23);
+            this.btnError.Text = "报错";
+            this.btnError.Click += new System.EventHandler(this.btnError_Click);
             // 
             // cBSkin
             // 
@@ -202,6 +213,7 @@ namespace GaldaTec
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "GaldaTec";
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.panelTop.ResumeLayout(false);
             this.panelTop.PerformLayout();
             this.panelBody.ResumeLayout(false);
@@ -236,6 +248,7 @@ namespace GaldaTec
         private System.Windows.Forms.Label lbVersion;
         private System.Windows.Forms.Button btnHome;
         private System.Windows.Forms.Button btnBBS;
+        private System.Windows.Forms.Button btnError;
         private System.Windows.Forms.ComboBox cBSkin;
         private System.Windows.Forms.Panel panelBody;
         private System.Windows.Forms.Panel panelDesk;

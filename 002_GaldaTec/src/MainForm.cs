@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace GaldaTec
@@ -52,6 +53,57 @@ namespace GaldaTec
             get { return lbLogin.Text; }
             set { lbLogin.Text = value; }
         }
+
+        #region --登录、版本、报错--
+        /// <summary>
+        /// 登录或注销后刷新：user 为登录的用户名，注销时为空字符串
+        /// </summary>
+        public void LoginChanged(string user)
+        {
+            lbUserText = user;
+            lbloginText = lbUserText == "" ? "登录" : "注销";
+        }
+
+        private void lbLogin_Click(object sender, EventArgs e)
+        {
+            if (lbUserText == "")
+                new loginForm().ShowDialog();
+            else
+                LoginChanged("");
+        }
+
+        private void btnError_Click(object sender, EventArgs e)
+        {
+            new UploadError().ShowDialog(this);
+        }
+
+        /// <summary>
+        /// 启动时在后台登记本机、显示版本并检查升级
+        /// </summary>
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            Thread thread = new Thread(new ThreadStart(StartUp));
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        private void StartUp()
+        {
+            Connectioncs.RegGetComputerID();
+            string version = "版本 " + Connectioncs.GetCurrentVersion();
+            int up = Connectioncs.IsVersionUp();
+            if (up == 1 || up == -1)
+                version += "（有新版本）";
+            try
+            {
+                BeginInvoke(new Action(delegate { lbVersion.Text = version; }));
+            }
+            catch
+            {
+            }
+            new UpdateUpgrade().CheckUpgrade();
+        }
+        #endregion
 
         #region --主体区--
         /// <summary>
