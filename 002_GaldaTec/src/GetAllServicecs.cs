@@ -21,6 +21,79 @@ namespace GaldaTec
         #endregion
 
         #region --其它查询--
+        /// <summary>
+        /// 火车查询：出发站☆到达站☆SelStation 得到 车次☆出发站☆到达站☆开车☆到站☆历时；
+        /// 车次☆☆SelNum 得到 站序☆站名☆到站☆开车
+        /// </summary>
+        public static string[] TrainInfoAll(string key)
+        {
+            try
+            {
+                return cyvi.TrainInfoAll(key);
+            }
+            catch
+            {
+                return null;
+            }
+        }
+        /// <summary>
+        /// 通讯查询：号码前七位☆SelMobile 得到 省份☆城市☆运营商☆区号；
+        /// 城市☆SelCityCode 或 区号☆SelCodeCity 得到 省份☆城市☆区号
+        /// </summary>
+        public static string[] PhoneAreaAll(string key)
+        {
+            try
+            {
+                return cyvi.PhoneAreaAll(key);
+            }
+            catch
+            {
+                return null;
+            }
+        }
+        /// <summary>
+        /// 快递查询：☆☆SelCompany 得到 公司代码☆公司名称；公司代码☆单号☆SelTrack 得到 时间☆跟踪进度
+        /// </summary>
+        public static string[] ExpressInfoAll(string key)
+        {
+            try
+            {
+                return cyvi.ExpressInfoAll(key);
+            }
+            catch
+            {
+                return null;
+            }
+        }
+        /// <summary>
+        /// 外汇牌价：☆☆☆SelAll 得到 币种☆代码☆现汇买入价☆现钞买入价☆现汇卖出价☆中间价；
+        /// 币种☆币种☆金额☆SelConvert 得到 金额☆币种☆币种☆换算结果
+        /// </summary>
+        public static string[] ExchangeRateAll(string key)
+        {
+            try
+            {
+                return cyvi.ExchangeRateAll(key);
+            }
+            catch
+            {
+                return null;
+            }
+        }
+        /// <summary>
+        /// 翻译：内容☆EnToCn 或 内容☆CnToEn 得到每个词的 词☆译文（词库没有时译文为空）
+        /// </summary>
+        public static string[] TranslationAll(string key)
+        {
+            try
+            {
+                return cyvi.TranslationAll(key);
+            }
+            catch
+            {
+                return null;
+            }
+        }
         #endregion
     }
 }
