@@ -33,6 +33,7 @@ namespace GaldaTec
             PublicClass.ShowSkin(currentBg, panelMenu);
             cBSkin.SelectedIndexChanged += new EventHandler(cBSkin_SelectedIndexChanged);
             RestoreShutDown();
+            AlarmClock.StartReminder();
         }
 
         /// <summary>
