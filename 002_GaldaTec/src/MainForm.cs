@@ -34,6 +34,7 @@ namespace GaldaTec
             PublicClass.ShowSkin(currentBg, panelMenu);
             cBSkin.SelectedIndexChanged += new EventHandler(cBSkin_SelectedIndexChanged);
             RestoreShutDown();
+            AlarmClock.StartReminder();
         }
 
         /// <summary>
