@@ -231,6 +231,7 @@ namespace GaldaTec
             pb.Size = new System.Drawing.Size(140, 50);
             pb.Tag = text;
             pb.Paint += new System.Windows.Forms.PaintEventHandler(this.pbmenu_Paint);
+            pb.Click += new System.EventHandler(this.pbmenu_Click);
         }
 
         private void pbmenu_Paint(object sender, System.Windows.Forms.PaintEventArgs e)

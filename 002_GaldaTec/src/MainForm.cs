@@ -35,7 +35,15 @@ namespace GaldaTec
             cBSkin.SelectedIndexChanged += new EventHandler(cBSkin_SelectedIndexChanged);
             RestoreShutDown();
             AlarmClock.StartReminder();
+            myDesk = new MyDesk();
+            myDesk.TopLevel = false;
+            myDesk.Dock = DockStyle.Fill;
+            panelDesk.Controls.Add(myDesk);
+            myDesk.Show();
+            LoginChanged("");
         }
+
+        private MyDesk myDesk;//主体区的桌面
 
         /// <summary>
         /// 当前登录的用户名，未登录时为空字符串
@@ -68,6 +76,13 @@ namespace GaldaTec
         {
             lbUserText = user;
             lbloginText = lbUserText == "" ? "登录" : "注销";
+            myDesk.DownloadPoint();
+            myDesk.MenuSelect("pbmenu1");
+        }
+
+        private void pbmenu_Click(object sender, EventArgs e)
+        {
+            myDesk.MenuSelect(((Control)sender).Name);
         }
 
         private void lbLogin_Click(object sender, EventArgs e)
