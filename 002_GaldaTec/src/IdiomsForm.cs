@@ -45,7 +45,7 @@ namespace GaldaTec
             else
             {
                 Label l = new Label();
-                l.Text = "成语内容必须大于2字";
+                l.Text = "成语内容至少2字";
                 panelData.Controls.Add(l);
             }
             CYtextBox.Focus();// 获取对文本框中光标的定位
@@ -120,7 +120,7 @@ namespace GaldaTec
                 else
                 {
                     Label l = new Label();
-                    l.Text = "没有您要查询的成语2字";
+                    l.Text = "没有您要查询的成语";
                     panelData.Controls.Add(l);
                 }
             }
@@ -219,7 +219,6 @@ namespace GaldaTec
             ShowwebBrowser.Visible = true;//查询相关词语详细内容的浏览器
             panelData.Visible = false;//显示相关词语的列表的panel
             Revbutton.Visible = true;
-            ShowwebBrowser.Document.BackColor = Color.WhiteSmoke;
             if (str1 != null)
             {
                 string txtstyle = "font-size:12px;font-family:宋体;padding-top:5px;padding-left:0px;line-height:22px;";
@@ -230,7 +229,7 @@ namespace GaldaTec
                 if (str3.Length > 0) str1 = str1 + "<div style='padding-top:10px;'><div style='" + txtstyle + "border: 1px solid gray;'>【解释】<div style='padding-left:20px;'>" + str3 + "</div></div></div>";
                 if (str4.Length > 0) str1 = str1 + "<div style='padding-top:10px;'><div style='" + txtstyle + "border: 1px solid gray;'>【来至】<div style='padding-left:20px;'>" + str4 + "</div></div></div>";
                 if (str5.Length > 0) str1 = str1 + "<div style='padding-top:10px;'><div style='" + txtstyle + "border: 1px solid gray;'>【例子】<div style='padding-left:20px;'>" + str5 + "</div></div></div>";
-                ShowwebBrowser.Document.Body.InnerHtml = str1;
+                ShowwebBrowser.DocumentText = "<body style='background-color:WhiteSmoke'>" + str1 + "</body>";
             }
         }
         /// <summary>

@@ -157,7 +157,7 @@ namespace GaldaTec
             }
             else
             {
-                AddLable(20, 140, 5, 120, "请输入3-7个字符", "2", false);
+                AddLable(20, 140, 5, 120, "请输入4-7个字符", "2", false);
             }
             pStrtextBox.Focus();
         }
@@ -530,7 +530,6 @@ namespace GaldaTec
             webBrowserShow.Visible = true;
             panelData.Visible = false;
             buttonrev.Visible = true;
-            webBrowserShow.Document.BackColor = Color.WhiteSmoke;
             string curwebsiteid = ((LinkLabel)sender).Tag.ToString();
             string[] postrystr = GetAllServicecs.OldPoetryAll(curwebsiteid + "☆1☆selOne");
             if (postrystr != null)
@@ -565,7 +564,7 @@ namespace GaldaTec
                     {
                         biaoti = biaoti + "<div style='padding-top:5px;'><div style='" + gs + "border: 1px solid gray;'>【出处】<div style='padding-left:20px;'>" + chubian + "</div></div></div>";
                     }
-                    webBrowserShow.Document.Body.InnerHtml = biaoti;
+                    webBrowserShow.DocumentText = "<body style='background-color:WhiteSmoke'>" + biaoti + "</body>";
                 }
             }
         }

@@ -104,8 +104,8 @@ namespace GaldaTec {
                             AddLinkLabel(pagep, 20, 50, 350, a1, (Selcountryname + "|" + SelType + "|" + (pagenum - 1)), "上页", "上页", false, "Pages");
                         }
                         if (pp != pagenum) {
-                            AddLinkLabel(pagep, 20, 50, 300, a1, (Selcountryname + "|" + SelType + "|" + (pagenum + 1)), "下页", "下页", false, "Pages");
-                            AddLinkLabel(pagep, 20, 50, 350, a1, (Selcountryname + "|" + SelType + "|" + pp), "尾页", "尾页", false, "Pages");
+                            AddLinkLabel(pagep, 20, 50, 400, a1, (Selcountryname + "|" + SelType + "|" + (pagenum + 1)), "下页", "下页", false, "Pages");
+                            AddLinkLabel(pagep, 20, 50, 450, a1, (Selcountryname + "|" + SelType + "|" + pp), "尾页", "尾页", false, "Pages");
                         }
                     }
                 } else {
@@ -242,7 +242,6 @@ namespace GaldaTec {
             webBrowserShow.Visible = true;
             panelData.Visible = false;
             buttonrev.Visible = true;
-            webBrowserShow.Document.BackColor = Color.WhiteSmoke;
             LinkLabel pLinkLabel = (LinkLabel)sender;
             string[] str = (string[])pLinkLabel.Tag;
             if (str != null) {
@@ -289,7 +288,7 @@ namespace GaldaTec {
                     + "</div></div>";
             }
 
-            webBrowserShow.Document.Body.InnerHtml = stylec;
+            webBrowserShow.DocumentText = "<body style='background-color:WhiteSmoke'>" + stylec + "</body>";
         }
         //鼠标
         private void pnlRight_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e) {

@@ -447,9 +447,6 @@ namespace GaldaTec
             ShowwebBrowser.Visible = true;
             panelData.Visible = false;
             Revbutton.Visible = true;
-            // This relies on the browser holding the about:blank document the designer points it
-            // at.
-            this.ShowwebBrowser.Document.BackColor = Color.WhiteSmoke;
             if (str1 != null)
             {
                 string strstyle = "font-size:12px;font-family:宋体;padding-top:5px;padding-left:0px;line-height:22px;";
@@ -473,7 +470,7 @@ namespace GaldaTec
                           + "【详细解释】<div style='padding-left:20px;'>"
                           + str7 + "</div></div></div>";
                 }
-                this.ShowwebBrowser.Document.Body.InnerHtml = str1;
+                this.ShowwebBrowser.DocumentText = "<body style='background-color:WhiteSmoke'>" + str1 + "</body>";
             }
         }
         private void Pages(object sender, EventArgs e)
