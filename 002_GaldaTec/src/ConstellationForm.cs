@@ -72,7 +72,7 @@ namespace GaldaTec
                 else if (i == 2)
                 {
                     constellationImageUrl = Properties.Resources._421_521;
-                    constellationData = "(4月21～5月21日)";
+                    constellationData = "(4月21日～5月21日)";
                     constellationName = "金牛座";
                 }
                 else if (i == 3)
@@ -233,8 +233,7 @@ namespace GaldaTec
                 buttonrev.Visible = true;
                 // The page is cleared before the reply is checked, so a null or malformed reply
                 // shows an empty page instead of the previous reading.
-                webBrowserShow.Document.Body.InnerHtml = "";
-                webBrowserShow.Document.BackColor = Color.WhiteSmoke;
+                webBrowserShow.DocumentText = "";
                 webBrowserShow.Focus();
                 labelTip.Text = "";
                 labelTip.Visible = false;
@@ -252,7 +251,7 @@ namespace GaldaTec
                         // front of the date on the next line.
                         String names = "<br><font style='color:#8F006D;text-align:center;font-size:14px'>" + sArray[1].Split('(')[0] + "</font>";
                         String m = names + "<div style='padding-top:5px;'><div style='" + cssRed + "border: 1px solid gray;'>出生日期:(" + sArray[1].Split('(')[1] + "<br/>";
-                        webBrowserShow.Document.Body.InnerHtml = m + "<br/>" + sArray[2] + "</div></div>";
+                        webBrowserShow.DocumentText = m + "<br/>" + sArray[2] + "</div></div>";
                     }
                 }
             }
@@ -326,8 +325,7 @@ namespace GaldaTec
             string[] datler = GetAllServicecs.ConstellationAll(cid + "☆selConstellationPairOne");
             webBrowserShow.Visible = true;
             buttonrev.Visible = true;
-            webBrowserShow.Document.Body.InnerHtml = "";
-            webBrowserShow.Document.BackColor = Color.WhiteSmoke;
+            webBrowserShow.DocumentText = "";
             webBrowserShow.Focus();
             labelTip.Text = "";
             labelTip.Visible = false;
@@ -340,7 +338,7 @@ namespace GaldaTec
                     // Unlike a single sign, the whole of part 1 is used as the title, with no date
                     // split.
                     String m = "<br><font style='color:#8F006D;text-align:center;font-size:14px'>" + sArray[1] + "</font>" + "<div style='padding-top:5px;'><div style='" + cssRed + "border: 1px solid gray;'>" + sArray[2] + "</div></div>";
-                    webBrowserShow.Document.Body.InnerHtml = m;
+                    webBrowserShow.DocumentText = m;
                 }
             }
 

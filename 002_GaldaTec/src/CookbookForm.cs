@@ -496,7 +496,7 @@ namespace GaldaTec
                     {
                         if (KeysSql.Split('☆')[3] == "SelIngredients")
                         {
-                            AddLable(20, 0, 25, 5, "以下是主料包含【" + typeStr[0] + "】的菜谱", "1", false);
+                            AddLable(20, 0, 25, 5, "以下是主料包含【" + typeStr[0].Replace('%', '，') + "】的菜谱", "1", false);
                         }
                         else
                         {
@@ -697,8 +697,7 @@ namespace GaldaTec
                 ShowwebBrowser.Visible = true;
                 panelData.Visible = false;
                 buttonRev.Visible = true;
-                ShowwebBrowser.Document.Body.InnerHtml = "";
-                ShowwebBrowser.Document.BackColor = Color.WhiteSmoke;
+                ShowwebBrowser.DocumentText = "";
                 string tag = "";
                 try
                 {
@@ -709,11 +708,11 @@ namespace GaldaTec
                     tag = ((PictureBox)sender).Tag.ToString();
                 }
                 string[] CookbookList = GetAllServicecs.CookbookAll(tag + "☆1☆1☆SelOne");
+                IsShowTip(false, false, "");
                 if (CookbookList != null)
                 {
                     if (CookbookList.Length == 1)
                     {
-                        IsShowTip(false, false, "");
                         string[] CookbookList2 = CookbookList[0].Split('☆');
                         if (CookbookList2.Length == 15)
                         {
@@ -762,27 +761,27 @@ namespace GaldaTec
                             {
                                 HtmlStr2 = HtmlStr2 + "【<font style='" + titleba + "'>心情故事</font>】<div style='padding-left:20px;'>" + CookbookList2[12] + "</div>";
                             }  
-                            ShowwebBrowser.Document.Body.InnerHtml = HtmlStr2 + "</div></div>";
+                            ShowwebBrowser.DocumentText = HtmlStr2 + "</div></div>";
                             ShowwebBrowser.Focus();
                         }
                         else
                         {
-                            ShowwebBrowser.Document.Body.InnerHtml = "<font color='red'>没有您要查看的信息</font>";
+                            ShowwebBrowser.DocumentText = "<font color='red'>没有您要查看的信息</font>";
                         }
                     }
                     else
                     {
-                        ShowwebBrowser.Document.Body.InnerHtml = "<font color='red'>没有您要查看的菜谱信息</font>";
+                        ShowwebBrowser.DocumentText = "<font color='red'>没有您要查看的菜谱信息</font>";
                     }
                 }
                 else
                 {
-                    ShowwebBrowser.Document.Body.InnerHtml = "<font color='red'>没有您要查看的菜谱信息</font>";
+                    ShowwebBrowser.DocumentText = "<font color='red'>没有您要查看的菜谱信息</font>";
                 }
             }
             catch
             {
-                ShowwebBrowser.Document.Body.InnerHtml = "<font color='red'>查找菜谱信息出错</font>";
+                ShowwebBrowser.DocumentText = "<font color='red'>查找菜谱信息出错</font>";
             }
         }
         public int addImg(GroupBox gb, int x, int y, string imgUrl, string id)

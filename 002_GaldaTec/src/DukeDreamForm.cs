@@ -29,7 +29,7 @@ namespace GaldaTec
         {
             DukeDreamForm frm = new DukeDreamForm();
             ShowwebBrowser.Left = 140;
-            ShowwebBrowser.Width = frm.Width - 132;
+            ShowwebBrowser.Width = frm.Width - 140;
             ShowwebBrowser.Height = frm.Height;
             //鼠标滚轮
             this.MouseWheel += new MouseEventHandler(pnlRight_MouseWheel);
@@ -64,7 +64,7 @@ namespace GaldaTec
             else
             {
                 //数据
-                string allStr = "建筑类,新房,浴室,寺庙,古墓,宫殿,学校,银行,公园;生活类,看病,赶车,大火,做菜,游泳,数钱,算命,被盗;物品类,内衣,内裤,衣服,灯,礼物,飞球,古董,轿车;植物类,果实,大树,蔬菜,庄家,水果,梅花,荷花,花海;人物类,人潮,亲友,男人,女人,长辈,老板,名人,敌人;情爱类,情敌,相亲,亲热,新娘,性梦,偷情,分手,求爱;自然类,瀑布,星星,岩石,月夜,田地,彩虹,金矿,悬崖;动物类,白蛇,白马,飞禽,猛兽,宠物,大雁,奶牛,兔子;鬼神类,上帝,神仙,棺材,念佛,仙女,女神,葬礼,烧香;身体类,骨头,胸部,秃头,影子,身体,拔牙,剪发,纹身";
+                string allStr = "建筑类,新房,浴室,寺庙,古墓,宫殿,学校,银行,公园;生活类,看病,赶车,大火,做菜,游泳,数钱,算命,被盗;物品类,内衣,内裤,衣服,灯,礼物,飞球,古董,轿车;植物类,果实,大树,蔬菜,庄稼,水果,梅花,荷花,花海;人物类,人潮,亲友,男人,女人,长辈,老板,名人,敌人;情爱类,情敌,相亲,亲热,新娘,性梦,偷情,分手,求爱;自然类,瀑布,星星,岩石,月夜,田地,彩虹,金矿,悬崖;动物类,白蛇,白马,飞禽,猛兽,宠物,大雁,奶牛,兔子;鬼神类,上帝,神仙,棺材,念佛,仙女,女神,葬礼,烧香;身体类,骨头,胸部,秃头,影子,身体,拔牙,剪发,纹身";
                 string[] typeStrs = allStr.Split(';');
                 int x = 20, y = 5;
                 panelData.Controls.Clear();
@@ -247,8 +247,7 @@ namespace GaldaTec
             Revbutton.Visible = true;
             try
             {
-                ShowwebBrowser.Document.Body.InnerHtml = "";
-                ShowwebBrowser.Document.BackColor = Color.WhiteSmoke;
+                ShowwebBrowser.DocumentText = "";
                 string str1 = str[0];
                 str = str1.Split('☆');
                 if (str != null)
@@ -257,7 +256,7 @@ namespace GaldaTec
                     {
                         string str2 = "font-size:12px;font-family:宋体;padding-top:5px;padding-left:0px;line-height:20px;color:#363636;";
                         string showText = "<font style='text-align:center;font-size:14px;color:green'>梦见" + WebUtility.HtmlEncode(str[1]) + "</font><br>";
-                        ShowwebBrowser.Document.Body.InnerHtml = showText + "<div style='padding-top:5px;'><div style='" + str2 + "border: 1px solid gray;'>" + str[2] + "</div></div>";
+                        ShowwebBrowser.DocumentText = showText + "<div style='padding-top:5px;'><div style='" + str2 + "border: 1px solid gray;'>" + str[2] + "</div></div>";
                     }
                 }
             }

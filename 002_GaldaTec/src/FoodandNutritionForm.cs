@@ -411,8 +411,7 @@ namespace GaldaTec
             Revbutton.Visible = true;
             try
             {
-                ShowwebBrowser.Document.Body.InnerHtml = "";
-                ShowwebBrowser.Document.BackColor = Color.WhiteSmoke;
+                ShowwebBrowser.DocumentText = "";
                 string infoTag = "";
                 try
                 {
@@ -477,7 +476,7 @@ namespace GaldaTec
                         }
                         if (strData[17] != "0")
                         {
-                            strShow = strShow + ">胡罗卜素:" + strData[17] + "(微克)<br/>";
+                            strShow = strShow + ">胡萝卜素:" + strData[17] + "(微克)<br/>";
                         }
                         if (strData[18] != "0")
                         {
@@ -548,22 +547,22 @@ namespace GaldaTec
                         {
                             strShow = strShow + "<div style='padding-top:10px;'><div style='" + otherDiv + "border: 1px solid gray;'>【<font style='" + fontbad + "'>食用人群</font>】<div style='padding-left:20px;'>" + strData[8] + "</div></div></div>";
                         }
-                        ShowwebBrowser.Document.Body.InnerHtml = strShow + "</td></tr></table>";
+                        ShowwebBrowser.DocumentText = strShow + "</td></tr></table>";
                         ShowwebBrowser.Focus();
                     }
                     else
                     {
-                        ShowwebBrowser.Document.Body.InnerHtml = "<font color='red'>没有您要查看的信息</font>";
+                        ShowwebBrowser.DocumentText = "<font color='red'>没有您要查看的信息</font>";
                     }
                 }
                 else
                 {
-                    ShowwebBrowser.Document.Body.InnerHtml = "<font color='red'>没有您要查看的信息</font>";
+                    ShowwebBrowser.DocumentText = "<font color='red'>没有您要查看的信息</font>";
                 }
             }
             catch
             {
-                ShowwebBrowser.Document.Body.InnerHtml = "<font color='red'>没有您要查看的信息</font>";
+                ShowwebBrowser.DocumentText = "<font color='red'>没有您要查看的信息</font>";
             }
         }
         private void Revbutton_Click(object sender, EventArgs e)
@@ -670,7 +669,7 @@ namespace GaldaTec
             this.textBoxName.Name = "textBoxName";
             this.textBoxName.Size = new System.Drawing.Size(89, 21);
             this.textBoxName.TabIndex = 103;
-            this.toolTipStr.SetToolTip(this.textBoxName, "疾病名称(如:感冒)");
+            this.toolTipStr.SetToolTip(this.textBoxName, "食物名称(如:苹果)");
             this.textBoxName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxName_KeyDown);
             // 
             // buttonSelname
@@ -697,7 +696,7 @@ namespace GaldaTec
             this.labelName.Size = new System.Drawing.Size(29, 12);
             this.labelName.TabIndex = 102;
             this.labelName.Text = "名称";
-            this.toolTipStr.SetToolTip(this.labelName, "疾病名称");
+            this.toolTipStr.SetToolTip(this.labelName, "食物名称");
             // 
             // toolTipStr
             // 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using MyDataControl;
 
 namespace GaldaTec
 {  
@@ -473,7 +472,6 @@ namespace GaldaTec
                 ShowwebBrowser.Left = 122;
                 ShowwebBrowser.Width = myForm.Width - 122;
                 ShowwebBrowser.Height = myForm.Height - 45;
-            this.MouseWheel += new MouseEventHandler(pnlRight_MouseWheel);
             AddLable(20, 0, 5, 5, "正在加载数据,请稍后...", "1",false);
             PublicClass.TimeDelay(100);
             Thread myThread = new Thread(selBigType);
@@ -570,7 +568,6 @@ namespace GaldaTec
             panelData.Visible = false;
             Revbutton.Visible = true;
             Revbutton.BringToFront();
-            ShowwebBrowser.Document.BackColor = Color.WhiteSmoke; 
             if (str != null)
             {
                 // Only the first record is used. It must have at least 15 ☆-separated fields,
@@ -634,11 +631,11 @@ namespace GaldaTec
                 }               
                 // Field values are joined into the markup as they stand, so any HTML in them is
                 // rendered by the browser.
-                ShowwebBrowser.Document.Body.InnerHtml = mybo;
+                ShowwebBrowser.DocumentText = mybo;
             }
             else
             {           
-                ShowwebBrowser.Document.Body.InnerHtml = "<font color='red'>没有您要查看的信息</font>";
+                ShowwebBrowser.DocumentText = "<font color='red'>没有您要查看的信息</font>";
             }
         }
 

@@ -187,7 +187,7 @@ namespace GaldaTec
             this.comboBoxMonth.Name = "comboBoxMonth";
             this.comboBoxMonth.Size = new System.Drawing.Size(42, 20);
             this.comboBoxMonth.TabIndex = 112;
-            this.comboBoxMonth.TextChanged += new System.EventHandler(this.comboBoxMonth_TextChanged);
+            this.comboBoxMonth.SelectedIndexChanged += new System.EventHandler(this.comboBoxMonth_TextChanged);
             // 
             // comboBoxDays
             // 
@@ -568,8 +568,7 @@ namespace GaldaTec
                 this.buttonrev.Visible = true;
                 // The body is emptied before the reply is checked. A null reply, or one without
                 // exactly three "☆" parts, leaves a blank page.
-                this.webBrowserShow.Document.Body.InnerHtml = "";
-                this.webBrowserShow.Document.BackColor = Color.WhiteSmoke;
+                this.webBrowserShow.DocumentText = "";
                 this.webBrowserShow.Focus();
                 
                 this.labelTip.Text = "";
@@ -584,7 +583,7 @@ namespace GaldaTec
                         string styleCss = "font-size:12px;font-family:宋体;padding-top:5px;padding-left:0px;line-height:20px;color:#363636;";
                         string hh = "<br><font style='color:#8F006D;text-align:center;font-size:14px'>属相:" + pass[1].Split('(')[0] + "</font><br>";
                         string bbhh = hh + "<div style='padding-top:5px;'><div style='" + styleCss + "border: 1px solid gray;'>" + pass[2] + "</div></div>";
-                        this.webBrowserShow.Document.Body.InnerHtml = bbhh;
+                        this.webBrowserShow.DocumentText = bbhh;
                     }
                 }
             }
@@ -646,8 +645,7 @@ namespace GaldaTec
             //显示结果
             this.webBrowserShow.Visible = true;
             this.buttonrev.Visible = true;
-            this.webBrowserShow.Document.Body.InnerHtml = "";
-            this.webBrowserShow.Document.BackColor = Color.WhiteSmoke;
+            this.webBrowserShow.DocumentText = "";
             if (pass != null)
             {
                 pass = pass[0].Split('☆');
@@ -656,7 +654,7 @@ namespace GaldaTec
                     string styleCss = "font-size:12px;font-family:宋体;padding-top:5px;padding-left:0px;line-height:20px;color:#363636;";
                     string hh = "<br><font style='color:#8F006D;text-align:center;font-size:14px'>生日:" + pass[1].Split('(')[0] + "</font><br>";
                     string bbhh = hh + "<div style='padding-top:5px;'><div style='" + styleCss + "border: 1px solid gray;'>" + pass[2] + "</div></div>";
-                    this.webBrowserShow.Document.Body.InnerHtml = bbhh;
+                    this.webBrowserShow.DocumentText = bbhh;
                 }
             }
             this.webBrowserShow.Focus();
@@ -679,8 +677,7 @@ namespace GaldaTec
             //显示结果
             this.webBrowserShow.Visible = true;
             this.buttonrev.Visible = true;
-            this.webBrowserShow.Document.Body.InnerHtml = "";
-            this.webBrowserShow.Document.BackColor = Color.WhiteSmoke;
+            this.webBrowserShow.DocumentText = "";
             if (pass != null)
             {
                 pass = pass[0].Split('☆');
@@ -689,7 +686,7 @@ namespace GaldaTec
                     string styleCss = "font-size:12px;font-family:宋体;padding-top:5px;padding-left:0px;line-height:20px;color:#363636;";
                     string hh = "<br><font style='color:#8F006D;text-align:center;font-size:14px'>" + pass[1].Split('(')[0] + "</font><br>";
                     string bbhh = hh + "<div style='padding-top:5px;'><div style='" + styleCss + "border: 1px solid gray;'>" + pass[2] + "</div></div>";
-                    this.webBrowserShow.Document.Body.InnerHtml = bbhh;
+                    this.webBrowserShow.DocumentText = bbhh;
                 }
             }
             this.webBrowserShow.Focus();
