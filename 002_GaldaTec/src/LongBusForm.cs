@@ -714,7 +714,7 @@ namespace GaldaTec
                     string[] strArray2 = strArray[i].Split(new char[] { '☆' });
                     // Columns are read by position: 0 start, 1 destination, 2 departure station, 3
                     // arrival, 4 time, 5 distance, 6 coach type, 7 fare, 8 duration, 9 remarks.
-                    if (strArray2.Length > 5)
+                    if (strArray2.Length > 9)
                     {
                         if (i == 0)
                         {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using GaldaTec;
 using GaldaTec.CyviVioDB;
-using GaldaTec.CommonCls;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace GaldaTec
@@ -520,7 +519,7 @@ namespace GaldaTec
 
                         if (i + 1 == dt.Length)
                         {
-                            AddLable(20, 180, XX, 27, "往" + Stationname + "(首 - 末)", "10", false);
+                            AddLable(20, 180, XX, YY - 20 * (i + 1), "往" + Stationname + "(首 - 末)", "10", false);
                         }
                     }
                     // After the last row X stays at that row's right edge. This puts the 返回 link
