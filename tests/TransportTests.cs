@@ -233,6 +233,67 @@ public class TransportTests
     }
 
     [Fact]
+    public void CoachMetroAndFlightsSayWhatIsMissing()
+    {
+        using (var main = new MainForm())
+        {
+            using (var f = new LongBusForm())
+            {
+                f.Show();
+                Ui.Pump();
+                Panel data = Ui.Get<Panel>(f, "panelData");
+                Ui.Get<Tools>(f, "toolStation").Text = "北京";
+                Ui.Click(Ui.Get<Button>(f, "button1"));
+                Assert.Equal(new[] { "请输入长途汽车站!" }, Texts(data));
+                Ui.Get<Tools>(f, "toolsStart").Text = "北京";
+                Ui.Click(Ui.Get<Button>(f, "Addressbut"));
+                Assert.Equal(new[] { "请输入您要到达的地点" }, Texts(data));
+                Ui.Get<Tools>(f, "toolsEnd").Text = "西安";
+                Ui.Click(Ui.Get<Button>(f, "Addressbut"));
+                Assert.Equal(new[] { "没有找到 从 [北京] 到 [西安] 长途汽车信息" }, Texts(data));
+            }
+            using (var f = new MetroForm())
+            {
+                f.Show();
+                Ui.Pump();
+                Ui.Get<ComboBox>(f, "comboBoxCity").SelectedItem = "北京";
+                Label status = Ui.Get<Label>(f, "label1");
+                Ui.Get<TextBox>(f, "AddresstextBox").Text = "西";
+                Assert.Equal(new[] { "请输入您要查询的站点" }, Ui.Messages(() => Ui.Click(Ui.Get<Button>(f, "AddressOnebutton"))));
+                Ui.Get<TextBox>(f, "AddresstextBox").Text = "人民广场";
+                Ui.Click(Ui.Get<Button>(f, "AddressOnebutton"));
+                Assert.Equal("没有您要查询的地铁信息!", status.Text);
+                Ui.Get<TextBox>(f, "StartextBox").Text = "苹果园";
+                Ui.Get<TextBox>(f, "EndtextBox").Text = "中关村";
+                Ui.Click(Ui.Get<Button>(f, "Addressbut"));
+                Assert.Equal("没有找到可以直到的地铁信息!", status.Text);
+                Ui.Get<TextBox>(f, "EndtextBox").Text = "国贸";
+                Ui.Click(Ui.Get<Button>(f, "Addressbut"));
+                Assert.Equal(new[] { "1号线" }, Ui.Get<Panel>(f, "panelData").Controls.OfType<LinkLabel>().Select(l => l.Text));
+            }
+            using (var f = new FlightsForm())
+            {
+                f.Show();
+                Ui.Pump();
+                Panel data = Ui.Get<Panel>(f, "panelData");
+                Label status = Ui.Get<Label>(f, "labelerror");
+                Ui.Click(Link(data, "北京"));
+                Ui.Pump();
+                Assert.Equal("北京-出港 - 航班时刻表", status.Text);
+                Assert.Equal(new[] { "北京 - 上海", "北京 - 广州", "北京 - 武汉" }, Texts(data));
+                Ui.Click(Link(data, "北京 - 上海"));
+                Ui.Pump();
+                Assert.Equal(new[] { "中国国航(CA1501)", "中国国航(CA1831)" }, data.Controls.Cast<Control>().Where(c => c.Text.Contains("(CA")).Select(c => c.Text));
+                Ui.Call(f, "linkLabelAll_LinkClicked", null, null);
+                Ui.Pump();
+                Ui.Click(Link(data, "成都"));
+                Ui.Pump();
+                Assert.Equal("没有找到 成都-出港 - 航班时刻表", status.Text);
+            }
+        }
+    }
+
+    [Fact]
     public void MapOpensThePageThatTakesThePlace()
     {
         Browser.Watch();
