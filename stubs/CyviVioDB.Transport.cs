@@ -263,8 +263,7 @@ namespace GaldaTec.CyviVioDB
 
         static int StopOf(List<string[]> stops, string place, int from)
         {
-            int i = stops.FindIndex(from, s => s[0] == place || s[1] == place);
-            return i;
+            return stops.FindIndex(from, s => s[0] == place || s[1] == place);
         }
 
         /// <summary>
