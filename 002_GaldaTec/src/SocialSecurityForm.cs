@@ -498,6 +498,7 @@ namespace GaldaTec
 			this.labelTip.Size = new System.Drawing.Size(113, 12);
 			this.labelTip.TabIndex = 121;
 			this.labelTip.Text = "正在加载,请稍后...";
+			this.labelTip.Visible = false;
 			// 
 			// linkLabel1
 			// 
