@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -136,6 +137,23 @@ public class ShellTests
     {
         OpensTheChosenCityAndRemembersIt(() => new SocialSecurityForm(), "SocialSecurityDB",
             "http://www.bjld.gov.cn/csibiz/geren.jsp", "广东", "深圳", "http://www.szsi.gov.cn/index_140.htm");
+    }
+
+    [Fact]
+    public void SocialSecurityOffersEverySichuanCityAndRepairsOnlyItsOwnDamagedRegion()
+    {
+        CommonClass.WriteFile("damaged", "SocialSecurityDB", "6", "1");
+        CommonClass.WriteFile("上海|上海", "ProvidentFund", "6", "1");
+        using (MainForm main = new MainForm())
+        {
+            main.Show();
+            Form form = InBody(main, new SocialSecurityForm());
+            PageLoaded(form);
+            Assert.Equal("北京|北京", CommonClass.ReadFile("SocialSecurityDB", "6"));
+            Assert.Equal("上海|上海", CommonClass.ReadFile("ProvidentFund", "6"));
+            Ui.Get<ComboBox>(form, "comboBoxProvince").Text = "四川";
+            Assert.Contains("巴中", Ui.Get<ComboBox>(form, "comboBoxCity").Items.Cast<object>().Select(o => o.ToString()));
+        }
     }
 
     [Fact]
