@@ -87,9 +87,9 @@ namespace GaldaTec
         }
         public static bool IsID(string value)
         {//身份证大全
-            // The first two digits must be one of the listed region codes; the total length can be
-            // 15 to 18, for example 6 + 8 + 3 digits plus x or X makes 18.
-            return Regex.IsMatch(value, "^((11|12|13|14|15|21|22|23|31|32|33|34|35|36|37|41|42|43|44|45|46|50|51|52|53|54|61|62|63|64|65|71|81|82|91)\\d{4})(\\d{6}|\\d{8})((\\d{3}(x|X))|(\\d{3}|\\d{4}))$");
+            // The first two digits must be one of the listed region codes; the total length is 15
+            // (6 + 6 + 3 digits) or 18 (6 + 8 + 3 digits plus a digit, x or X).
+            return Regex.IsMatch(value, "^((11|12|13|14|15|21|22|23|31|32|33|34|35|36|37|41|42|43|44|45|46|50|51|52|53|54|61|62|63|64|65|71|81|82|91)\\d{4})(\\d{6}\\d{3}|\\d{8}\\d{3}(\\d|x|X))$");
         }
         public static bool IsIP(string ip)
         {//IP地址
