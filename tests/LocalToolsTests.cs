@@ -274,7 +274,7 @@ public class LocalToolsTests
 
     [Theory]
     [InlineData("11010519491231002X", "所在地区：北京\n出生日期：1949年12月31日\n性别：女\n校验码：正确")]
-    [InlineData("11010519491231002x", "所在地区：北京\n出生日期：1949年12月31日\n性别：女\n校验码：正确")]
+    [InlineData("11010519491231002x", "所在地区：北京\n出生日期：1949年12月31日\n性别：女\n校验码：正确")]  // lower-case x
     [InlineData("110105194912310021", "所在地区：北京\n出生日期：1949年12月31日\n性别：女\n校验码：错误，应为X")]
     [InlineData("650105491231001", "所在地区：新疆\n出生日期：1949年12月31日\n性别：男\n校验码：15位号码没有校验码")]
     public void PersonIDReadsNumber(string id, string shown)
