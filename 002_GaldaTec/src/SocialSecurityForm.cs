@@ -82,7 +82,7 @@ namespace GaldaTec
 				}
 				else
 				{
-					CommonClass.WriteFile("北京|北京","ProvidentFund","6","1");
+					CommonClass.WriteFile("北京|北京","SocialSecurityDB","6","1");
 				}
 			}
 			else
@@ -109,7 +109,7 @@ namespace GaldaTec
 			// keep the same order and count (31 segments), because the selected province index
 			// picks the segment directly. A segment that repeats the province name, such as 安徽,
 			// offers a province-level lookup, which the switch in buttonAdd_Click keys as "安徽安徽".
-			string QueryWithIdCard=@"北京|天津|重庆|上海|安徽,黄山,六安,马鞍山,巢湖,淮南,滁州,亳州,合肥,宣城,铜陵,安庆,宿州,蚌埠|厦门,三明,泉州|兰州,嘉峪关|广州,东莞,深圳,潮州,清远,珠海,汕头,韶关,江门,湛江,惠州|广西,南宁,柳州,桂林|贵阳,遵义|海南,三亚,海口|邢台|河南,郑州,洛阳,三门峡,新乡,安阳,许昌,平顶山,周口市|武汉,宜昌,十堰,鄂州,仙桃|湖南,长沙,娄底,株洲|大庆|吉林,延边|南京,无锡,苏州,连云港,盐城,扬州,镇江,宿迁,淮安,常州,南通,泰州,徐州|南昌,新余,赣州,吉安|沈阳,鞍山,营口,大连,抚顺,本溪,辽阳|锡林郭勒,满洲里|宁夏|青海|济南,青岛,淄博,东营,枣庄,烟台,济宁,潍坊,泰安,威海,滨州|陕西|太原|成都,雅安,甘孜,阿坝,攀枝花,绵阳,广元,南充,雅安|西藏|乌鲁木齐,阿克苏地,哈密,塔城|昆明,怒江,玉溪,临沧,楚雄|浙江,杭州,宁波,温州,舟山,湖州,绍兴,衢州,丽水,台州,金华,余姚,余杭";
+			string QueryWithIdCard=@"北京|天津|重庆|上海|安徽,黄山,六安,马鞍山,巢湖,淮南,滁州,亳州,合肥,宣城,铜陵,安庆,宿州,蚌埠|厦门,三明,泉州|兰州,嘉峪关|广州,东莞,深圳,潮州,清远,珠海,汕头,韶关,江门,湛江,惠州|广西,南宁,柳州,桂林|贵阳,遵义|海南,三亚,海口|邢台|河南,郑州,洛阳,三门峡,新乡,安阳,许昌,平顶山,周口市|武汉,宜昌,十堰,鄂州,仙桃|湖南,长沙,娄底,株洲|大庆|吉林,延边|南京,无锡,苏州,连云港,盐城,扬州,镇江,宿迁,淮安,常州,南通,泰州,徐州|南昌,新余,赣州,吉安|沈阳,鞍山,营口,大连,抚顺,本溪,辽阳|锡林郭勒,满洲里|宁夏|青海|济南,青岛,淄博,东营,枣庄,烟台,济宁,潍坊,泰安,威海,滨州|陕西|太原|成都,雅安,甘孜,阿坝,攀枝花,绵阳,广元,南充,巴中|西藏|乌鲁木齐,阿克苏地,哈密,塔城|昆明,怒江,玉溪,临沧,楚雄|浙江,杭州,宁波,温州,舟山,湖州,绍兴,衢州,丽水,台州,金华,余姚,余杭";
                 //具体地区
 			string[] cityList = QueryWithIdCard.Split('|')[index].Split(',');
 			if(cityList!=null)
@@ -498,6 +498,7 @@ namespace GaldaTec
 			this.labelTip.Size = new System.Drawing.Size(113, 12);
 			this.labelTip.TabIndex = 121;
 			this.labelTip.Text = "正在加载,请稍后...";
+			this.labelTip.Visible = false;
 			// 
 			// linkLabel1
 			// 
