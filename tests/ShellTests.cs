@@ -24,7 +24,7 @@ public class ShellTests
         return f;
     }
 
-    static int FreePort()
+    internal static int FreePort()
     {
         TcpListener free = new TcpListener(IPAddress.Loopback, 0);
         free.Start();
@@ -223,11 +223,13 @@ public class ShellTests
         }
     }
 
-    [Fact]
-    public void DownloadUnzipsWritesTheShortcutAndStartsTheGame()
+    /// <summary>
+    /// A zip holding, at entry, a small managed "game" that writes its working directory into
+    /// started.txt there.
+    /// </summary>
+    internal static byte[] GameZip(string entry)
     {
-        // The "game": a small managed exe that leaves a marker in its working directory.
-        string exe = Path.Combine(Path.GetTempPath(), "PlantsVsZombies.exe");
+        string exe = Path.Combine(Path.GetTempPath(), Path.GetFileName(entry));
         var options = new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
         var built = new CSharpCodeProvider().CompileAssemblyFromSource(options,
             "class G { static void Main() { System.IO.File.WriteAllText(\"started.txt\", System.Environment.CurrentDirectory); } }");
@@ -235,12 +237,18 @@ public class ShellTests
         MemoryStream zip = new MemoryStream();
         using (ZipOutputStream z = new ZipOutputStream(zip))
         {
-            z.PutNextEntry(new ZipEntry("PlantZombie/PlantsVsZombies.exe"));
+            z.PutNextEntry(new ZipEntry(entry));
             byte[] game = File.ReadAllBytes(exe);
             z.Write(game, 0, game.Length);
         }
-        byte[] body = zip.ToArray();
         File.Delete(exe);
+        return zip.ToArray();
+    }
+
+    [Fact]
+    public void DownloadUnzipsWritesTheShortcutAndStartsTheGame()
+    {
+        byte[] body = GameZip("PlantZombie/PlantsVsZombies.exe");
 
         int port = FreePort();
         HttpListener http = new HttpListener();

@@ -53,8 +53,8 @@ static class Ui
         }
     }
 
-    /// <summary>Runs act, closing every message box it shows; returns the boxes' texts.</summary>
-    public static List<string> Messages(Action act)
+    /// <summary>Runs act, answering every message box it shows; returns the boxes' texts.</summary>
+    public static List<string> Messages(Action act, DialogResult answer = DialogResult.OK)
     {
         List<string> texts = new List<string>();
         Timer timer = new Timer { Interval = 50 };
@@ -65,7 +65,7 @@ static class Ui
                 if (f.GetType().Name != "MessageBoxForm")
                     continue;
                 texts.Add((string)f.GetType().GetField("msgbox_text", All).GetValue(f));
-                f.DialogResult = DialogResult.OK;
+                f.DialogResult = answer;
                 f.Close();
             }
         };

@@ -132,6 +132,7 @@ namespace GaldaTec
         /// </summary>
         public void AddBodyControls(Form f)
         {
+            panelMenu.Visible = panelDesk.Visible = false;//工具窗体自带左侧面板，占满主体区
             panelBody.Controls.Add(f);
             f.BringToFront();
             btnHome.Enabled = true;
@@ -161,6 +162,7 @@ namespace GaldaTec
                 if (f != null)
                     f.Close();
             }
+            panelMenu.Visible = panelDesk.Visible = true;
             btnHome.Enabled = false;
         }
 

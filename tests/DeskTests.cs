@@ -1,0 +1,199 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using GaldaTec;
+using Xunit;
+
+public class DeskTests
+{
+    static readonly string ExeDir = Path.GetDirectoryName(Application.ExecutablePath);
+
+    static readonly string[] Games = { "entAngryBirds", "entPlantZombie", "entFeedingFrenzyTwo", "entlianliankan", "entZhuZhuPets", "entGoldMinerVegas" };
+
+    static string[] Tiles(MainForm main)
+    {
+        return Ui.Get<TableLayoutPanel>(Ui.Get<MyDesk>(main, "myDesk"), "MainPanel").Controls.Cast<Control>().Select(c => c.Name).ToArray();
+    }
+
+    static PictureBox Tile(MainForm main, string code)
+    {
+        return (PictureBox)Ui.Get<TableLayoutPanel>(Ui.Get<MyDesk>(main, "myDesk"), "MainPanel").Controls[code];
+    }
+
+    static string[] Menu(MainForm main, int i)
+    {
+        Ui.Click(Ui.Get<PictureBox>(main, "pbmenu" + i));
+        return Tiles(main);
+    }
+
+    static string NewUser()
+    {
+        string user = "desk" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        Assert.Equal(user, Connectioncs.UserReg(user, "pw", user + "@example.com", "桌面"));
+        return user;
+    }
+
+    /// <summary>Runs act answering 是 to its login prompt; true when the login dialog then opened.</summary>
+    static bool LoginOffered(Action act)
+    {
+        bool opened = false;
+        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+        t.Tick += delegate
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList().OfType<loginForm>())
+            {
+                opened = true;
+                f.Close();
+            }
+        };
+        t.Start();
+        Assert.Contains("是否需要马上登录/注册？", string.Join("", Ui.Messages(act, DialogResult.Yes)));
+        t.Stop();
+        return opened;
+    }
+
+    [Fact]
+    public void MenuEntriesShowTheirGroupsAndMyPanelFollowsTheLogin()
+    {
+        using (MainForm main = new MainForm())
+        {
+            main.Show();
+            Assert.Equal(14, Tiles(main).Length);
+            Assert.Contains("pubcoach", Menu(main, 2));
+            Assert.Contains("lifeshutdown", Menu(main, 3));
+            Assert.Equal(new[] { "moneyForeignExchangeRate", "moneyProvidentFund", "moneySocialSecurity" }, Menu(main, 4));
+            Assert.Contains("entGoldMinerVegas", Menu(main, 5));
+            Assert.Contains("leanChemistry", Menu(main, 6));
+            Assert.Equal(14, Menu(main, 1).Length);
+
+            main.LoginChanged(NewUser());
+            Assert.Empty(Tiles(main));
+            main.LoginChanged("");
+            Assert.Contains("entPlantZombie", Tiles(main));
+        }
+    }
+
+    [Fact]
+    public void EveryToolTileOpensItsToolInTheBodyAndTheWayBackReturns()
+    {
+        using (MainForm main = new MainForm())
+        {
+            main.Show();
+            main.LoginChanged(NewUser());
+            Button home = Ui.Get<Button>(main, "btnHome");
+            foreach (int group in new[] { 2, 3, 4, 5, 6 })
+            {
+                // The six games start no tool in the body; the last test starts one.
+                foreach (string code in Menu(main, group).Where(c => !Games.Contains(c)))
+                {
+                    Assert.Empty(Ui.Messages(() => Ui.Click(Tile(main, code))));
+                    Ui.Pump(50);
+                    Form tool = Ui.Get<Panel>(main, "panelBody").Controls.OfType<Form>().Single();
+                    Assert.Equal(tool.Text, main.GetTopControls());
+                    Assert.False(Ui.Get<Panel>(main, "panelMenu").Visible);
+                    Ui.Messages(() => Ui.Click(home));
+                    Assert.True(tool.IsDisposed);
+                    Assert.Equal("主界面", main.GetTopControls());
+                    Assert.True(Ui.Get<Panel>(main, "panelDesk").Visible);
+                    Menu(main, group);
+                }
+            }
+        }
+    }
+
+    [Fact]
+    public void LoginGuardedToolsPromptALoggedOutUserAndOfferTheLoginDialog()
+    {
+        using (MainForm main = new MainForm())
+        {
+            main.Show();
+            foreach (string code in new[] { "lifenote", "lifescheduling", "lifeweather", "lifereminder" })
+            {
+                Menu(main, 3);
+                Assert.True(LoginOffered(() => Ui.Click(Tile(main, code))));
+                Assert.Equal("主界面", main.GetTopControls());
+            }
+        }
+    }
+
+    [Fact]
+    public void MyPanelKeepsAddedAndRemovedToolsAcrossARestart()
+    {
+        string user = NewUser();
+        using (MainForm main = new MainForm())
+        {
+            main.Show();
+            Menu(main, 2);
+            Assert.True(LoginOffered(() => Ui.Click(Tile(main, "pubbus").Controls.OfType<PictureBox>().Single())));
+
+            main.LoginChanged(user);
+            foreach (string code in new[] { "pubbus", "pubtrain" })
+            {
+                Menu(main, 2);
+                Assert.Equal(new[] { "工具成功定制到我的面板!" }, Ui.Messages(() => Ui.Click(Tile(main, code).Controls.OfType<PictureBox>().Single())));
+            }
+            Assert.Equal(new[] { "pubbus", "pubtrain" }, Menu(main, 1));
+            Ui.Messages(() => Ui.Click(Tile(main, "pubtrain").Controls.OfType<PictureBox>().Single()));
+            Assert.Equal(new[] { "pubbus" }, Tiles(main));
+        }
+        using (MainForm main = new MainForm())
+        {
+            main.Show();
+            main.LoginChanged(user);
+            Assert.Equal(new[] { "pubbus" }, Tiles(main));
+        }
+    }
+
+    [Fact]
+    public void AGameTileDownloadsUnzipsAndStartsTheGameThenStartsItAtOnce()
+    {
+        byte[] body = ShellTests.GameZip("GoldMinerVegas/GMVegas.exe");
+        int port = ShellTests.FreePort();
+        // The desk names its download host; a proxy on this machine answers for it.
+        HttpListener http = new HttpListener();
+        http.Prefixes.Add("http://*:" + port + "/");
+        http.Start();
+        string asked = null;
+        new Thread(() =>
+        {
+            HttpListenerContext c = http.GetContext();
+            asked = c.Request.RawUrl;
+            c.Response.ContentLength64 = body.Length;
+            c.Response.OutputStream.Write(body, 0, body.Length);
+            c.Response.Close();
+        }) { IsBackground = true }.Start();
+        IWebProxy proxy = WebRequest.DefaultWebProxy;
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+        string game = Path.Combine(Path.Combine(ExeDir, "Ent"), "GoldMinerVegas");
+        string marker = Path.Combine(game, "started.txt");
+        try
+        {
+            using (MainForm main = new MainForm())
+            {
+                main.Show();
+                Menu(main, 5);
+                Ui.Click(Tile(main, "entGoldMinerVegas"));
+                for (int i = 0; i < 100 && !File.Exists(marker); i++)
+                    Ui.Pump(100);
+                Assert.Equal("http://downloads.example/UpdaeLoad/Ent/GoldMinerVegas.zip", asked);
+                Assert.Equal(game, File.ReadAllText(marker));
+
+                File.Delete(marker);
+                http.Stop();
+                Ui.Click(Tile(main, "entGoldMinerVegas"));
+                for (int i = 0; i < 100 && !File.Exists(marker); i++)
+                    Ui.Pump(100);
+                Assert.True(File.Exists(marker));
+            }
+        }
+        finally
+        {
+            WebRequest.DefaultWebProxy = proxy;
+            http.Close();
+            Directory.Delete(Path.Combine(ExeDir, "Ent"), true);
+        }
+    }
+}
