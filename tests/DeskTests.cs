@@ -176,17 +176,14 @@ public class DeskTests
                 main.Show();
                 Menu(main, 5);
                 Ui.Click(Tile(main, "entGoldMinerVegas"));
-                for (int i = 0; i < 100 && !File.Exists(marker); i++)
-                    Ui.Pump(100);
+                string started = ShellTests.Started(marker);
                 Assert.Equal("http://downloads.example/UpdaeLoad/Ent/GoldMinerVegas.zip", asked);
-                Assert.Equal(game, File.ReadAllText(marker));
+                Assert.Equal(game, started);
 
                 File.Delete(marker);
                 http.Stop();
                 Ui.Click(Tile(main, "entGoldMinerVegas"));
-                for (int i = 0; i < 100 && !File.Exists(marker); i++)
-                    Ui.Pump(100);
-                Assert.True(File.Exists(marker));
+                Assert.Equal(game, ShellTests.Started(marker));
             }
         }
         finally

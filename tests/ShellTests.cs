@@ -245,6 +245,14 @@ public class ShellTests
         return zip.ToArray();
     }
 
+    /// <summary>Waits up to 10 s for the game to write its marker; returns what it wrote.</summary>
+    internal static string Started(string marker)
+    {
+        for (int i = 0; i < 100 && (!File.Exists(marker) || new FileInfo(marker).Length == 0); i++)
+            Ui.Pump(100);
+        return File.Exists(marker) ? File.ReadAllText(marker) : null;
+    }
+
     [Fact]
     public void DownloadUnzipsWritesTheShortcutAndStartsTheGame()
     {
@@ -277,15 +285,14 @@ public class ShellTests
                 ProgressBar bar = Ui.Get<ProgressBar>(form, "progressBar1");
                 form.Show();
                 string marker = Path.Combine(ent, "PlantZombie", "started.txt");
-                for (int i = 0; i < 100 && !File.Exists(marker); i++)
-                    Ui.Pump(100);
+                string started = Started(marker);
                 Ui.Pump();
                 Assert.True(bar.Value > 0);
                 Assert.True(form.IsDisposed);
                 Assert.True(exit.Enabled);
                 Assert.False(File.Exists(Path.Combine(ent, "PlantZombie.zip")));
                 Assert.True(File.Exists(Path.Combine(ent, "PlantZombie", "PlantsZombies.exe.lnk")));
-                Assert.Equal(Path.Combine(ent, "PlantZombie"), File.ReadAllText(marker));
+                Assert.Equal(Path.Combine(ent, "PlantZombie"), started);
             }
         }
         finally
