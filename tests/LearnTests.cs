@@ -184,9 +184,7 @@ public class LearnTests
         using (new MainForm())
         {
             Browser.Watch();
-            OldPoetryForm made = new OldPoetryForm();
-            Ui.Pump(500);
-            using (OldPoetryForm f = Open(made, 800))
+            using (OldPoetryForm f = Open(new OldPoetryForm(), 800))
             {
                 Panel data = Ui.Get<Panel>(f, "panelData");
                 WebBrowser web = Ui.Get<WebBrowser>(f, "webBrowserShow");
@@ -224,9 +222,7 @@ public class LearnTests
     {
         using (new MainForm())
         {
-            OldPoetryForm made = new OldPoetryForm();
-            Ui.Pump(500);
-            using (OldPoetryForm f = Open(made, 800))
+            using (OldPoetryForm f = Open(new OldPoetryForm(), 800))
             {
                 Panel data = Ui.Get<Panel>(f, "panelData");
                 Search(f, "pAothortextBox", "李", "SelAuthorbutton");

@@ -19,7 +19,6 @@ namespace GaldaTec
             InitializeComponent();
             PublicClass.ShowSkin(MainForm.pMainWin.currentBg, panel1);
             pAothortextBox.Text = "李白";
-            SelAuthorbutton_Click(null, null);
         }
 
         private void OldPoetryForm_Load(object sender, EventArgs e)
@@ -29,6 +28,8 @@ namespace GaldaTec
             webBrowserShow.Width = uu.Width - 132;
             webBrowserShow.Height = uu.Height;
             MouseWheel += new MouseEventHandler(pnlRight_MouseWheel);
+            // 窗口句柄已建立，查询线程才能把结果交回界面线程
+            SelAuthorbutton_Click(null, null);
         }
 
         /// <summary>
