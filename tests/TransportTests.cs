@@ -305,6 +305,10 @@ public class TransportTests
             string page = Browser.Shown(Ui.Get<WebBrowser>(f, "MapwebBrowser"));
             Assert.Equal(Application.StartupPath + "/Map.db", page);
             Assert.Contains("id=\"hiddenText\"", File.ReadAllText(page));
+            // The place the page is handed once it has loaded (setRich with an empty address).
+            string[] place = GetAllServicecs.GetSelIpAddress("").Split(',');
+            Assert.Equal(2, place.Length);
+            Assert.NotEmpty(place[1]);
         }
     }
 }
