@@ -20,7 +20,7 @@ namespace GaldaTec.CyviVioDB
             string[] k = key.Split('☆');
             List<string[]> chars = Rows("xinhua");
             if (k[2] == "XinHuaPinYin")
-                return LearnFound(chars.Select(r => r[2]).Distinct().OrderBy(p => p, StringComparer.Ordinal)
+                return Found(chars.Select(r => r[2]).Distinct().OrderBy(p => p, StringComparer.Ordinal)
                     .GroupBy(p => p.Substring(0, 1).ToUpper())
                     .Select(g => g.Key + "☆" + string.Join("&", g)));
             if (k[2] == "XinhuaRadical")
@@ -30,11 +30,11 @@ namespace GaldaTec.CyviVioDB
                 string hard = string.Join("&", chars.Where(r => r.Length > 9 && r[9] == "难检字").Select(r => r[1]).Distinct());
                 if (hard.Length > 0)
                     groups.Add("难检字☆" + hard);
-                return LearnFound(groups);
+                return Found(groups);
             }
             string text = k[0];
             if (k[2] == "word")
-                return LearnFound(chars.Where(r => r[1] == text).Select(r => LearnRec(r, 9)));
+                return Found(chars.Where(r => r[1] == text).Select(r => LearnRec(r, 9)));
             if (k[2] == "Pyin")
             {
                 int tone = -1;
@@ -43,12 +43,12 @@ namespace GaldaTec.CyviVioDB
                     tone = text[text.Length - 1] - '0';
                     text = text.Substring(0, text.Length - 1);
                 }
-                return LearnFound(chars.Where(r => r[2] == text && (tone < 0 || PinyinTone(r[6]) == tone)).Select(r => LearnRec(r, 9)));
+                return Found(chars.Where(r => r[2] == text && (tone < 0 || PinyinTone(r[6]) == tone)).Select(r => LearnRec(r, 9)));
             }
             if (k[2] == "radical")
             {
                 List<string[]> hits = chars.Where(r => r[4] == text).ToList();
-                return LearnFound(Page(hits.Select(r => LearnRec(r, 8) + "☆" + hits.Count + "☆" + r[8]), 25, int.Parse(k[1])));
+                return Found(Page(hits.Select(r => LearnRec(r, 8) + "☆" + hits.Count + "☆" + r[8]), 25, int.Parse(k[1])));
             }
             return null;
         }
@@ -69,7 +69,7 @@ namespace GaldaTec.CyviVioDB
             string[] k = key.Split('☆');
             if (k.Length != 2 || k[1] != "SelIdioms")
                 return null;
-            return LearnFound(Rows("idioms").Where(r => r[0].Contains(k[0])).Select(r => LearnRec(r, 5)));
+            return Found(Rows("idioms").Where(r => r[0].Contains(k[0])).Select(r => LearnRec(r, 5)));
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace GaldaTec.CyviVioDB
             List<string[]> poems = Rows("poetry");
             Func<string[], bool> match;
             if (k[2] == "selOne")
-                return LearnFound(poems.Where(r => r[0] == k[0])
+                return Found(poems.Where(r => r[0] == k[0])
                     .Select(r => LearnRec(r, 5) + "☆" + LearnRec(r.Skip(6).ToArray(), 3) + "☆" + r[5]));
             else if (k[2] == "selArtist")
                 match = r => r[1].Contains(k[0]);
@@ -94,13 +94,13 @@ namespace GaldaTec.CyviVioDB
             else
                 return null;
             List<string[]> hits = poems.Where(match).ToList();
-            return LearnFound(Page(hits.Select(r => LearnRec(r, 5) + "☆" + hits.Count + "☆" + r[5]), 25, int.Parse(k[1])));
+            return Found(Page(hits.Select(r => LearnRec(r, 5) + "☆" + hits.Count + "☆" + r[5]), 25, int.Parse(k[1])));
         }
 
         /// <summary>"SelAll": every dynasty in order.</summary>
         public string[] HistoryInfoAll(string key)
         {
-            return key == "SelAll" ? LearnFound(Rows("dynasties").Select(r => LearnRec(r, 4))) : null;
+            return key == "SelAll" ? Found(Rows("dynasties").Select(r => LearnRec(r, 4))) : null;
         }
 
         /// <summary>
@@ -111,20 +111,13 @@ namespace GaldaTec.CyviVioDB
         {
             string[] k = key.Split('☆');
             List<string[]> hits = Rows("countries").Where(r => k[3] == "SelTop" || (k[3] == "SelName" && r[0].Contains(k[0]))).ToList();
-            return LearnFound(Page(hits.Select(r => LearnRec(r, 7) + "☆" + hits.Count), int.Parse(k[1]), int.Parse(k[2])));
+            return Found(Page(hits.Select(r => LearnRec(r, 7) + "☆" + hits.Count), int.Parse(k[1]), int.Parse(k[2])));
         }
 
         /// <summary>The first n fields of a row joined by '☆', missing ones empty.</summary>
         static string LearnRec(string[] row, int n)
         {
             return string.Join("☆", row.Concat(Enumerable.Repeat("", n)).Take(n));
-        }
-
-        /// <summary>The records, or null when there are none (the forms' "not found").</summary>
-        static string[] LearnFound(IEnumerable<string> recs)
-        {
-            string[] a = recs.ToArray();
-            return a.Length == 0 ? null : a;
         }
     }
 }

@@ -128,12 +128,6 @@ namespace GaldaTec.CyviVioDB
             return Found(Page(rows.Select(r => r + "☆" + total), int.Parse(k[1]), int.Parse(k[2])));
         }
 
-        static string[] Found(IEnumerable<string> rows)
-        {
-            string[] a = rows.ToArray();
-            return a.Length > 0 ? a : null;
-        }
-
         /// <summary>SQL LIKE '%a%b%': the %-separated parts occur in text in this order.</summary>
         static bool Like(string text, string pattern)
         {

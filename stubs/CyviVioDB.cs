@@ -26,6 +26,15 @@ namespace GaldaTec.CyviVioDB
         }
 
         /// <summary>
+        /// The records, or null when there are none (the forms' "not found").
+        /// </summary>
+        static string[] Found(IEnumerable<string> records)
+        {
+            string[] a = records.ToArray();
+            return a.Length > 0 ? a : null;
+        }
+
+        /// <summary>
         /// Page page (from 1) of pageSize items; the whole list when pageSize is not positive.
         /// </summary>
         static string[] Page(IEnumerable<string> items, int pageSize, int page)
