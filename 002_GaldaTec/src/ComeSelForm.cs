@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -28,8 +27,8 @@ namespace GaldaTec
                 return;
             }
             string prefix = mobile.Substring(0, 7);
-            ShowList(GetAllServicecs.PhoneAreaAll(prefix + "☆SelMobile"), "手机号码 " + mobile + " 的归属地",
-                "没有找到号段" + prefix + "的归属地", new string[] { "省份", "城市", "运营商", "区号" });
+            PublicClass.ShowList(listViewData, labelTip, GetAllServicecs.PhoneAreaAll(prefix + "☆SelMobile"),
+                "手机号码 " + mobile + " 的归属地", "没有找到号段" + prefix + "的归属地", new string[] { "省份", "城市", "运营商", "区号" });
         }
 
         /// <summary>
@@ -44,31 +43,8 @@ namespace GaldaTec
                 MessageBox.Show("请输入城市名称或0开头的3到4位区号");
                 return;
             }
-            ShowList(GetAllServicecs.PhoneAreaAll(area + (isCode ? "☆SelCodeCity" : "☆SelCityCode")), area + " 的查询结果",
-                "没有找到" + area + (isCode ? "对应的城市" : "的区号"), new string[] { "省份", "城市", "区号" });
-        }
-
-        /// <summary>
-        /// 把查询结果列在表格里，没有结果时给出提示
-        /// </summary>
-        private void ShowList(string[] rows, string title, string none, string[] columns)
-        {
-            listViewData.Items.Clear();
-            listViewData.Columns.Clear();
-            labelTip.ForeColor = Color.Red;
-            if (rows == null)
-                labelTip.Text = "查询失败,请检查网络连接";
-            else if (rows.Length == 0)
-                labelTip.Text = none;
-            else
-            {
-                labelTip.ForeColor = Color.Black;
-                labelTip.Text = title;
-                foreach (string c in columns)
-                    listViewData.Columns.Add(c, 100);
-                foreach (string r in rows)
-                    listViewData.Items.Add(new ListViewItem(r.Split('☆')));
-            }
+            PublicClass.ShowList(listViewData, labelTip, GetAllServicecs.PhoneAreaAll(area + (isCode ? "☆SelCodeCity" : "☆SelCityCode")),
+                area + " 的查询结果", "没有找到" + area + (isCode ? "对应的城市" : "的区号"), new string[] { "省份", "城市", "区号" });
         }
 
         /// <summary>

@@ -167,5 +167,28 @@ namespace GaldaTec
             return value;
         }
 
+        /// <summary>
+        /// 把查询结果列在表格里，没有结果时给出提示
+        /// </summary>
+        public static void ShowList(ListView list, Label tip, string[] rows, string title, string none, string[] columns)
+        {
+            list.Items.Clear();
+            list.Columns.Clear();
+            tip.ForeColor = Color.Red;
+            if (rows == null)
+                tip.Text = "查询失败,请检查网络连接";
+            else if (rows.Length == 0)
+                tip.Text = none;
+            else
+            {
+                tip.ForeColor = Color.Black;
+                tip.Text = title;
+                foreach (string c in columns)
+                    list.Columns.Add(c, 100);
+                foreach (string r in rows)
+                    list.Items.Add(new ListViewItem(r.Split('☆')));
+            }
+        }
+
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -29,7 +28,7 @@ namespace GaldaTec
                 return;
             }
             string[] trains = GetAllServicecs.TrainInfoAll(start + "☆" + end + "☆SelStation");
-            ShowList(trains, start + " 到 " + end + " 的列车", "没有找到从" + start + "到" + end + "的列车",
+            PublicClass.ShowList(listViewData, labelTip, trains, start + " 到 " + end + " 的列车", "没有找到从" + start + "到" + end + "的列车",
                 new string[] { "车次", "出发站", "到达站", "开车时间", "到站时间", "历时" });
         }
 
@@ -45,31 +44,8 @@ namespace GaldaTec
                 return;
             }
             string[] stops = GetAllServicecs.TrainInfoAll(num + "☆☆SelNum");
-            ShowList(stops, num + " 次列车经停站", "没有找到" + num + "次列车",
+            PublicClass.ShowList(listViewData, labelTip, stops, num + " 次列车经停站", "没有找到" + num + "次列车",
                 new string[] { "站序", "站名", "到站时间", "开车时间" });
-        }
-
-        /// <summary>
-        /// 把查询结果列在表格里，没有结果时给出提示
-        /// </summary>
-        private void ShowList(string[] rows, string title, string none, string[] columns)
-        {
-            listViewData.Items.Clear();
-            listViewData.Columns.Clear();
-            labelTip.ForeColor = Color.Red;
-            if (rows == null)
-                labelTip.Text = "查询失败,请检查网络连接";
-            else if (rows.Length == 0)
-                labelTip.Text = none;
-            else
-            {
-                labelTip.ForeColor = Color.Black;
-                labelTip.Text = title;
-                foreach (string c in columns)
-                    listViewData.Columns.Add(c, 100);
-                foreach (string r in rows)
-                    listViewData.Items.Add(new ListViewItem(r.Split('☆')));
-            }
         }
 
         /// <summary>
