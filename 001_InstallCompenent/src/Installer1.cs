@@ -24,9 +24,9 @@ namespace InstallCompenent
 
         public static void Main()
         {
-            try
+            foreach (Process eachProcess in Process.GetProcesses())
             {
-                foreach (Process eachProcess in Process.GetProcesses())
+                try
                 {
                     // Matches on name only, so every process with this name is stopped, wherever
                     // it was started from.
@@ -36,9 +36,9 @@ namespace InstallCompenent
                         eachProcess.Close();
                     }
                 }
+                catch
+                { }
             }
-            catch
-            { }
         }
 
         protected override void OnAfterInstall(System.Collections.IDictionary savedState)
@@ -89,7 +89,13 @@ namespace InstallCompenent
                 {
                     if (eachProcess.ProcessName == "GaldaTec" || eachProcess.ProcessName == "GaldaTec.exe")
                     {
-                        eachProcess.Kill();
+                        try
+                        {
+                            eachProcess.Kill();
+                            eachProcess.WaitForExit();
+                        }
+                        catch
+                        { }
                     }
                 }
                 Assembly assem = Assembly.GetExecutingAssembly();
