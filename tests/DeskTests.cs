@@ -2,6 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using GaldaTec;
@@ -147,26 +151,48 @@ public class DeskTests
         }
     }
 
+    /// <summary>Reads one line of an HTTP head.</summary>
+    static string Line(Stream s)
+    {
+        StringBuilder line = new StringBuilder();
+        for (int c = s.ReadByte(); c >= 0 && c != '\n'; c = s.ReadByte())
+            if (c != '\r')
+                line.Append((char)c);
+        return line.ToString();
+    }
+
     [Fact]
     public void AGameTileDownloadsUnzipsAndStartsTheGameThenStartsItAtOnce()
     {
         byte[] body = ShellTests.GameZip("GoldMinerVegas/GMVegas.exe");
-        int port = ShellTests.FreePort();
-        // The desk names its download host; a proxy on this machine answers for it.
-        HttpListener http = new HttpListener();
-        http.Prefixes.Add("http://*:" + port + "/");
-        http.Start();
+        // The desk names its download host; a proxy on this machine answers for it over TLS, with
+        // a certificate for downloads.example that only this test trusts.
+        X509Certificate2 cert = new X509Certificate2(File.ReadAllBytes(Path.Combine(ExeDir, "downloads.example.pfx")), "");
+        TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
         string asked = null;
         new Thread(() =>
         {
-            HttpListenerContext c = http.GetContext();
-            asked = c.Request.RawUrl;
-            c.Response.ContentLength64 = body.Length;
-            c.Response.OutputStream.Write(body, 0, body.Length);
-            c.Response.Close();
+            using (TcpClient c = server.AcceptTcpClient())
+            {
+                Stream s = c.GetStream();
+                asked = Line(s);
+                while (Line(s) != "") { }
+                byte[] ok = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
+                s.Write(ok, 0, ok.Length);
+                SslStream tls = new SslStream(s);
+                tls.AuthenticateAsServer(cert);
+                asked += " " + Line(tls);
+                while (Line(tls) != "") { }
+                byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+                tls.Write(head, 0, head.Length);
+                tls.Write(body, 0, body.Length);
+                tls.Close();
+            }
         }) { IsBackground = true }.Start();
         IWebProxy proxy = WebRequest.DefaultWebProxy;
-        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port);
+        ServicePointManager.ServerCertificateValidationCallback = (o, c, chain, e) => new X509Certificate2(c).Thumbprint == cert.Thumbprint;
         string game = Path.Combine(Path.Combine(ExeDir, "Ent"), "GoldMinerVegas");
         string marker = Path.Combine(game, "started.txt");
         try
@@ -177,11 +203,11 @@ public class DeskTests
                 Menu(main, 5);
                 Ui.Click(Tile(main, "entGoldMinerVegas"));
                 string started = ShellTests.Started(marker);
-                Assert.Equal("http://downloads.example/UpdaeLoad/Ent/GoldMinerVegas.zip", asked);
+                Assert.Equal("CONNECT downloads.example:443 HTTP/1.1 GET /UpdaeLoad/Ent/GoldMinerVegas.zip HTTP/1.1", asked);
                 Assert.Equal(game, started);
 
                 File.Delete(marker);
-                http.Stop();
+                server.Stop();
                 Ui.Click(Tile(main, "entGoldMinerVegas"));
                 Assert.Equal(game, ShellTests.Started(marker));
             }
@@ -189,7 +215,8 @@ public class DeskTests
         finally
         {
             WebRequest.DefaultWebProxy = proxy;
-            http.Close();
+            ServicePointManager.ServerCertificateValidationCallback = null;
+            server.Stop();
             Directory.Delete(Path.Combine(ExeDir, "Ent"), true);
         }
     }

@@ -88,8 +88,10 @@ public class LearnTests
                 List<string> page1 = Links(data);
                 Assert.Equal(27, page1.Count);
                 Assert.Equal(new[] { "江", "下页", "尾页" }, new[] { page1[0], page1[25], page1[26] });
+                Control first = data.Controls[0];
                 Click(data, "下页");
                 Assert.Equal(new[] { "活", "治", "浮", "首页", "上页" }, Links(data));
+                Assert.True(first.IsDisposed);
                 Click(data, "浮");
                 Assert.Contains("【详细解释】<div style='padding-left:20px;'>〈动〉浮，泛也。", Html(web));
 
@@ -191,8 +193,10 @@ public class LearnTests
                 List<string> page1 = Links(data);
                 Assert.Equal(27, page1.Count);
                 Assert.Equal(new[] { "静夜思", "下页", "尾页" }, new[] { page1[0], page1[25], page1[26] });
+                Control first = data.Controls[0];
                 Click(data, "下页");
                 Assert.Equal(new[] { "送友人", "渡荆门送别", "首页", "上页" }, Links(data));
+                Assert.True(first.IsDisposed);
 
                 Search(f, "pNametextBox", "山", "SelNamebutton");
                 Assert.Equal(new[] { "望庐山瀑布", "望天门山", "峨眉山月歌", "独坐敬亭山", "夜宿山寺", "山中问答", "山中与幽人对酌", "望木瓜山" }, Links(data));

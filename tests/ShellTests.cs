@@ -157,6 +157,16 @@ public class ShellTests
     }
 
     [Fact]
+    public void WriteFileAppendsToTheFileItFinds()
+    {
+        CommonClass.WriteFile("上海|上海", "ProvidentFund", "6", "1");
+        string path = Path.Combine(ExeDir, "ProvidentFund.db");
+        string before = File.ReadAllText(path);
+        Assert.True(CommonClass.WriteFile("北京|北京", "ProvidentFund", "6", "2"));
+        Assert.Equal(before + CommonClass.Encrypt("北京|北京", "6") + Environment.NewLine, File.ReadAllText(path));
+    }
+
+    [Fact]
     public void TrafficViolationsOpensTheChosenCityAndRemembersIt()
     {
         OpensTheChosenCityAndRemembersIt(() => new TrafficViolationsForm(), "TrafficViolations",
@@ -354,9 +364,12 @@ public class ShellTests
                 main.Show();
                 DownloadForm form = new DownloadForm("宠物连连看", "http://127.0.0.1:" + port + "/UpdaeLoad/Ent/lianlian.zip",
                     ExeDir + "\\Ent\\lianlian.zip", ExeDir + "\\Ent\\lianlian\\lianliankan.exe");
-                form.Show();
-                for (int i = 0; i < 50 && !form.IsDisposed; i++)
-                    Ui.Pump(100);
+                Assert.Equal(new[] { "宠物连连看加载失败,请重试！" }, Ui.Messages(() =>
+                {
+                    form.Show();
+                    for (int i = 0; i < 50 && !form.IsDisposed; i++)
+                        Ui.Pump(100);
+                }));
                 Assert.True(form.IsDisposed);
                 Assert.True(Ui.Get<ToolStripItem>(main, "menuExit").Enabled);
                 Assert.False(Directory.Exists(Path.Combine(ent, "lianlian")));

@@ -56,10 +56,12 @@ public class TransportTests
                 Ui.Pump(300);
                 Assert.Equal("北京公交线路查询", Ui.Get<Label>(f, "labelTitle").Text);
                 Assert.Contains("103路(北京站东—动物园枢纽站)", Texts(data));
+                Control top = data.Controls[0];
 
                 Ui.Get<Tools>(f, "LinetextBox").Text = "103";
                 Ui.Click(Ui.Get<Button>(f, "Linebut"));
                 Ui.Pump();
+                Assert.True(top.IsDisposed);
                 Ui.Click(Link(data, "103路(北京站东—动物园枢纽站)"));
                 Assert.Equal("103路:北京站东—动物园枢纽站(5:30-23:00)", Ui.Get<Label>(f, "Viewlab").Text);
                 Assert.Equal(new[] { 50, 210 }, data.Controls.Cast<Control>().Where(c => c.Text == "美术馆").Select(c => c.Top));
@@ -149,10 +151,12 @@ public class TransportTests
             Ui.Click(Link(data, "石家庄"));
             Assert.Equal(new[] { "北京", "石家庄", "赵公口长途汽车站", "石家庄客运总站", "09:00", "283公里", "大型高一", "90元", "3.5小时", "" }, Texts(data).Skip(12));
 
+            Control trip = data.Controls[0];
             Ui.Get<Tools>(f, "toolsCity").Text = "西安";
             Ui.Click(Ui.Get<Button>(f, "button2"));
             Ui.Pump();
             Assert.Equal(new[] { "没有找到西安相关信息,请重新输入!" }, Texts(data));
+            Assert.True(trip.IsDisposed);
         }
     }
 
@@ -180,6 +184,11 @@ public class TransportTests
             Ui.Get<TextBox>(f, "AddresstextBox").Text = "人民广场";
             Ui.Click(Ui.Get<Button>(f, "AddressOnebutton"));
             Assert.Equal(new[] { "1号线", "2号线" }, data.Controls.OfType<LinkLabel>().Select(l => l.Text));
+
+            // 1号线 has its own direction headings, so no generic one is written over them.
+            Ui.Click(Link(data, "1号线"));
+            Assert.Equal(new[] { "地铁站点", "往火车站(首班-末班)", "往富锦路(首班-末班)", "往莘庄(首班-末班)" }, Texts(data).Skip(1).Take(4));
+            Assert.DoesNotContain(Texts(data), text => text.EndsWith("(首 - 末)"));
         }
     }
 
@@ -229,6 +238,14 @@ public class TransportTests
             Ui.Click(Ui.Get<Button>(f, "buttonNum"));
             Ui.Pump();
             Assert.Equal("没有找到 XX1次 航班时刻信息", status.Text);
+
+            // No flight on the route: the old results go too.
+            start.Text = "北京";
+            Ui.Get<Tools>(f, "toolsEnd").Text = "成都";
+            Ui.Click(Ui.Get<Button>(f, "buttonStartoEnd"));
+            Ui.Pump();
+            Assert.Equal("北京 到 成都", status.Text);
+            Assert.Empty(data.Controls);
         }
     }
 

@@ -468,7 +468,7 @@ namespace GaldaTec
 			}
 			else
 			{
-				panelData.Controls.Clear();
+				PublicClass.ClearControls(panelData, toolTipStr);
 			}
 		}
 		/// <summary>
@@ -548,7 +548,7 @@ namespace GaldaTec
 			{
 				length = arr.Length;
 			}
-			panelData.Controls.Clear();
+			PublicClass.ClearControls(panelData, toolTipStr);
 			if(length >= 1)
 			{
 				// Result rows split on '☆'. Three fields is a line (id, name, extra). Six fields
@@ -855,7 +855,7 @@ namespace GaldaTec
 		public void ClickLiens(object sender,EventArgs e)
 		{
 			string str = ((Label)sender).Tag.ToString();
-			panelData.Controls.Clear();
+			PublicClass.ClearControls(panelData, toolTipStr);
 			string City = str+",,,";
 			string[] strarr = GetAllServicecs.GetTopBus(City);
 			int length = strarr.Length;
@@ -1154,7 +1154,7 @@ namespace GaldaTec
 			byte[] bytes = System.Text.Encoding.UTF8.GetBytes(str);
 			for (int i = 0; i < bytes.Length; i++) 
 			{
-				builder.Append("%" + System.Convert.ToString(bytes[i], 16));
+				builder.Append("%" + bytes[i].ToString("x2"));
 			}
 			return builder.ToString();
 		}

@@ -145,8 +145,9 @@ namespace GaldaTec
                     else if (writeType == "2")//×·¼ÓÐ´Èë
                     {
                         StreamReader sr = new StreamReader(f);
-                        sw.WriteLine(sr.ReadToEnd() + CommonClass.Encrypt(FileContent, type));
-                        sr.Close();
+                        string old = sr.ReadToEnd();
+                        f.Position = 0;
+                        sw.WriteLine(old + CommonClass.Encrypt(FileContent, type));
                     }
                     sw.Close();
                     f.Close();

@@ -45,6 +45,7 @@ namespace GaldaTec
             webBrowserShow.Left = 155;
             webBrowserShow.Width = frm.Width - 155;
             webBrowserShow.Height = frm.Height;
+            frm.Dispose();
             SelPairbutton.Focus();
         }
 

@@ -200,7 +200,7 @@ namespace GaldaTec
         }
         public void First()
         {
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             IsShowTip(true, false, "正在加载数据,请稍等...");
             string CuisineBigMenu = "晋菜|浙菜|川菜|京菜|鲁菜|苏菜|徽菜|闽菜|粤菜|湘菜|上海菜|少数民族菜|东北菜|西北菜|客家|大众菜|港澳|台湾|西餐|日韩|泰国|其他";
             string[] CuisineList = CuisineBigMenu.Split('|');
@@ -482,7 +482,7 @@ namespace GaldaTec
             int topY = 0;
             int allPage = 0;
             string[] typeStr = KeysSql.Split('☆');
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             for (int i = 0; i < count; i++)
             {
                 string[] onetable = str[i].Split('☆');

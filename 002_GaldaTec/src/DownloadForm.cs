@@ -89,16 +89,18 @@ namespace GaldaTec
                         {
                             fstream.Write(buffer, 0, tmp);
                             span += tmp;
-                            progressBar1.Invoke(new setProcess(addProgressBar1_value), 1);
+                            progressBar1.Invoke(new setProcess(addProgressBar1_value), span / 1024 - (span - tmp) / 1024);
                             labelpro.Invoke(new setText(UpdateText), "", 2);
                         }
                         else
                             isOK = true;
                     }
+                    myResponse.Close();
                     fstream.Flush();
                     fstream.Close();
                     labelTitle.Invoke(new setText(UpdateText), "正在初始化“" + fileName + "”，请稍等...", 1);
-                    UnZipFile(filePath, filePath.Substring(0, filePath.LastIndexOf('\\')));
+                    if (!UnZipFile(filePath, filePath.Substring(0, filePath.LastIndexOf('\\'))))
+                        throw new IOException(filePath);
                     MainForm.pMainWin.NotifyEnableM(10);
                     switch (fileName)
                     {
@@ -122,6 +124,7 @@ namespace GaldaTec
                 catch
                 {
                     MainForm.pMainWin.NotifyEnableM(10);
+                    MessageBox.Show(fileName + "加载失败,请重试！");
                 }
                 finally
                 {

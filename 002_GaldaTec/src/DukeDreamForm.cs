@@ -31,6 +31,7 @@ namespace GaldaTec
             ShowwebBrowser.Left = 140;
             ShowwebBrowser.Width = frm.Width - 140;
             ShowwebBrowser.Height = frm.Height;
+            frm.Dispose();
             //鼠标滚轮
             this.MouseWheel += new MouseEventHandler(pnlRight_MouseWheel);
 
@@ -67,7 +68,7 @@ namespace GaldaTec
                 string allStr = "建筑类,新房,浴室,寺庙,古墓,宫殿,学校,银行,公园;生活类,看病,赶车,大火,做菜,游泳,数钱,算命,被盗;物品类,内衣,内裤,衣服,灯,礼物,飞球,古董,轿车;植物类,果实,大树,蔬菜,庄稼,水果,梅花,荷花,花海;人物类,人潮,亲友,男人,女人,长辈,老板,名人,敌人;情爱类,情敌,相亲,亲热,新娘,性梦,偷情,分手,求爱;自然类,瀑布,星星,岩石,月夜,田地,彩虹,金矿,悬崖;动物类,白蛇,白马,飞禽,猛兽,宠物,大雁,奶牛,兔子;鬼神类,上帝,神仙,棺材,念佛,仙女,女神,葬礼,烧香;身体类,骨头,胸部,秃头,影子,身体,拔牙,剪发,纹身";
                 string[] typeStrs = allStr.Split(';');
                 int x = 20, y = 5;
-                panelData.Controls.Clear();
+                PublicClass.ClearControls(panelData, toolTipStr);
                 for (int n = 0; n < typeStrs.Length; n++)
                 {
                     string aStr = typeStrs[n];
@@ -137,12 +138,12 @@ namespace GaldaTec
             keyWords = WordtextBox.Text.ToString().Trim();
             if (keyWords.Length < 1)
             {
-                panelData.Controls.Clear();
+                PublicClass.ClearControls(panelData, toolTipStr);
                 AddLable(20, 0, 5, 5, "请输入梦境关键字", "2", false);
                 return;
 
             }
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             if (!PublicClass.IsCN(keyWords))
             {
                 AddLable(20, 0, 5, 5, "请正确输入梦境关键字", "2", false);
@@ -170,7 +171,7 @@ namespace GaldaTec
                 string[] allInfo = GetAllServicecs.DreamsInfoAll(keyWords + "☆20☆" + PagesNum + "☆" + SelType);
                 if (allInfo != null)
                 {
-                    panelData.Controls.Clear();
+                    PublicClass.ClearControls(panelData, toolTipStr);
                     if (SelType == "SelDreamland")
                     {
                         if (allInfo.Length == 1)
@@ -232,7 +233,7 @@ namespace GaldaTec
                 }
                 else
                 {
-                    panelData.Controls.Clear();
+                    PublicClass.ClearControls(panelData, toolTipStr);
                     AddLable(20, 0, 5, 5, "没有您要查询的信息", "2", false);
                 }
             }
@@ -473,7 +474,7 @@ namespace GaldaTec
             keyWords = str;
             SelType = "SelDreamland";
             PagesNum = 1;
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             AddLable(20, 0, 5, 5, "正在查询...", "1", false);
             PublicClass.TimeDelay(100);
             Thread myThread = new Thread(new ThreadStart(SelKeyWords));
@@ -488,7 +489,7 @@ namespace GaldaTec
             keyWords = str;
             SelType = "SelType";
             PagesNum = 1;
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             AddLable(20, 0, 5, 5, "正在查询...", "1", false);
             PublicClass.TimeDelay(100);
             Thread myThread = new Thread(new ThreadStart(SelKeyWords));

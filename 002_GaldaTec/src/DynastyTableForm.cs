@@ -76,7 +76,7 @@ namespace GaldaTec {
                 PublicClass.TimeDelay(100);
 
                 string[] Allstr = GetAllServicecs.HistoryInfoAll("SelAll");
-                panelData.Controls.Clear();
+                PublicClass.ClearControls(panelData, null);
                 if (Allstr != null) {
                     int a = Allstr.Length;
                     int y = 5;

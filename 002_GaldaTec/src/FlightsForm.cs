@@ -191,7 +191,7 @@ namespace GaldaTec
                             int Count = IArray.Length;
                             if (Count > 0)
                             {
-                                panelData.Controls.Clear();
+                                PublicClass.ClearControls(panelData, null);
                                 int y = 5;
                                 int x = 5;
                                 for (int i = 0; i < Count; i++)
@@ -396,9 +396,9 @@ namespace GaldaTec
 
                         lab(toolsStart.Text + " 到 " + toolsEnd.Text, false);
                         int Count = IArray.Length;
+                        PublicClass.ClearControls(panelData, null);
                         if (Count > 0)
                         {
-                            panelData.Controls.Clear();
                             int y = 5;
                             int x = 5;
                             string[] arrayairname = null;
@@ -511,7 +511,7 @@ namespace GaldaTec
                     int Count = IArray.Length;
                     if (Count > 0)
                     {
-                        panelData.Controls.Clear();
+                        PublicClass.ClearControls(panelData, null);
                         int y = 5;
                         int x = 5;
                         string[] arrayairname = null;
@@ -763,7 +763,7 @@ namespace GaldaTec
                     int Count = IArray.Length;
                     if (Count > 0)
                     {
-                        panelData2.Controls.Clear();
+                        PublicClass.ClearControls(panelData2, null);
                         
                         lab(keyStr + "次 航班时刻表", false);
 

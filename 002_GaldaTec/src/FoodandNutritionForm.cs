@@ -46,6 +46,7 @@ namespace GaldaTec
             ShowwebBrowser.Left = 122;
             ShowwebBrowser.Width = SelFoodForm.Width - 122;
             ShowwebBrowser.Height = SelFoodForm.Height - 45;
+            SelFoodForm.Dispose();
             textBoxName.Focus();
         }
         #endregion
@@ -68,7 +69,7 @@ namespace GaldaTec
         {
             Revbutton_Click(sender, e);
             string myFoodKeyWord = textBoxName.Text;
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             if (myFoodKeyWord.Length > 0)
             {
                 FoodKeyWord = myFoodKeyWord;
@@ -102,7 +103,7 @@ namespace GaldaTec
             else
             {
                 string[] strdata = GetAllServicecs.FoodNutritionInfoAll(FoodKeyWord + "☆10☆" + FoodKeyPageNum +"☆"+FoodKeyType);
-                panelData.Controls.Clear();
+                PublicClass.ClearControls(panelData, toolTipStr);
                 if (strdata != null)
                 {
                     int strlen = strdata.Length;
@@ -181,7 +182,7 @@ namespace GaldaTec
                 panelData.BeginInvoke(new myWeiTuo(addFoodType));
             }
             else{
-                panelData.Controls.Clear();
+                PublicClass.ClearControls(panelData, toolTipStr);
                 string strT = "谷类&蔬菜&蛋类&调味品&干豆&坚果种子&酒精饮料&菌藻&禽肉&乳类&软饮料&薯类淀粉&水果&速食食品&糖蜜饯&小吃甜饼&畜肉&婴幼儿食品&油脂&鱼虾蟹贝&药食及其它";
                 string[] redata = strT.Split('&');
                 int wirrhgid = 5;
@@ -371,7 +372,7 @@ namespace GaldaTec
         {
             string typestr = ((LinkLabel)sender).Text;
             //子分类
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             FoodKeyWord = typestr;
             FoodKeyType = "selBigType";
             FoodKeyPageNum = 1;
@@ -394,7 +395,7 @@ namespace GaldaTec
                 FoodKeyWord = strdata[0];
                 FoodKeyType = strdata[1];
                 FoodKeyPageNum = int.Parse(strdata[2]);
-                panelData.Controls.Clear();
+                PublicClass.ClearControls(panelData, toolTipStr);
                 AddLable(20, 0, 5, 5, "正在查询...", "1", false);
                 PublicClass.TimeDelay(100);
                 System.Threading.Thread myThread = new System.Threading.Thread(new System.Threading.ThreadStart(SelFoodKeyWord));

@@ -28,7 +28,7 @@ namespace GaldaTec
             panelData.Visible = true;//显示相关词语的列表的panel
             Revbutton.Visible = false;
             string Findstr = CYtextBox.Text.ToString().Trim();
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             if (Findstr.Length >= 2)
             {
                 Label l = new Label();
@@ -66,7 +66,7 @@ namespace GaldaTec
             {
                 string Findstr = CYtextBox.Text.ToString().Trim();
                 string[] strTemp = GetAllServicecs.IdiomsAll(Findstr + "☆SelIdioms");//按照条件去查询
-                panelData.Controls.Clear();
+                PublicClass.ClearControls(panelData, toolTipStr);
                 if (strTemp != null)
                 {
                     int allnum = strTemp.Length;
@@ -261,6 +261,7 @@ namespace GaldaTec
             ShowwebBrowser.Left = 0;
             ShowwebBrowser.Width = p.Width;
             ShowwebBrowser.Height = p.Height - 35;
+            p.Dispose();
             this.MouseWheel += new MouseEventHandler(pnlRight_MouseWheel);
             CYtextBox.Text = "亡羊";
             //使用线程加载

@@ -70,7 +70,7 @@ namespace GaldaTec
                 // re-posts this method through BeginInvoke, so the window stays blocked until
                 // IllInfoAll returns.
                 string[] s = GetAllServicecs.IllInfoAll("☆☆☆selBigType");               
-                panelData.Controls.Clear();
+                PublicClass.ClearControls(panelData, toolTipStr);
                 if (s != null)
                 {
                     int i = s.Length;
@@ -149,7 +149,7 @@ namespace GaldaTec
                     // The request is "query☆25☆page☆type", where 25 is the page size that ShowData
                     // also divides by.
                     s = GetAllServicecs.IllInfoAll(SubClass + "☆25☆" + Pagenum + "☆" + SelType);                 
-                    panelData.Controls.Clear();
+                    PublicClass.ClearControls(panelData, toolTipStr);
                     if (s != null)
                     {
                         ShowData(s);
@@ -161,7 +161,7 @@ namespace GaldaTec
                 }
                 else
                 {
-                    panelData.Controls.Clear();
+                    PublicClass.ClearControls(panelData, toolTipStr);
                     AddLable(20, 0, 5, 5, "操作错误", "2",false);
                 }
             }
@@ -413,7 +413,7 @@ namespace GaldaTec
             SubClass = ((LinkLabel)sender).Tag.ToString();
             PagesNum = "1";
             SelType = "selSubClass";
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             AddLable(20, 0, 5, 5, "正在查询,请稍后...", "1",false);
             PublicClass.TimeDelay(200);
             Thread myThread = new Thread(selSmallType);
@@ -472,6 +472,7 @@ namespace GaldaTec
                 ShowwebBrowser.Left = 122;
                 ShowwebBrowser.Width = myForm.Width - 122;
                 ShowwebBrowser.Height = myForm.Height - 45;
+            myForm.Dispose();
             AddLable(20, 0, 5, 5, "正在加载数据,请稍后...", "1",false);
             PublicClass.TimeDelay(100);
             Thread myThread = new Thread(selBigType);
@@ -486,7 +487,7 @@ namespace GaldaTec
             // detail page was open.
             Revbutton_Click(sender ,e);
             string str = textBoxSymptoms.Text.ToString().Trim();
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             // Input must be at least 2 characters after trimming, and PublicClass.IsCN must accept
             // it. The name search below has only the length check.
             if (str.Length > 1 )
@@ -526,7 +527,7 @@ namespace GaldaTec
         {
             Revbutton_Click(sender, e);
             string str = textBoxName.Text.ToString().Trim();
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             if (str.Length > 1)
             {                
                 SubClass = str;

@@ -201,7 +201,7 @@ namespace GaldaTec
                 if (str.Length > 0)
                 {
                     string[] strArray = GetAllServicecs.GetCoach("StartCity☆" + str);
-                    this.panelData.Controls.Clear();
+                    PublicClass.ClearControls(this.panelData, this.toolTipStr);
                     if (strArray.Length > 0)
                     {
                         int x = 5;
@@ -533,7 +533,7 @@ namespace GaldaTec
         private void LongBusCity_Click(object sender, EventArgs e)
         {
             LinkLabel label = (LinkLabel)sender;
-            this.panelData.Controls.Clear();
+            PublicClass.ClearControls(this.panelData, this.toolTipStr);
             this.GetCoach(label.Text);
         }
 
@@ -601,7 +601,7 @@ namespace GaldaTec
 
         public void se()
         {
-            this.panelData.Controls.Clear();
+            PublicClass.ClearControls(this.panelData, this.toolTipStr);
             string str = this.toolsStart.Text.Trim();
             string str2 = this.toolsEnd.Text.Trim();
             // Both places must be longer than one character. Focus moves to the first box that
@@ -653,7 +653,7 @@ namespace GaldaTec
             {
                 string str = this.StartStationStr1;
                 string[] strArray = GetAllServicecs.GetCoach("StartStation☆" + str);
-                this.panelData.Controls.Clear();
+                PublicClass.ClearControls(this.panelData, this.toolTipStr);
                 if (strArray.Length > 0)
                 {
                     int x = 5;
@@ -703,12 +703,11 @@ namespace GaldaTec
                 type = "StartEndStartStation";
             }
             string[] strArray = GetAllServicecs.GetCoach(type + "☆" + Start + "☆" + End);
-            // The panel is cleared only when the service returns records. With an empty response,
-            // the panel keeps whatever it already showed.
+            // The panel is cleared first, so an empty response leaves no old results behind.
+            PublicClass.ClearControls(this.panelData, this.toolTipStr);
             if (strArray.Length > 0)
             {
                 int y = 5;
-                this.panelData.Controls.Clear();
                 for (int i = 0; i < strArray.Length; i++)
                 {
                     string[] strArray2 = strArray[i].Split(new char[] { '☆' });
@@ -788,7 +787,7 @@ namespace GaldaTec
             {
                 PublicClass.TimeDelay(100);
                 string str = this.toolsCity.Text.Trim();
-                this.panelData.Controls.Clear();
+                PublicClass.ClearControls(this.panelData, this.toolTipStr);
                 if (str.Length > 1)
                 {
                     this.GetCoach(str);
@@ -945,7 +944,7 @@ namespace GaldaTec
                 }
                 else
                 {
-                    this.panelData.Controls.Clear();
+                    PublicClass.ClearControls(this.panelData, this.toolTipStr);
                     this.AddLable(20, 0, 10, 10, "请输入长途汽车站!", "2", false);
                 }
                 this.toolStation.Focus();
@@ -987,7 +986,7 @@ namespace GaldaTec
 
         private void button1_Click(object sender, EventArgs e)
         {
-            this.panelData.Controls.Clear();
+            PublicClass.ClearControls(this.panelData, this.toolTipStr);
             string str = this.toolStation.Text.Trim();
             if (str.Length > 2)
             {
@@ -1003,7 +1002,7 @@ namespace GaldaTec
         private void button2_Click(object sender, EventArgs e)
         {
             string str = this.toolsCity.Text.Trim();
-            this.panelData.Controls.Clear();
+            PublicClass.ClearControls(this.panelData, this.toolTipStr);
             if (str.Length > 1)
             {
                 this.GetCoach(str);

@@ -317,6 +317,7 @@ namespace GaldaTec
             this.webBrowserShow.Left = 145;
             this.webBrowserShow.Width = llForm.Width - 145;
             this.webBrowserShow.Height = llForm.Height - 10;
+            llForm.Dispose();
             ShowConstellation();
             ShowDays();
         }

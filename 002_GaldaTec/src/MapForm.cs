@@ -19,6 +19,7 @@ namespace GaldaTec {
             MapwebBrowser.Left = form.Left + 1;
             MapwebBrowser.Width = form.Width - 2;
             MapwebBrowser.Height = form.Height;
+            form.Dispose();
             MapwebBrowser.Navigate(Application.StartupPath + "/Map.db");
         }
         private void MapwebBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) {

@@ -109,7 +109,7 @@ namespace GaldaTec
                 this.labelTitle.Text = City + "地铁查询";
                 int X = 5;
                 int Y = 5;
-                this.panelData.Controls.Clear();
+                PublicClass.ClearControls(this.panelData, this.toolTipStr);
                 string[] arr = null;
                 for (int i = 0; i < dt.Length; i++)
                 {
@@ -372,7 +372,7 @@ namespace GaldaTec
             string[] dt = GetAllServicecs.GetMetroAll(LiensNum + "☆☆☆GetMetroNum");
             if (dt != null)
             {
-                this.panelData.Controls.Clear();
+                PublicClass.ClearControls(this.panelData, this.toolTipStr);
                 int X = 5;
                 int Y = 5;
                 int XX = 5;
@@ -517,7 +517,8 @@ namespace GaldaTec
                         }
                         X = AddLable(20, 90, X, YY, downfirsttime, "1", bo);
 
-                        if (i + 1 == dt.Length)
+                        // Only the generic heading leaves the gap; XX stays 5 for lines with fixed headings.
+                        if (i + 1 == dt.Length && XX != 5)
                         {
                             AddLable(20, 180, XX, YY - 20 * (i + 1), "往" + Stationname + "(首 - 末)", "10", false);
                         }

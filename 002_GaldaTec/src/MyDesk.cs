@@ -73,9 +73,9 @@ namespace GaldaTec
             {
                 try
                 {
-                    MainPanel.Controls.Clear();
+                    PublicClass.ClearControls(MainPanel, toolTip1);
                     int toolNum = MyToolList.Count;
-                    columnNum = (this.Width) / WidthHeight;
+                    columnNum = Math.Max(1, (this.Width) / WidthHeight);
                     int rowNum = toolNum / columnNum;
                     if (toolNum % columnNum != 0)
                         rowNum++;
@@ -237,7 +237,7 @@ namespace GaldaTec
                     tinfos = GetPublicInfo();
                     break;
             }
-            MainPanel.Controls.Clear();
+            PublicClass.ClearControls(MainPanel, toolTip1);
             if (tinfos == null || tinfos.Length == 0)
                 return;
             int toolNum = tinfos.Length;
@@ -451,6 +451,7 @@ namespace GaldaTec
             }
             else
             {
+                DeletelMyToolList(selectpictrue.Tag.ToString().Split('-')[0]);
                 MessageBox.Show("工具定制失败!");
             }
            
@@ -842,7 +843,7 @@ namespace GaldaTec
                         }
                     }
                     else
-                        new DownloadForm("愤怒的小鸟", "http://downloads.example/UpdaeLoad/Ent/Angry Birds.zip", path + "\\Ent\\Angry Birds.zip", path + "\\Ent\\Angry Birds\\AngryBirds cn.exe").ShowDialog();
+                        new DownloadForm("愤怒的小鸟", "https://downloads.example/UpdaeLoad/Ent/Angry Birds.zip", path + "\\Ent\\Angry Birds.zip", path + "\\Ent\\Angry Birds\\AngryBirds cn.exe").ShowDialog();
                     return;
                 case "entPlantZombie":
                     string path1 = System.IO.Directory.GetParent(Application.ExecutablePath).ToString(); //EXE路径    
@@ -858,7 +859,7 @@ namespace GaldaTec
                         }
                     }
                     else
-                        new DownloadForm("植物大战僵尸", "http://downloads.example/UpdaeLoad/Ent/PlantZombie.zip", path1 + "\\Ent\\PlantZombie.zip", path1 + "\\Ent\\PlantZombie\\PlantsZombies.exe.lnk").ShowDialog();
+                        new DownloadForm("植物大战僵尸", "https://downloads.example/UpdaeLoad/Ent/PlantZombie.zip", path1 + "\\Ent\\PlantZombie.zip", path1 + "\\Ent\\PlantZombie\\PlantsZombies.exe.lnk").ShowDialog();
                     return;
                 case "entFeedingFrenzyTwo":
                     string path2 = System.IO.Directory.GetParent(Application.ExecutablePath).ToString(); //EXE路径    
@@ -874,7 +875,7 @@ namespace GaldaTec
                         }
                     }
                     else
-                        new DownloadForm("大鱼吃小鱼", "http://downloads.example/UpdaeLoad/Ent/FeedingTwo.zip", path2 + "\\Ent\\FeedingTwo.zip", path2 + "\\Ent\\FeedingTwo\\FeedingFrenzyTwo.exe.lnk").ShowDialog();
+                        new DownloadForm("大鱼吃小鱼", "https://downloads.example/UpdaeLoad/Ent/FeedingTwo.zip", path2 + "\\Ent\\FeedingTwo.zip", path2 + "\\Ent\\FeedingTwo\\FeedingFrenzyTwo.exe.lnk").ShowDialog();
                     return;
                 case "entlianliankan":
                     string path3 = System.IO.Directory.GetParent(Application.ExecutablePath).ToString(); //EXE路径    
@@ -890,7 +891,7 @@ namespace GaldaTec
                         }
                     }
                     else
-                        new DownloadForm("宠物连连看", "http://downloads.example/UpdaeLoad/Ent/lianlian.zip", path3 + "\\Ent\\lianlian.zip", path3 + "\\Ent\\lianlian\\lianliankan.exe").ShowDialog();
+                        new DownloadForm("宠物连连看", "https://downloads.example/UpdaeLoad/Ent/lianlian.zip", path3 + "\\Ent\\lianlian.zip", path3 + "\\Ent\\lianlian\\lianliankan.exe").ShowDialog();
                     return;
                 case "entZhuZhuPets":
                     string path4 = System.IO.Directory.GetParent(Application.ExecutablePath).ToString(); //EXE路径    
@@ -906,7 +907,7 @@ namespace GaldaTec
                         }
                     }
                     else
-                        new DownloadForm("仓鼠球", "http://downloads.example/UpdaeLoad/Ent/Hamsterball.zip", path4 + "\\Ent\\Hamsterball.zip", path4 + "\\Ent\\Hamsterball\\ZhuZhuPets.exe.lnk").ShowDialog();
+                        new DownloadForm("仓鼠球", "https://downloads.example/UpdaeLoad/Ent/Hamsterball.zip", path4 + "\\Ent\\Hamsterball.zip", path4 + "\\Ent\\Hamsterball\\ZhuZhuPets.exe.lnk").ShowDialog();
                     return;
                 case "entGoldMinerVegas":
                     string path5 = System.IO.Directory.GetParent(Application.ExecutablePath).ToString(); //EXE路径    
@@ -922,7 +923,7 @@ namespace GaldaTec
                         }
                     }
                     else
-                        new DownloadForm("黄金矿工", "http://downloads.example/UpdaeLoad/Ent/GoldMinerVegas.zip", path5 + "\\Ent\\GoldMinerVegas.zip", path5 + "\\Ent\\GoldMinerVegas\\GMVegas.exe.lnk").ShowDialog();
+                        new DownloadForm("黄金矿工", "https://downloads.example/UpdaeLoad/Ent/GoldMinerVegas.zip", path5 + "\\Ent\\GoldMinerVegas.zip", path5 + "\\Ent\\GoldMinerVegas\\GMVegas.exe.lnk").ShowDialog();
                     return;
                 default:
                     MessageBox.Show("敬请期待...");
@@ -971,7 +972,7 @@ namespace GaldaTec
         {
             try
             {
-                foreach (ToolInfo t in MyToolList)
+                foreach (ToolInfo t in MyToolList.ToArray())
                 {
                     if (t.ID == code)
                     {

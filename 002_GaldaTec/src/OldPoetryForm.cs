@@ -27,6 +27,7 @@ namespace GaldaTec
             webBrowserShow.Left = 132;
             webBrowserShow.Width = uu.Width - 132;
             webBrowserShow.Height = uu.Height;
+            uu.Dispose();
             MouseWheel += new MouseEventHandler(pnlRight_MouseWheel);
             // 窗口句柄已建立，查询线程才能把结果交回界面线程
             SelAuthorbutton_Click(null, null);
@@ -83,7 +84,7 @@ namespace GaldaTec
             webBrowserShow.Visible = false;
             panelData.Visible = true;
             buttonrev.Visible = false;
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             string curid = pNametextBox.Text.ToString().Trim();
             if (curid.Length > 0)
             {
@@ -111,7 +112,7 @@ namespace GaldaTec
             webBrowserShow.Visible = false;
             panelData.Visible = true;
             buttonrev.Visible = false;
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             string curid = pAothortextBox.Text.ToString().Trim();
             if (curid.Length > 1)
             {
@@ -140,7 +141,7 @@ namespace GaldaTec
             webBrowserShow.Visible = false;
             panelData.Visible = true;
             buttonrev.Visible = false;
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             string curid = pStrtextBox.Text.ToString().Trim();
             if (curid.Length >= 4 && curid.Length <= 7)
             {
@@ -197,7 +198,7 @@ namespace GaldaTec
         {
             string ccsId = pAothortextBox.Text.ToString().Trim();
             string[] ccstr = GetAllServicecs.OldPoetryAll(ccsId + "☆" + pagenum + "☆selauthor");
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             if (ccstr != null)
             {
                 if (ccstr.Length > 0)
@@ -246,7 +247,7 @@ namespace GaldaTec
         {
             string ccsId = pStrtextBox.Text.ToString().Trim();
             string[] ccstr = GetAllServicecs.OldPoetryAll(ccsId + "☆" + pagenum + "☆selArticle");
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             if (ccstr != null)
             {
                 if (ccstr.Length > 0)
@@ -295,7 +296,7 @@ namespace GaldaTec
         {
             string ccsId = pNametextBox.Text.ToString().Trim();
             string[] ccstr = GetAllServicecs.OldPoetryAll(ccsId + "☆" + pagenum + "☆selArtist");
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             if (ccstr != null)
             {
                 if (ccstr.Length > 0)
@@ -329,7 +330,7 @@ namespace GaldaTec
             }
             else
             {
-                panelData.Controls.Clear();
+                PublicClass.ClearControls(panelData, toolTipStr);
                 //绘制表头
                 int yy = 5;
                 AddLable(20, 200, 5, yy, "诗词名", "10", true);

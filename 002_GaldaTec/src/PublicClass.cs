@@ -55,11 +55,10 @@ namespace GaldaTec
             {
                 iTime2 = System.DateTime.Now;
                 TimeSpan ts = iTime2 - iTime1;
-                // Above 1000 ms the wait is counted in whole seconds, so 2500 becomes 2 and the
-                // loop ends once more than 2 s have passed.
+                // Above 1000 ms the wait is counted in seconds, so 2500 ends the loop after 2.5 s.
                 if (it > 1000)
                 {
-                    int tmpTime = Convert.ToInt32(it / 1000);
+                    double tmpTime = it / 1000.0;
                     if (ts.TotalSeconds > tmpTime)
                         b = false;
                 }
@@ -83,7 +82,7 @@ namespace GaldaTec
             value = value.Replace(")", "");
             value = value.Replace("]", "");
             value = value.Replace("}", "");
-            return Regex.IsMatch(value, "^[+\\-]?\\d+(.\\d+)?$");
+            return Regex.IsMatch(value, "^[+\\-]?\\d+(\\.\\d+)?$");
         }
         public static bool IsID(string value)
         {//身份证大全
@@ -93,7 +92,7 @@ namespace GaldaTec
         }
         public static bool IsIP(string ip)
         {//IP地址
-            return Regex.IsMatch(ip, @"[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}");
+            return Regex.IsMatch(ip, @"^[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}$");
         }
         public static bool IsCN(string CString)
         {//判断是否为中文
@@ -158,13 +157,42 @@ namespace GaldaTec
         public static string GetLine(string content)
         {
             string value = "";
-            // Splitting only on '\n' leaves any '\r' of a "\r\n" pair at the end of each piece.
+            // The '\r' of a "\r\n" pair is dropped, so each line gets one line end.
             string[] allLines = content.Split(new char[] { '\n' });
             for (int i = 0; i < allLines.Length; i++)
             {
-                value = value + allLines[i].ToString() + Environment.NewLine;
+                value = value + allLines[i].TrimEnd('\r') + Environment.NewLine;
             }
             return value;
+        }
+
+        /// <summary>
+        /// 清空面板：移除并释放其中的控件及其提示。鼠标下或有焦点的控件可能正在处理点击它的事件，
+        /// 它等面板释放时再释放
+        /// </summary>
+        public static void ClearControls(Control panel, ToolTip tip)
+        {
+            Control[] old = new Control[panel.Controls.Count];
+            panel.Controls.CopyTo(old, 0);
+            Control pointed = panel.GetChildAtPoint(panel.PointToClient(Control.MousePosition));
+            Control focused = Array.Find(old, c => c.ContainsFocus);
+            panel.Controls.Clear();
+            foreach (Control c in old)
+            {
+                if (tip != null)
+                    RemoveTips(c, tip);
+                if (c == pointed || c == focused)
+                    panel.Disposed += delegate { c.Dispose(); };
+                else
+                    c.Dispose();
+            }
+        }
+
+        static void RemoveTips(Control c, ToolTip tip)
+        {
+            foreach (Control child in c.Controls)
+                RemoveTips(child, tip);
+            tip.SetToolTip(c, null);
         }
 
         /// <summary>

@@ -62,6 +62,7 @@ namespace GaldaTec
             timer.Elapsed += new ElapsedEventHandler(this.time_Elapsed);
             timer.Interval = 1000.0;
             timer.Enabled = true;
+            this.Disposed += delegate { timer.Dispose(); };
         }
 
         private void button1_Click(object sender, EventArgs e)

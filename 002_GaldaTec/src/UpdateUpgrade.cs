@@ -31,13 +31,15 @@ namespace GaldaTec
         }
         private void DownLoadOneFile(string url, string filePath, string verCode)
         {
-            FileStream fs = new FileStream(filePath, FileMode.Create, FileAccess.Write);
-            WebRequest request = WebRequest.Create(url);
+            FileStream fs = null;
+            WebRequest request = null;
 
             try
             {
+                request = WebRequest.Create(url);
                 WebResponse response = request.GetResponse();
                 Stream stream = response.GetResponseStream();
+                fs = new FileStream(filePath, FileMode.Create, FileAccess.Write);
                 byte[] buffer = new byte[1024];
                 int i = 0;
                 long downloadLen = 0;
@@ -57,6 +59,7 @@ namespace GaldaTec
                 }
 
                 fs.Flush();
+                response.Close();
                 string infoPath = Directory.GetParent(Application.ExecutablePath).ToString() + "\\updateinfo.xml";
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(infoPath);
@@ -68,7 +71,8 @@ namespace GaldaTec
             }
             finally
             {
-                fs.Close();
+                if (fs != null)
+                    fs.Close();
                 request = null;
             }
         }

@@ -527,16 +527,16 @@ namespace GaldaTec
 				// also resets coucou, and when nothing remains it shows the no-subscription
 				// message.
 				this.groupBox1.Visible = false;
-				this.groupBox1.Controls.Clear();
-				this.groupBox2.Controls.Clear();
+				PublicClass.ClearControls(this.groupBox1, this.toolTipStr);
+				PublicClass.ClearControls(this.groupBox2, this.toolTipStr);
 				this.groupBox2.Visible = false;
-				this.groupBox3.Controls.Clear();
+				PublicClass.ClearControls(this.groupBox3, this.toolTipStr);
 				this.groupBox3.Visible = false;
-				this.groupBox4.Controls.Clear();
+				PublicClass.ClearControls(this.groupBox4, this.toolTipStr);
 				this.groupBox4.Visible = false;
-				this.groupBox5.Controls.Clear();
+				PublicClass.ClearControls(this.groupBox5, this.toolTipStr);
 				this.groupBox5.Visible = false;
-				this.groupBox6.Controls.Clear();
+				PublicClass.ClearControls(this.groupBox6, this.toolTipStr);
 				this.groupBox6.Visible = false;
 				this.GetUserWeatherTwo();
 			}
@@ -839,7 +839,8 @@ namespace GaldaTec
 			this.groupBoxShow.Visible = false;
 			this.panelData.Visible = true;
 			this.pictureBox1.Visible = false;
-			this.groupBoxShow.Controls.Clear();
+			this.groupBoxShow.Controls.Remove(this.pictureBox1);
+			PublicClass.ClearControls(this.groupBoxShow, this.toolTipStr);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -32,7 +32,7 @@ namespace GaldaTec {
             // Request format is name, 20, page number and query type joined by '☆'; an empty name
             // with "SelTop" is the initial list.
             string[] Allstr = GetAllServicecs.CountryInfoAll(Selcountryname + "☆20☆" + pagenum + "☆" + SelType);
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             if (Allstr != null) {
                 int a = Allstr.Length;
                 if (a > 0) {
@@ -334,6 +334,7 @@ namespace GaldaTec {
             webBrowserShow.Left = 5;
             webBrowserShow.Width = ss.Width - 5;
             webBrowserShow.Height = ss.Height - 100;
+            ss.Dispose();
 
             Selcountryname = "";
             SelType = "SelTop";

@@ -48,7 +48,7 @@ namespace GaldaTec
         private void PYlinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             closeORShow(1);
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             AddLable(50, 0, 5, 65, "正在获取数据...", "2", false);
             System.Threading.Thread t1 = new System.Threading.Thread(new ThreadStart(SelPYlink));
             t1.IsBackground = true;
@@ -81,7 +81,7 @@ namespace GaldaTec
         private void BSlinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             closeORShow(1);
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             AddLable(50, 0, 5, 185, "正在获取数据...", "2", false);
             System.Threading.Thread t1 = new System.Threading.Thread(new ThreadStart(SelBHlink));
             t1.IsBackground = true;
@@ -115,7 +115,7 @@ namespace GaldaTec
             {
                 stitle = GetAllServicecs.XinhuaDictionary("☆☆XinhuaRadical");//获取所有部首
             }
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             if (stitle != null)
             {
                 int count = stitle.Length;
@@ -244,7 +244,7 @@ namespace GaldaTec
         {
             closeORShow(1);
             string strPYstr = PYtextBox.Text.ToString().Trim();
-            panelData.Controls.Clear();
+            PublicClass.ClearControls(panelData, toolTipStr);
             if (strPYstr.Length != 0)
             {
 
@@ -310,7 +310,7 @@ namespace GaldaTec
                 // the back button.
                 if (XHtype != "word")
                 {
-                    panelData.Controls.Clear();
+                    PublicClass.ClearControls(panelData, toolTipStr);
                 }
 
 
@@ -728,6 +728,7 @@ namespace GaldaTec
             ShowwebBrowser.Left = 132;
             ShowwebBrowser.Width = form.Width - 132;
             ShowwebBrowser.Height = form.Height;
+            form.Dispose();
             //鼠标滚动事件
             this.MouseWheel += pnlRight_MouseWheel;
             AddLable(50, 0, 5, 65, "正在获取数据...", "2", false);
