@@ -62,8 +62,8 @@ namespace GaldaTec
 			// Needs MainForm.pMainWin to exist before this form is built.
 			PublicClass.ShowSkin(MainForm.pMainWin.currentBg,panel1);
 		}
-		private string City1;
-		private string type1;
+		private string selCity;
+		private string selType;
 		/// <summary>
 		/// 清理所有正在使用的资源。
 		/// </summary>
@@ -381,7 +381,7 @@ namespace GaldaTec
             this.SelBut.TabIndex = 1;
             this.SelBut.Text = "查询";
             this.SelBut.UseVisualStyleBackColor = true;
-            this.SelBut.Click += new System.EventHandler(this.button1_Click);
+            this.SelBut.Click += new System.EventHandler(this.SelBut_Click);
             // 
             // BusForm
             // 
@@ -406,23 +406,23 @@ namespace GaldaTec
 
 		}
 		#endregion	
-		private void button1_Click(object sender, System.EventArgs e)
+		private void SelBut_Click(object sender, System.EventArgs e)
 		{
 			// The title uses the trimmed name, but the search and labCity get the text as typed.
-			string selcity1 = InputcomBox.Text.ToString().Trim();
-			if(selcity1.Length > 0)
+			string city = InputcomBox.Text.Trim();
+			if(city.Length > 0)
 			{
 				labCity.Text = InputcomBox.Text;
-				labelTitle.Text = selcity1 + "公交线路查询";
+				labelTitle.Text = city + "公交线路查询";
 				SelBus(InputcomBox.Text,"1");
 				LinetextBox.Text = "";
 				AddresstextBox.Text = "";
 				StartextBox.Text = "";
 				EndtextBox.Text = "";
-				if(selcity1.Length >= 2)
+				if(city.Length >= 2)
 				{
 					// Only names of 2 or more characters are remembered for the next start.
-					CommonClass.WriteFile(selcity1,"CityBusAddress","2","1");
+					CommonClass.WriteFile(city,"CityBusAddress","2","1");
 				}
 			}
 			InputcomBox.Focus();
@@ -435,22 +435,22 @@ namespace GaldaTec
 		/// </summary>
 		public void SelBus(string City,string type)
 		{
-			this.City1 = City;
-			this.type1 = type;
+			this.selCity = City;
+			this.selType = type;
 			Clearpanel();
-			if(type1 == "1")
+			if(selType == "1")
 			{
 				AddLable(20,0,5,5,"正在进入城市...",false);
 			}
-			else if(type1 == "2")
+			else if(selType == "2")
 			{
 				AddLable(20,0,5,58,"正在查询线路...",false);
 			}
-			else if(type1 == "3")
+			else if(selType == "3")
 			{
 				AddLable(20,0,5,112,"正在查找站点...",false);
 			}
-			else if(type1 == "4")
+			else if(selType == "4")
 			{
 				AddLable(20,0,5,197,"正在查找相应线路...",false);
 			}
@@ -483,7 +483,7 @@ namespace GaldaTec
 			}
 			else
 			{
-				Sel(City1,type1);
+				Sel(selCity,selType);
 			}
 		}
 
@@ -514,14 +514,14 @@ namespace GaldaTec
 			}
 			else if(type == "3")
 			{
-				string[] arr2 = City.Split('☆');
+				string[] parts = City.Split('☆');
 				// A stop query needs exactly city☆stop. Any other count leaves arr null, so the
 				// panel is only cleared.
-				if(arr2.Length == 2)
+				if(parts.Length == 2)
 				{
-					City = "," + arr2[0] +","+ arr2[1] + ",";
+					City = "," + parts[0] +","+ parts[1] + ",";
 					DataTable mydt =new DataTable();
-					Viewlab.Text = "以下是[" + arr2[1] + "]站点相关线路,若没有您要查找的站点,请重新输入!";
+					Viewlab.Text = "以下是[" + parts[1] + "]站点相关线路,若没有您要查找的站点,请重新输入!";
 					arr = GetAllServicecs.GetTopBus(City);
 				}
 				else
@@ -531,12 +531,12 @@ namespace GaldaTec
 			}
 			else if(type == "4")
 			{
-				string[] arr2 = City.Split('☆');
-				if(arr2.Length == 3)
+				string[] parts = City.Split('☆');
+				if(parts.Length == 3)
 				{
-					City = "," + arr2[0] +","+ arr2[1] + ","+ arr2[2];
+					City = "," + parts[0] +","+ parts[1] + ","+ parts[2];
 					DataTable mydt =new DataTable();
-					Viewlab.Text = "从[" + arr2[1] + "]到[" + arr2[2] + "]"+"的相关线路!";
+					Viewlab.Text = "从[" + parts[1] + "]到[" + parts[2] + "]"+"的相关线路!";
 					arr = GetAllServicecs.GetTopBus(City);
 				}
 				else
@@ -555,20 +555,20 @@ namespace GaldaTec
 				// is a route. Any other count shows the "no result" message for this kind.
 				LinkLabel[] StrLab = new LinkLabel[length];
 				string tagLin = "";
-				int hight = 5;
-				int hight2 = 0;
+				int stopX = 5;
+				int groupY = 0;
 				for(int i=0; i<length; i++)
 				{
-					string[] arr2 = arr[i].Split('☆');
-					if(arr2.Length == 3)
+					string[] fields = arr[i].Split('☆');
+					if(fields.Length == 3)
 					{
 						//线路
 						#region 线路
 						StrLab[i] = new LinkLabel();
 						StrLab[i].LinkColor = Color.DarkBlue;
 						StrLab[i].Name = i + "Lab";
-						StrLab[i].Text = arr2[1] + "(" + arr2[2] + ")";
-						StrLab[i].Tag = arr2[0];
+						StrLab[i].Text = fields[1] + "(" + fields[2] + ")";
+						StrLab[i].Tag = fields[0];
 						StrLab[i].BackColor = Color.Transparent;
 						StrLab[i].LinkBehavior=LinkBehavior.NeverUnderline;
 						toolTipStr.SetToolTip(StrLab[i],StrLab[i].Text);
@@ -579,7 +579,7 @@ namespace GaldaTec
 						// Line links stack 21 pixels apart, so row 2 sits at y 47.
 						y += i*21;
 						// The line the user typed is shown red and bold.
-						if(arr2[1] == LinetextBox.Text.Trim())
+						if(fields[1] == LinetextBox.Text.Trim())
 						{
 							StrLab[i].ForeColor = Color.Red;
 							StrLab[i].Font = new Font(StrLab[i].Font,(FontStyle.Bold));
@@ -592,43 +592,43 @@ namespace GaldaTec
 						#endregion
 						continue;
 					}
-					else if(arr2.Length == 6)
+					else if(fields.Length == 6)
 					{
 						//地址
 						#region 地址
-						int hight4 = 0;
+						int nextX = 0;
 						int y = 25;
 						// An empty fifth field means a route with no transfer. A field 2 holding
 						// '★' starts a new group with its title. Later rows whose id matches that
 						// group add stop links to it.
-						if(arr2[4].Length == 0)
+						if(fields[4].Length == 0)
 						{
 							//无站点,直达.你查找的线路无需换乘,有以下直达车
-							if(arr2[2].IndexOf('★') != -1)
+							if(fields[2].IndexOf('★') != -1)
 							{
 								if(i == 0)
 								{
-									hight4 = AddLable(20,0,5,5,"你查找的线路无需换乘,有以下直达车!",false);
-									hight2 = 40;
-									hight = 5;
-									tagLin = arr2[0];
+									nextX = AddLable(20,0,5,5,"你查找的线路无需换乘,有以下直达车!",false);
+									groupY = 40;
+									stopX = 5;
+									tagLin = fields[0];
 								}
 								else
 								{
 									// The first group starts at y 40 and each later group 120
 									// lower, with its title 15 above: y 25, then 145.
-									hight2 += 120;
-									hight = 5;
-									tagLin = arr2[0];
+									groupY += 120;
+									stopX = 5;
+									tagLin = fields[0];
 								}
-								string[] arr3 = arr2[2].Split('★');
-								hight4 = AddLable(20,0,5,hight2-15,arr3[1] + "(" + arr3[2] + ")",false);
+								string[] titleParts = fields[2].Split('★');
+								nextX = AddLable(20,0,5,groupY-15,titleParts[1] + "(" + titleParts[2] + ")",false);
 							}
 							else
 							{
-								if(tagLin == arr2[0])
+								if(tagLin == fields[0])
 								{
-									hight = AddLinkLabel(100,14,hight,hight2,arr2[2],arr2[2],"ClickLink",false);
+									stopX = AddLinkLabel(100,14,stopX,groupY,fields[2],fields[2],"ClickLink",false);
 								}
 							}
 						}
@@ -642,28 +642,28 @@ namespace GaldaTec
 							{
 								bo = false;
 							}
-							hight4 = AddLable(20,0,5,5,"共找到" + length + "条换乘线路",bo);
+							nextX = AddLable(20,0,5,5,"共找到" + length + "条换乘线路",bo);
 							// Transfer rows sit 21 pixels apart starting at y 25. Each piece is
 							// placed at the x returned by the one before it.
 							y += i*21;
-							hight4 = AddLable(20,0,5,y,"在",bo);
-							hight4 = AddLinkLabel(20,0,hight4,y,StartextBox.Text,StartextBox.Text,"ClickLink",bo);
-							hight4 = AddLable(20,0,hight4,y,"乘",bo);
-							hight4 = AddLinkLabel(20,0,hight4,y,arr2[0],arr2[1],"ClickLiens",bo);
-							hight4 = AddLable(20,0,hight4,y,"到",bo);
-							string[] arr3 = arr2[2].Split('★');
-							if(arr3.Length >0)
+							nextX = AddLable(20,0,5,y,"在",bo);
+							nextX = AddLinkLabel(20,0,nextX,y,StartextBox.Text,StartextBox.Text,"ClickLink",bo);
+							nextX = AddLable(20,0,nextX,y,"乘",bo);
+							nextX = AddLinkLabel(20,0,nextX,y,fields[0],fields[1],"ClickLiens",bo);
+							nextX = AddLable(20,0,nextX,y,"到",bo);
+							string[] stops = fields[2].Split('★');
+							if(stops.Length >0)
 							{
-								for(int j=0; j<arr3.Length; j++)
+								for(int j=0; j<stops.Length; j++)
 								{
-									hight4 = AddLinkLabel(20,0,hight4,y,arr3[j],arr3[j],"ClickLink",bo);
+									nextX = AddLinkLabel(20,0,nextX,y,stops[j],stops[j],"ClickLink",bo);
 								}
 							}
-							hight4 = AddLable(20,0,hight4,y,"换乘",bo);
-							hight4 = AddLinkLabel(20,0,hight4,y,arr2[3],arr2[4],"ClickLiens",bo);
-							hight4 = AddLable(20,0,hight4,y,"到",bo);
-							hight4 = AddLinkLabel(20,0,hight4,y,EndtextBox.Text,EndtextBox.Text,"ClickLink",bo);
-							hight4 = AddLable(20,0,hight4,y,"约" + arr2[5] + "站",bo);
+							nextX = AddLable(20,0,nextX,y,"换乘",bo);
+							nextX = AddLinkLabel(20,0,nextX,y,fields[3],fields[4],"ClickLiens",bo);
+							nextX = AddLable(20,0,nextX,y,"到",bo);
+							nextX = AddLinkLabel(20,0,nextX,y,EndtextBox.Text,EndtextBox.Text,"ClickLink",bo);
+							nextX = AddLable(20,0,nextX,y,"约" + fields[5] + "站",bo);
 						}
 						#endregion
 						continue;
@@ -826,7 +826,7 @@ namespace GaldaTec
 		/// </summary>
 		public void ClickLink(object sender,EventArgs e)
 		{
-			string str = ((LinkLabel)sender).Text.ToString();
+			string str = ((LinkLabel)sender).Text;
 			string Citystr = InputcomBox.Text;
 			if(Citystr.Length > 1)
 			{
@@ -865,8 +865,8 @@ namespace GaldaTec
 				int hyi = 0;
 				for(int i=0; i<length; i++)
 				{
-					string[] arr2 = strarr[i].Split('☆');
-					if(arr2.Length == 3)
+					string[] fields = strarr[i].Split('☆');
+					if(fields.Length == 3)
 					{
 						#region 水平
 						if(i == 0)
@@ -874,17 +874,17 @@ namespace GaldaTec
 							// The first row is the heading. If field 2 splits on 'Ⅸ' into two
 							// parts, the first part goes to Viewlab and the second is the heading
 							// text.
-							string[] strzd = arr2[2].Split('Ⅸ');
+							string[] strzd = fields[2].Split('Ⅸ');
 							StrLab[i] = new LinkLabel();
 							StrLab[i].LinkColor = Color.DarkBlue;
 							if(strzd.Length == 2)
 							{
 								StrLab[i].Text = strzd[1];
-								Viewlab.Text = arr2[0] + ":"+ arr2[1] + "(" + strzd[0] + ")";
+								Viewlab.Text = fields[0] + ":"+ fields[1] + "(" + strzd[0] + ")";
 							}
 							else
 							{
-								StrLab[i].Text = arr2[0] + ":"+ arr2[1];
+								StrLab[i].Text = fields[0] + ":"+ fields[1];
 							}
 							
 							StrLab[i].Name = "Lab" + i;
@@ -904,8 +904,8 @@ namespace GaldaTec
 						{
 							// Field 0 is the stop's position and field 2 the direction ("1" going,
 							// "2" returning). int.Parse throws if the position is not a number.
-							string textzd = arr2[2];
-							string text = arr2[0];//表示第几位
+							string textzd = fields[2];
+							string position = fields[0];//表示第几位
 							StrLab[i] = new LinkLabel();
 							StrLab[i].LinkColor = Color.DarkBlue;
 							StrLab[i].MouseMove+=new MouseEventHandler(mouseMoveLink);
@@ -913,7 +913,7 @@ namespace GaldaTec
 							StrLab[i].Click += new EventHandler(ClickLink);
 							StrLab[i].LinkBehavior=LinkBehavior.NeverUnderline;
 							StrLab[i].Name = "Lab" + i;
-							StrLab[i].Text = arr2[1];
+							StrLab[i].Text = fields[1];
 							// Each stop is a narrow, 120 pixel tall column, one column per stop.
 							StrLab[i].Width = 14;
 							StrLab[i].Height = 120;
@@ -937,7 +937,7 @@ namespace GaldaTec
 							if(textzd == "2")
 							{
 								y += 150;
-								x += (int.Parse(text)-1)*fontwid;
+								x += (int.Parse(position)-1)*fontwid;
 							}
 							else
 							{
@@ -952,9 +952,9 @@ namespace GaldaTec
 								y = 50;
 								x = 5;
 								//去向
-								if(int.Parse(text) < 49 && textzd == "1")
+								if(int.Parse(position) < 49 && textzd == "1")
 								{
-									if(int.Parse(text) == 1)
+									if(int.Parse(position) == 1)
 									{
 										Label lab = new Label();
 										lab.Location = new Point(5, 28);
@@ -964,14 +964,14 @@ namespace GaldaTec
 										lab.Height = 20;
 										panelData.Controls.Add(lab);
 									}
-									x += (int.Parse(text)-1)*fontwid;
+									x += (int.Parse(position)-1)*fontwid;
 								}
-								else if(int.Parse(text) >= 49 && int.Parse(text) < 97 && textzd=="1")
+								else if(int.Parse(position) >= 49 && int.Parse(position) < 97 && textzd=="1")
 								{
 									y = 175;
 									x += (i-49)*fontwid;
 								}
-								else if(int.Parse(text) >= 97 && int.Parse(text) < 142 && textzd=="1")
+								else if(int.Parse(position) >= 97 && int.Parse(position) < 142 && textzd=="1")
 								{
 									y = 300;
 									x += (i-97)*fontwid;
@@ -980,11 +980,11 @@ namespace GaldaTec
 									hyi = 120;
 								}
 								//回向
-								if(int.Parse(text) < 49 && textzd=="2")
+								if(int.Parse(position) < 49 && textzd=="2")
 								{
 									y = 303 + hyi;
-									x += (int.Parse(text)-1)*fontwid;
-									if(int.Parse(text) == 1)
+									x += (int.Parse(position)-1)*fontwid;
+									if(int.Parse(position) == 1)
 									{
 										Label lab = new Label();
 										lab.Location = new Point(5, y);
@@ -996,15 +996,15 @@ namespace GaldaTec
 									}
 									y += 20;
 								}
-								else if(int.Parse(text) >= 49 && int.Parse(text) < 97 && textzd=="2")
+								else if(int.Parse(position) >= 49 && int.Parse(position) < 97 && textzd=="2")
 								{
 									y = 445 + hyi;
-									x += (int.Parse(text)-49)*fontwid;
+									x += (int.Parse(position)-49)*fontwid;
 								}
-								else if(int.Parse(text) >= 97 && int.Parse(text) < 142 && textzd=="2")
+								else if(int.Parse(position) >= 97 && int.Parse(position) < 142 && textzd=="2")
 								{
 									y = 570 + hyi;
-									x += (int.Parse(text)-97)*fontwid;
+									x += (int.Parse(position)-97)*fontwid;
 								}
 							}
 							else
@@ -1012,14 +1012,14 @@ namespace GaldaTec
 								// With 101 rows or fewer, each step in position adds 5 more
 								// pixels. For example, a return stop at position 3 with 14 pixel
 								// spacing lands at x 5 + 2·14 + 2·5 = 43.
-								x += (int.Parse(text)-1)*5;
+								x += (int.Parse(position)-1)*5;
 								if(textzd == "1")
 								{
 									y = 50;
 									//去向
-									if(int.Parse(text) == 1)
+									if(int.Parse(position) == 1)
 									{
-										if(int.Parse(text) == 1)
+										if(int.Parse(position) == 1)
 										{
 											Label lab = new Label();
 											lab.Location = new Point(5, 28);
@@ -1035,9 +1035,9 @@ namespace GaldaTec
 								{
 									y = 210;
 									//回向
-									if(int.Parse(text) == 1)
+									if(int.Parse(position) == 1)
 									{
-										if(int.Parse(text) == 1)
+										if(int.Parse(position) == 1)
 										{
 											Label lab = new Label();
 											lab.Location = new Point(5, 190);
@@ -1078,7 +1078,7 @@ namespace GaldaTec
 				CommonClass.WriteFile("北京","CityBusAddress","2","1");
 				InputcomBox.Text = "北京";
 			}
-			button1_Click(sender,e);
+			SelBut_Click(sender,e);
 		}
 
 		private delegate void myset(string str); 
@@ -1220,7 +1220,7 @@ namespace GaldaTec
 		/// </summary>
 		private void toolsInput_TextChanged(object sender, System.EventArgs e)
 		{
-			string text = InputcomBox.Text.ToString().Trim();
+			string text = InputcomBox.Text.Trim();
 			if(text.Length >= 1)
 			{
 
@@ -1255,8 +1255,8 @@ namespace GaldaTec
 		private void LinetextBox_TextChanged(object sender, System.EventArgs e)
 		{
 			
-			string tstr = InputcomBox.Text.ToString().Trim();
-			string text = LinetextBox.Text.ToString().Trim();
+			string tstr = InputcomBox.Text.Trim();
+			string text = LinetextBox.Text.Trim();
 			if(text.Length >= 1 && tstr != "")
 			{
 				System.Collections.ArrayList m = new System.Collections.ArrayList();
@@ -1282,8 +1282,8 @@ namespace GaldaTec
 		private void AddresstextBox_TextChanged(object sender, System.EventArgs e)
 		{
 			
-			string tstr = InputcomBox.Text.ToString().Trim();
-			string text = AddresstextBox.Text.ToString().Trim();
+			string tstr = InputcomBox.Text.Trim();
+			string text = AddresstextBox.Text.Trim();
 			if(text.Length >= 1 && tstr != "")
 			{
 				System.Collections.ArrayList m = new System.Collections.ArrayList();
@@ -1307,8 +1307,8 @@ namespace GaldaTec
 		private void StartextBox_TextChanged(object sender, System.EventArgs e)
 		{
 			
-			string tstr = InputcomBox.Text.ToString().Trim();
-			string text = StartextBox.Text.ToString().Trim();
+			string tstr = InputcomBox.Text.Trim();
+			string text = StartextBox.Text.Trim();
 			if(text.Length >= 1 && tstr != "")
 			{
 				System.Collections.ArrayList m = new System.Collections.ArrayList();
@@ -1332,8 +1332,8 @@ namespace GaldaTec
 		private void EndtextBox_TextChanged(object sender, System.EventArgs e)
 		{
 			
-			string tstr = InputcomBox.Text.ToString().Trim();
-			string text = EndtextBox.Text.ToString().Trim();
+			string tstr = InputcomBox.Text.Trim();
+			string text = EndtextBox.Text.Trim();
 			if(text.Length >= 1 && tstr != "")
 			{
 				System.Collections.ArrayList m = new System.Collections.ArrayList();
