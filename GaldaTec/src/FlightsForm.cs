@@ -121,8 +121,8 @@ namespace GaldaTec
         private void buttonStartoEnd_Click(object sender, EventArgs e)
         {
             isShow(true);
-            string strKeyStr = toolsStart.Text.ToString().Trim();
-            string strKeyEnd = toolsEnd.Text.ToString().Trim();
+            string strKeyStr = toolsStart.Text.Trim();
+            string strKeyEnd = toolsEnd.Text.Trim();
             if (strKeyStr.Length > 0)
             {
                 if (strKeyStr.IndexOf('☆') == -1)
@@ -377,8 +377,7 @@ namespace GaldaTec
         //单击地名，查找出到达地
         private void NewMethodSelStarToEnd()
         {
-            string b = keyStr;
-            string[] s = b.Split('☆');
+            string[] s = keyStr.Split('☆');
             if (s.Length == 3)
             {
                 if (panelData.InvokeRequired)
@@ -463,7 +462,7 @@ namespace GaldaTec
         {
 
             string aclick = "";
-            aclick = ((LinkLabel)sender).Text.ToString();
+            aclick = ((LinkLabel)sender).Text;
             if (aclick != "")
             {
                 lab("", false);
@@ -582,7 +581,7 @@ namespace GaldaTec
         /// <param name="e"></param>
         private void toolsNum_TextChanged(object sender, EventArgs e)
         {
-            string strnum = toolsNum.Text.ToString().Trim();
+            string strnum = toolsNum.Text.Trim();
             if (strnum.Length > 0 && strnum.Length < 15)
             {
                 String[] Pkid = GetAllServicecs.FlightsInfoAll(strnum + "☆☆SelNum");
@@ -626,10 +625,10 @@ namespace GaldaTec
         /// <param name="e"></param>
         private void toolsStart_TextChanged(object sender, EventArgs e)
         {
-            string strnum = toolsStart.Text.ToString().Trim();
-            if (strnum.Length > 0 && strnum.Length < 15)
+            string strStart = toolsStart.Text.Trim();
+            if (strStart.Length > 0 && strStart.Length < 15)
             {
-                String[] Pkid = GetAllServicecs.FlightsInfoAll(strnum + "☆☆SelStarStr");
+                String[] Pkid = GetAllServicecs.FlightsInfoAll(strStart + "☆☆SelStarStr");
                 ArrayList arrayBD = new ArrayList();
                 if (Pkid != null)
                 {
@@ -668,10 +667,10 @@ namespace GaldaTec
         /// <param name="e"></param>
         private void toolsEnd_TextChanged(object sender, EventArgs e)
         {
-            string strnum = toolsEnd.Text.ToString().Trim();
-            if (strnum.Length > 0 && strnum.Length < 15)
+            string strEnd = toolsEnd.Text.Trim();
+            if (strEnd.Length > 0 && strEnd.Length < 15)
             {
-                String[] Pkid = GetAllServicecs.FlightsInfoAll(strnum + "☆☆SelEndStr");
+                String[] Pkid = GetAllServicecs.FlightsInfoAll(strEnd + "☆☆SelEndStr");
                 ArrayList arrayBD = new ArrayList();
                 if (Pkid != null)
                 {
@@ -732,7 +731,7 @@ namespace GaldaTec
         private void buttonNum_Click(object sender, EventArgs e)
         {
             isShow(false);
-            string strNum = toolsNum.Text.ToString().Trim();
+            string strNum = toolsNum.Text.Trim();
             if (strNum != "")
             {
                 lab("", false);
