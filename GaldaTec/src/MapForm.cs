@@ -9,7 +9,7 @@ namespace GaldaTec {
         /// <summary>
         /// Counts DocumentCompleted events.
         /// </summary>
-        int pd = 0;
+        int loadCount = 0;
         public MapForm() {
             InitializeComponent();
         }
@@ -25,11 +25,11 @@ namespace GaldaTec {
         private void MapwebBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) {
             // The first completed load only shows the waiting message. The location lookup starts
             // on the second, and later loads do nothing here.
-            if (pd == 0) {
+            if (loadCount == 0) {
                 lbmessage.Text = "系统正在检测您的所在地\n请稍后...";
                 MapwebBrowser.Document.BackColor = System.Drawing.Color.WhiteSmoke;
                 lbmessage.Visible = true;
-            } else if(pd==1){
+            } else if(loadCount==1){
                 System.Threading.Thread.Sleep(400);
                 // The lookup runs on a background thread, so control access goes through
                 // BeginInvoke.
@@ -37,7 +37,7 @@ namespace GaldaTec {
                 thread.IsBackground = true;
                 thread.Start();
             }
-            pd++;
+            loadCount++;
         }
         public void go() {
             setRich("");
