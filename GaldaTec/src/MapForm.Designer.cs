@@ -26,7 +26,7 @@ namespace GaldaTec {
             // 
             // button1
             // 
-            button1.Anchor = (AnchorStyles)((AnchorStyles.Top));
+            button1.Anchor = AnchorStyles.Top;
             button1.FlatStyle = FlatStyle.Popup;
             button1.ForeColor = System.Drawing.Color.WhiteSmoke;
             button1.Image = global::GaldaTec.Properties.Resources.buttonbg;
@@ -41,7 +41,7 @@ namespace GaldaTec {
             // 
             // textBoxAddress
             // 
-            textBoxAddress.Anchor = (AnchorStyles)(AnchorStyles.Top);
+            textBoxAddress.Anchor = AnchorStyles.Top;
             textBoxAddress.Location = new System.Drawing.Point(197, 6);
             textBoxAddress.Name = "textBoxAddress";
             textBoxAddress.Size = new System.Drawing.Size(241, 21);
@@ -50,7 +50,7 @@ namespace GaldaTec {
             // 
             // label1
             // 
-            label1.Anchor = (AnchorStyles)((AnchorStyles.Top));
+            label1.Anchor = AnchorStyles.Top;
             label1.AutoSize = true;
             label1.ForeColor = System.Drawing.Color.Red;
             label1.Location = new System.Drawing.Point(525, 10);
