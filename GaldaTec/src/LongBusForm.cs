@@ -15,7 +15,7 @@ namespace GaldaTec
         private System.Windows.Forms.Button Addressbut;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Button button2;
-        private string city1 = "";
+        private string searchCity = "";
         private IContainer components = null;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
@@ -24,7 +24,7 @@ namespace GaldaTec
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panelData;
         private PictureBox pictureBox1;
-        private string StartStationStr1 = "";
+        private string searchStation = "";
         private ToolTip toolTipStr;
         private Tools toolsCity;
         private Tools toolsEnd;
@@ -46,7 +46,7 @@ namespace GaldaTec
             this.toolsEnd.PromptBackColor = Color.Snow;
             // The wheel is handled on the form, not on panelData, and forwarded to the panel's
             // scroll position when the pointer is over it.
-            base.MouseWheel += new MouseEventHandler(this.pnlRight_MouseWheel);
+            base.MouseWheel += new MouseEventHandler(this.LongBusForm_MouseWheel);
         }
 
         /// <summary>
@@ -177,10 +177,10 @@ namespace GaldaTec
         {
             // Hands the city to GetCoachStart through a field. If the user searches twice before
             // the first posted callback runs, both callbacks read the newer city.
-            this.city1 = city;
+            this.searchCity = city;
             // The "searching" label is replaced when GetCoachStart clears the panel. Callers clear
             // the panel first, so this label is the only one shown until then.
-            this.AddLable(0x14, 0, 10, 10, "正在查询...", "2", false);
+            this.AddLable(20, 0, 10, 10, "正在查询...", "2", false);
             Thread thread = new Thread(new ThreadStart(this.GetCoachStart));
             thread.IsBackground = true;
             thread.Start();
@@ -192,12 +192,12 @@ namespace GaldaTec
             {
                 // The background thread only posts this method back to the UI thread and ends, so
                 // the remote query and all control building below run on the UI thread. The search
-                // city is read from city1 at that point, not when the thread started.
+                // city is read from searchCity at that point, not when the thread started.
                 this.panelData.BeginInvoke(new myWeiTuo(this.GetCoachStart));
             }
             else
             {
-                string str = this.city1;
+                string str = this.searchCity;
                 if (str.Length > 0)
                 {
                     string[] strArray = GetAllServicecs.GetCoach("StartCity☆" + str);
@@ -206,48 +206,48 @@ namespace GaldaTec
                     {
                         int x = 5;
                         int y = 5;
-                        int num3 = 5;
-                        int num4 = 5;
-                        int num5 = 0;
-                        int num6 = 0;
+                        int destX = 5;
+                        int destY = 5;
+                        int stationCount = 0;
+                        int destCount = 0;
                         for (int i = 0; i < strArray.Length; i++)
                         {
-                            string[] strArray2 = strArray[i].Split(new char[] { '☆' });
-                            if (strArray2.Length > 1)
+                            string[] fields = strArray[i].Split(new char[] { '☆' });
+                            if (fields.Length > 1)
                             {
                                 if (i == 0)
                                 {
                                     // The first record's second field is the number of station
                                     // records at the head of the list; int.Parse throws if it is
-                                    // not numeric. Records 0 to num5-1 are stations, the rest are
-                                    // destinations. For example, with num5 = 7, records 0-6 are
+                                    // not numeric. Records 0 to stationCount-1 are stations, the rest are
+                                    // destinations. For example, with stationCount = 7, records 0-6 are
                                     // stations and 7 onward are destinations.
-                                    num5 = int.Parse(strArray2[1]);
+                                    stationCount = int.Parse(fields[1]);
                                     x = this.AddLable(20, 0, x, y, "[" + str + "] 所有长途客车站", "10", false);
-                                    y += 0x19;
+                                    y += 25;
                                     x = 5;
                                 }
-                                else if (num5 == i)
+                                else if (stationCount == i)
                                 {
                                     this.AddLable(20, 0, x, y, "从 [" + str + "] 发往以下地点的长途客车(系统推荐)", "10", false);
-                                    num4 = y + 0x19;
-                                    num3 = 5;
+                                    destY = y + 25;
+                                    destX = 5;
                                 }
-                                if (num5 > i)
+                                if (stationCount > i)
                                 {
-                                    x = this.AddLinkLabel(20, 0, x, y, strArray2[0].ToString(), strArray2[0].ToString(), strArray2[0].ToString(), "LongBusStation_Click", false);
+                                    x = this.AddLinkLabel(20, 0, x, y, fields[0], fields[0], fields[0], "LongBusStation_Click", false);
                                     // Stations wrap after every fifth link and after the last
-                                    // station. With num5 = 7, rows break after records 4 and 6, so
+                                    // station. With stationCount = 7, rows break after records 4 and 6, so
                                     // the destination heading drawn at i = 7 starts on a fresh
                                     // row.
                                     if ((((i + 1) % 5) == 0) && (i != 0))
                                     {
-                                        y += 0x19;
+                                        y += 25;
                                         x = 5;
                                     }
-                                    else if (num5 == (i + 1))
+                                    else if (stationCount == (i + 1))
                                     {
-                                        y += 0x19;
+                                        y += 25;
                                         x = 5;
                                     }
                                 }
@@ -256,15 +256,15 @@ namespace GaldaTec
                                     // The Tag carries "city☆destination☆1". StartToEnd_Click
                                     // splits it, and type 1 selects the StartEnd query and refills
                                     // the start and end boxes.
-                                    num3 = this.AddLinkLabel(20, 0, num3, num4, str + "☆" + strArray2[0].ToString() + "☆1", strArray2[0].ToString(), str + " → " + strArray2[0].ToString(), "StartToEnd_Click", false);
-                                    // num6 counts only destination links, so destinations wrap
+                                    destX = this.AddLinkLabel(20, 0, destX, destY, str + "☆" + fields[0] + "☆1", fields[0], str + " → " + fields[0], "StartToEnd_Click", false);
+                                    // destCount counts only destination links, so destinations wrap
                                     // every 15 regardless of how many stations came before them.
-                                    if ((((num6 + 1) % 15) == 0) && (num6 != 0))
+                                    if ((((destCount + 1) % 15) == 0) && (destCount != 0))
                                     {
-                                        num4 += 0x19;
-                                        num3 = 5;
+                                        destY += 25;
+                                        destX = 5;
                                     }
-                                    num6++;
+                                    destCount++;
                                 }
                             }
                             else
@@ -570,7 +570,7 @@ namespace GaldaTec
             ((LinkLabel)sender).LinkColor = Color.Red;
         }
 
-        private void pnlRight_MouseWheel(object sender, MouseEventArgs e)
+        private void LongBusForm_MouseWheel(object sender, MouseEventArgs e)
         {
             // e.Location is in form client coordinates, so the panel's rectangle is shifted by the
             // panel's location before the hit test.
@@ -603,14 +603,14 @@ namespace GaldaTec
         {
             PublicClass.ClearControls(this.panelData, this.toolTipStr);
             string str = this.toolsStart.Text.Trim();
-            string str2 = this.toolsEnd.Text.Trim();
+            string end = this.toolsEnd.Text.Trim();
             // Both places must be longer than one character. Focus moves to the first box that
             // fails this check.
             if (str.Length > 1)
             {
-                if (str2.Length > 1)
+                if (end.Length > 1)
                 {
-                    this.StartToEnd(str, str2, "1");
+                    this.StartToEnd(str, end, "1");
                     this.toolsEnd.Focus();
                 }
                 else
@@ -628,7 +628,7 @@ namespace GaldaTec
 
         public void StartStation(string StartStationStr)
         {
-            this.StartStationStr1 = StartStationStr;
+            this.searchStation = StartStationStr;
             this.AddLable(20, 0, 5, 5, "正在查询...", "10", false);
             Thread thread = new Thread(new ThreadStart(this.StartStationStart));
             thread.IsBackground = true;
@@ -651,7 +651,7 @@ namespace GaldaTec
             }
             else
             {
-                string str = this.StartStationStr1;
+                string str = this.searchStation;
                 string[] strArray = GetAllServicecs.GetCoach("StartStation☆" + str);
                 PublicClass.ClearControls(this.panelData, this.toolTipStr);
                 if (strArray.Length > 0)
@@ -660,20 +660,20 @@ namespace GaldaTec
                     int y = 5;
                     for (int i = 0; i < strArray.Length; i++)
                     {
-                        string[] strArray2 = strArray[i].Split(new char[] { '☆' });
-                        if (strArray2.Length > 1)
+                        string[] fields = strArray[i].Split(new char[] { '☆' });
+                        if (fields.Length > 1)
                         {
                             if (i == 0)
                             {
                                 this.AddLable(20, 0, x, y, "从 [" + str + "] 发往以下地点的长途客车", "10", false);
-                                y += 0x19;
+                                y += 25;
                             }
                             // The destination sits in field 1 here, not field 0 as in city
                             // results. Its Tag type 2 makes StartToEnd query by departure station.
-                            x = this.AddLinkLabel(20, 0, x, y, str + "☆" + strArray2[1] + "☆2", strArray2[1], str + " → " + strArray2[1], "StartToEnd_Click", false);
+                            x = this.AddLinkLabel(20, 0, x, y, str + "☆" + fields[1] + "☆2", fields[1], str + " → " + fields[1], "StartToEnd_Click", false);
                             if ((((i + 1) % 15) == 0) && (i != 0))
                             {
-                                y += 0x19;
+                                y += 25;
                                 x = 5;
                             }
                         }
@@ -710,31 +710,31 @@ namespace GaldaTec
                 int y = 5;
                 for (int i = 0; i < strArray.Length; i++)
                 {
-                    string[] strArray2 = strArray[i].Split(new char[] { '☆' });
+                    string[] fields = strArray[i].Split(new char[] { '☆' });
                     // Columns are read by position: 0 start, 1 destination, 2 departure station, 3
                     // arrival, 4 time, 5 distance, 6 coach type, 7 fare, 8 duration, 9 remarks.
-                    if (strArray2.Length > 9)
+                    if (fields.Length > 9)
                     {
                         if (i == 0)
                         {
                             int x = 0;
                             x = this.AddLable(20, 0, 10, y, "从 [" + Start + "] 到 [" + End + "] 所有长途汽车", "10", false);
                             this.AddLable(20, 0, x, y, "(以下数据只供参考,请以实际为准)", "2", false);
-                            y += 0x19;
+                            y += 25;
                             // These header x offsets must match the row offsets below, column for
                             // column. The remarks column starts at 635 and is 220 wide, so it
                             // extends past the 640-wide panel and relies on AutoScroll.
                             this.AddLable(20, 60, 5, y, "出发地", "10", false);
-                            this.AddLable(20, 60, 0x41, y, "到达地", "10", false);
-                            this.AddLable(20, 150, 0x7d, y, "发车站", "10", false);
-                            this.AddLable(20, 60, 0x113, y, "到达站", "10", false);
-                            this.AddLable(20, 60, 0x14b, y, "发车时间", "10", false);
-                            this.AddLable(20, 60, 0x18b, y, "里程", "10", false);
-                            this.AddLable(20, 60, 0x1c7, y, "车类型", "10", false);
-                            this.AddLable(20, 60, 0x203, y, "票价", "10", false);
-                            this.AddLable(20, 60, 0x23f, y, "耗时", "10", false);
-                            this.AddLable(20, 220, 0x27b, y, "备注", "10", false);
-                            y += 0x19;
+                            this.AddLable(20, 60, 65, y, "到达地", "10", false);
+                            this.AddLable(20, 150, 125, y, "发车站", "10", false);
+                            this.AddLable(20, 60, 275, y, "到达站", "10", false);
+                            this.AddLable(20, 60, 331, y, "发车时间", "10", false);
+                            this.AddLable(20, 60, 395, y, "里程", "10", false);
+                            this.AddLable(20, 60, 455, y, "车类型", "10", false);
+                            this.AddLable(20, 60, 515, y, "票价", "10", false);
+                            this.AddLable(20, 60, 575, y, "耗时", "10", false);
+                            this.AddLable(20, 220, 635, y, "备注", "10", false);
+                            y += 25;
                         }
                         bool bo = true;
                         // Shading follows the record index, not the shown row: record 0 is grey,
@@ -743,17 +743,17 @@ namespace GaldaTec
                         {
                             bo = false;
                         }
-                        this.AddLinkLabel(20, 60, 5, y, strArray2[0], strArray2[0], strArray2[0], "LongBusCity_Click", bo);
-                        this.AddLinkLabel(20, 60, 0x41, y, strArray2[1], strArray2[1], strArray2[1], "LongBusCity_Click", bo);
-                        this.AddLinkLabel(20, 150, 0x7d, y, strArray2[2], strArray2[2], strArray2[2], "LongBusStation_Click", bo);
-                        this.AddLinkLabel(20, 60, 0x113, y, strArray2[3], strArray2[3], strArray2[3], "LongBusCity_Click", bo);
-                        this.AddLable(20, 60, 0x14b, y, strArray2[4], "1", bo);
-                        this.AddLable(20, 60, 0x18b, y, strArray2[5], "1", bo);
-                        this.AddLable(20, 60, 0x1c7, y, strArray2[6], "1", bo);
-                        this.AddLable(20, 60, 0x203, y, strArray2[7], "1", bo);
-                        this.AddLable(20, 60, 0x23f, y, strArray2[8], "1", bo);
-                        this.AddLable(20, 220, 0x27b, y, strArray2[9], "1", bo);
-                        y += 0x19;
+                        this.AddLinkLabel(20, 60, 5, y, fields[0], fields[0], fields[0], "LongBusCity_Click", bo);
+                        this.AddLinkLabel(20, 60, 65, y, fields[1], fields[1], fields[1], "LongBusCity_Click", bo);
+                        this.AddLinkLabel(20, 150, 125, y, fields[2], fields[2], fields[2], "LongBusStation_Click", bo);
+                        this.AddLinkLabel(20, 60, 275, y, fields[3], fields[3], fields[3], "LongBusCity_Click", bo);
+                        this.AddLable(20, 60, 331, y, fields[4], "1", bo);
+                        this.AddLable(20, 60, 395, y, fields[5], "1", bo);
+                        this.AddLable(20, 60, 455, y, fields[6], "1", bo);
+                        this.AddLable(20, 60, 515, y, fields[7], "1", bo);
+                        this.AddLable(20, 60, 575, y, fields[8], "1", bo);
+                        this.AddLable(20, 220, 635, y, fields[9], "1", bo);
+                        y += 25;
                     }
                     else
                     {
