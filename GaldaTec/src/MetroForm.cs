@@ -50,7 +50,7 @@ namespace GaldaTec
         {
             // Hooked on the form, not the panel. The handler itself checks whether the pointer is
             // over panelData.
-            this.MouseWheel += new MouseEventHandler(pnlRight_MouseWheel); //处理滚轮事件  按窗体进行判断
+            this.MouseWheel += new MouseEventHandler(MetroForm_MouseWheel); //处理滚轮事件  按窗体进行判断
             string MetroAddress = CommonClass.ReadFile("MetroAddress", "3");
             // An empty setting means no city was saved yet. 北京 is saved and chosen, and it is item
             // 0 of comboBoxCity.
@@ -187,8 +187,7 @@ namespace GaldaTec
 
                 // The map is read from "<name>.jpg" in the executable's folder. ImageLocation
                 // loads the file when the control shows it, not here.
-                string Str = System.IO.Directory.GetParent(Application.ExecutablePath).ToString() + "\\" + metropic + ".jpg";
-                imgL.ImageLocation = Str;
+                imgL.ImageLocation = System.IO.Directory.GetParent(Application.ExecutablePath).ToString() + "\\" + metropic + ".jpg";
                 imgL.Click += new EventHandler(Open_Img);
                 toolTipStr.SetToolTip(imgL, "点击查看原图");
                 this.panelData.Controls.Add(imgL);
@@ -375,13 +374,12 @@ namespace GaldaTec
                 PublicClass.ClearControls(this.panelData, this.toolTipStr);
                 int X = 5;
                 int Y = 5;
-                int XX = 5;
+                int gapX = 5;
                 int YY = 5;
 
                 for (int i = 0; i < dt.Length; i++)
                 {
-                    string ssss = dt[i];
-                    string[] arr = ssss.Split('☆');
+                    string[] arr = dt[i].Split('☆');
                     string Number = arr[1].ToString();
                     string Stationname = arr[2].ToString();
                     string upStatiottime = arr[3].ToString();
@@ -396,13 +394,13 @@ namespace GaldaTec
                         // Draws the line's title row (endpoints and fare) from the first
                         // GetMetroLines record. When that call returns nothing, the header starts
                         // at YY = 5 instead of 25.
-                        string[] ss = GetAllServicecs.GetMetroAll(Number + "☆☆☆GetMetroLines");
-                        if (ss != null)
+                        string[] lineRecords = GetAllServicecs.GetMetroAll(Number + "☆☆☆GetMetroLines");
+                        if (lineRecords != null)
                         {
-                            if (ss.Length > 0)
+                            if (lineRecords.Length > 0)
                             {
-                                string[] ssss1 = ss[0].Split('☆');
-                                AddLable(20, 600, X, YY, ssss1[5] + " - " + ssss1[2] + " 票价:" + ssss1[4], "10", false);
+                                string[] lineTitle = lineRecords[0].Split('☆');
+                                AddLable(20, 600, X, YY, lineTitle[5] + " - " + lineTitle[2] + " 票价:" + lineTitle[4], "10", false);
                                 YY = YY + 20;
                             }
                         }
@@ -470,10 +468,10 @@ namespace GaldaTec
                             {
                                 X = AddLable(20, 90, X, YY, "全程时间", "10", false);
                             }
-                            // Leaves a 180-px gap at XX. The heading for the second direction,
+                            // Leaves a 180-px gap at gapX. The heading for the second direction,
                             // named after the last station, is written into that gap once the last
                             // row is known.
-                            XX = X;
+                            gapX = X;
                             X = X + 180;
                             if (allTime != "0")
                             {
@@ -517,10 +515,10 @@ namespace GaldaTec
                         }
                         X = AddLable(20, 90, X, YY, downfirsttime, "1", bo);
 
-                        // Only the generic heading leaves the gap; XX stays 5 for lines with fixed headings.
-                        if (i + 1 == dt.Length && XX != 5)
+                        // Only the generic heading leaves the gap; gapX stays 5 for lines with fixed headings.
+                        if (i + 1 == dt.Length && gapX != 5)
                         {
-                            AddLable(20, 180, XX, YY - 20 * (i + 1), "往" + Stationname + "(首 - 末)", "10", false);
+                            AddLable(20, 180, gapX, YY - 20 * (i + 1), "往" + Stationname + "(首 - 末)", "10", false);
                         }
                     }
                     // After the last row X stays at that row's right edge. This puts the 返回 link
@@ -582,7 +580,7 @@ namespace GaldaTec
             label.LinkColor = Color.Blue;
         }
 
-        private void pnlRight_MouseWheel(object sender, MouseEventArgs e)
+        private void MetroForm_MouseWheel(object sender, MouseEventArgs e)
         {
             // e.Location is in form coordinates. Shifting the panel's client rectangle by the
             // panel's location puts both in the same coordinates.
