@@ -54,7 +54,7 @@ public class WeatherTests
             GroupBox detail = Ui.Get<GroupBox>(f, "groupBoxShow");
             Assert.True(detail.Visible);
             Assert.Contains(DateTime.Today.AddDays(1).ToString("M月d日"), Texts(detail));
-            Ui.Click(Ui.Get<Label>(f, "pictureBox1"));
+            Ui.Click(Ui.Get<Label>(f, "labelClose"));
 
             PictureBox delete = first.Controls.OfType<PictureBox>().Single(p => p.Width == 20);
             Assert.Empty(Ui.Messages(() => Ui.Click(delete)).Skip(1));

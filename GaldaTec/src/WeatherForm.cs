@@ -13,7 +13,7 @@ namespace GaldaTec
 
 		private delegate void WeiTuo(bool bol, string str);
 
-		private int coucou = 0;
+		private int recordCount = 0;
 
 		private string[] returnstr = null;
 
@@ -49,7 +49,7 @@ namespace GaldaTec
 
 		private GroupBox groupBoxShow;
 
-		private Label pictureBox1;
+		private Label labelClose;
 
 		private System.ComponentModel.IContainer components = null;
 
@@ -61,22 +61,19 @@ namespace GaldaTec
 		private void WeatherForm_Load(object sender, EventArgs e)
 		{
 			this.labelTip.Location = new System.Drawing.Point(base.Width / 2 - 100, base.Height / 2);
-			string text = "北京|天津|重庆|上海|安徽|福建|甘肃|广东|广西|贵州|海南|河北|河南|湖北|湖南|黑龙江|吉林|江苏|江西|辽宁|内蒙古|宁夏|青海|山东|陕西|山西|四川|西藏|新疆|云南|浙江|香港|澳门|台湾";
-			string[] dataSource = text.Split(new char[]
+			string[] dataSource = "北京|天津|重庆|上海|安徽|福建|甘肃|广东|广西|贵州|海南|河北|河南|湖北|湖南|黑龙江|吉林|江苏|江西|辽宁|内蒙古|宁夏|青海|山东|陕西|山西|四川|西藏|新疆|云南|浙江|香港|澳门|台湾".Split(new char[]
 			{
 				'|'
 			});
 			this.comboBoxProvince.DataSource = dataSource;
 			this.comboBoxProvince.SelectedIndex = 0;
-			string text2 = "北京";
-			dataSource = text2.Split(new char[]
+			dataSource = "北京".Split(new char[]
 			{
 				'|'
 			});
 			this.comboBoxCity.DataSource = dataSource;
 			this.comboBoxCity.SelectedIndex = 0;
-			string text3 = "北京|朝阳|海淀|丰台|石景山|门头沟|房山|通州|顺义|昌平|大兴|怀柔|平谷|延庆|密云";
-			dataSource = text3.Split(new char[]
+			dataSource = "北京|朝阳|海淀|丰台|石景山|门头沟|房山|通州|顺义|昌平|大兴|怀柔|平谷|延庆|密云".Split(new char[]
 			{
 				'|'
 			});
@@ -93,7 +90,7 @@ namespace GaldaTec
 		public void GetUserWeather()
 		{
 			// With a blank user name nothing is loaded, and labelTip keeps its initial loading
-			// text, which button1_Click treats as still loading.
+			// text, which buttonAdd_Click treats as still loading.
 			if (!string.IsNullOrEmpty(MainForm.pMainWin.lbUserText.Trim()))
 			{
 				// A request is the payload, then '☆' and a command name. A null reply ends up
@@ -117,20 +114,19 @@ namespace GaldaTec
 			}
 			if (this.returnstr != null)
 			{
-				int num = this.returnstr.Length;
-				this.coucou = num;
+				int count = this.returnstr.Length;
+				this.recordCount = count;
 				GroupBox groupBox = null;
-				if (this.coucou > 0)
+				if (this.recordCount > 0)
 				{
 					try
 					{
-						for (int i = 0; i < num; i++)
+						for (int i = 0; i < count; i++)
 						{
 							// Record fields: [0] is sent as the id on delete, [1] and [2] form the
 							// box title, [3] and [6] the heading, [9] current conditions and [10]
 							// the daily forecasts.
-							string text = this.returnstr[i];
-							string[] array = text.Split(new char[]
+							string[] array = this.returnstr[i].Split(new char[]
 							{
 								'☆'
 							});
@@ -193,7 +189,7 @@ namespace GaldaTec
 							}
 							// For a seventh or later record groupBox still refers to groupBox6, so
 							// this name check skips the record instead of drawing over slot six.
-							if (groupBox.Name.ToString() == "groupBox" + (i + 1).ToString())
+							if (groupBox.Name == "groupBox" + (i + 1))
 							{
 								this.addGB(groupBox, 8, 25, 0, 0, array[3] + "(" + array[6] + ")", false);
 								// [9] holds seven '|' values: update time, temperature, wind
@@ -234,12 +230,12 @@ namespace GaldaTec
 									// to [4] with their prefixes stripped.
 									if (array4.Length == 13)
 									{
-										string text2 = array4[3];
+										string weather = array4[3];
 										if (array4[3].Trim() != array4[9].Trim())
 										{
-											text2 = text2 + "转" + array4[9];
+											weather = weather + "转" + array4[9];
 										}
-										this.addGB(groupBox, 8, 75, 0, 0, "今天:" + text2 + " " + array4[10].Replace("低温", "") + "至" + array4[4].Replace("高温", ""), false);
+										this.addGB(groupBox, 8, 75, 0, 0, "今天:" + weather + " " + array4[10].Replace("低温", "") + "至" + array4[4].Replace("高温", ""), false);
 									}
 									else
 									{
@@ -291,10 +287,10 @@ namespace GaldaTec
 			if (array != null)
 			{
 				this.panelData.Visible = false;
-				this.pictureBox1.Visible = true;
-				// label2_Click clears groupBoxShow's controls, which also removes the close label,
+				this.labelClose.Visible = true;
+				// labelClose_Click clears groupBoxShow's controls, which also removes the close label,
 				// so it is added back each time.
-				this.groupBoxShow.Controls.Add(this.pictureBox1);
+				this.groupBoxShow.Controls.Add(this.labelClose);
 				this.groupBoxShow.Visible = true;
 				try
 				{
@@ -334,13 +330,13 @@ namespace GaldaTec
 						num = this.addGB(this.groupBoxShow, num, num2, 0, 0, "气压:" + array2[5], false);
 						num2 += 20;
 					}
-					string[] array3 = array[10].Split(new char[]
+					string[] days = array[10].Split(new char[]
 					{
 						'‖'
 					});
-					if (array3.Length > 1)
+					if (days.Length > 1)
 					{
-						for (int i = 0; i < array3.Length; i++)
+						for (int i = 0; i < days.Length; i++)
 						{
 							// At most seven days are drawn. Later entries are ignored.
 							if (i == 7)
@@ -348,7 +344,7 @@ namespace GaldaTec
 								return;
 							}
 							// From here on, array holds the current day's fields, not the record.
-							array = array3[i].Split(new char[]
+							array = days[i].Split(new char[]
 							{
 								'|'
 							});
@@ -472,10 +468,10 @@ namespace GaldaTec
 			GroupBox groupBox = (GroupBox)((PictureBox)sender).Tag;
 			if (MessageBox.Show("您确定取消该城市天气预报的定制吗", "温馨提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 			{
-				string text = groupBox.Name.ToString().Trim();
+				string slot = groupBox.Name.Trim();
 				// The slot number is the last character of the box name, e.g. "groupBox3" gives 3
 				// and record index 2. This holds only while the names end in a single digit.
-				text = text.Substring(text.Length - 1, 1);
+				slot = slot.Substring(slot.Length - 1, 1);
 				string[] array = this.returnstr;
 				// The new array is one shorter. The record in the chosen slot is skipped and the
 				// others keep their order.
@@ -483,7 +479,7 @@ namespace GaldaTec
 				int num = 0;
 				for (int i = 0; i < array.Length; i++)
 				{
-					if (int.Parse(text) - 1 != i)
+					if (int.Parse(slot) - 1 != i)
 					{
 						this.returnstr[num] = array[i];
 						num++;
@@ -497,8 +493,8 @@ namespace GaldaTec
 						array2 = GetWeather.GetCityWeather(MainForm.pMainWin.lbUserText.Trim() + "," + array2[0] + "☆DelUserWeather");
 						if (array2 != null)
 						{
-							int num2 = array2.Length;
-							if (num2 > 0)
+							int replyLength = array2.Length;
+							if (replyLength > 0)
 							{
 								if (this.returnstr.Length != int.Parse(array2[0]))
 								{
@@ -524,7 +520,7 @@ namespace GaldaTec
 				}
 				// All six boxes are cleared and redrawn so the remaining records shift up to fill
 				// the freed slot and stay aligned with their returnstr index. GetUserWeatherTwo
-				// also resets coucou, and when nothing remains it shows the no-subscription
+				// also resets recordCount, and when nothing remains it shows the no-subscription
 				// message.
 				this.groupBox1.Visible = false;
 				PublicClass.ClearControls(this.groupBox1, this.toolTipStr);
@@ -583,7 +579,7 @@ namespace GaldaTec
 
 		/// <summary>
 		/// true shows the message. false hides and clears it, which also lifts the loading check in
-		/// button1_Click.
+		/// buttonAdd_Click.
 		/// </summary>
 		public void lablet(bool bol, string str)
 		{
@@ -609,7 +605,7 @@ namespace GaldaTec
 
 		private void comboBoxProvince_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			string text = this.comboBoxProvince.Text.ToString().Trim();
+			string text = this.comboBoxProvince.Text.Trim();
 			string[] array = GetWeather.GetCityWeather(text + "☆selCity");
 			// An empty or null reply keeps the previous city list.
 			if (array != null && array.Length > 0)
@@ -637,10 +633,10 @@ namespace GaldaTec
 			}
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void buttonAdd_Click(object sender, EventArgs e)
 		{
 			// The detail view is closed first so the new box is visible.
-			this.label2_Click(sender, e);
+			this.labelClose_Click(sender, e);
 			// The tip still shows its designer text until lablet(false, "") or an error message
 			// replaces it. While it does, subscribing is refused.
 			if (this.labelTip.Text == "正在加载数据,请稍后...")
@@ -650,23 +646,23 @@ namespace GaldaTec
 				return;
 			}
 			// There are only six boxes, so a seventh subscription is refused.
-			if (this.coucou < 6)
+			if (this.recordCount < 6)
 			{
 				this.labelDing.ForeColor = System.Drawing.Color.Black;
 				this.labelDing.Text = "正在定制天气,请稍后...";
 				PublicClass.TimeDelay(100);
-				string text = this.comboBoxProvince.Text.ToString().Trim();
-				string text2 = this.comboBoxCity.Text.ToString().Trim();
-				string text3 = this.comboBoxCounty.Text.ToString().Trim();
+				string province = this.comboBoxProvince.Text.Trim();
+				string city = this.comboBoxCity.Text.Trim();
+				string county = this.comboBoxCounty.Text.Trim();
 				if (!string.IsNullOrEmpty(MainForm.pMainWin.lbUserText.Trim()))
 				{
 					string[] array = GetWeather.GetCityWeather(string.Concat(new string[]
 					{
-						text,
+						province,
 						",",
-						text2,
+						city,
 						",",
-						text3,
+						county,
 						",",
 						MainForm.pMainWin.lbUserText.Trim(),
 						"☆selAddUserWeather"
@@ -677,14 +673,14 @@ namespace GaldaTec
 						int num = array.Length;
 						if (num > 0)
 						{
-							// The new record is drawn in slot coucou+1 and appended to the end of
+							// The new record is drawn in slot recordCount+1 and appended to the end of
 							// returnstr, keeping record i in groupBox(i+1) as DelWeather expects.
-							int num2 = this.coucou;
+							int slot = this.recordCount;
 							string[] array2 = array[0].Split(new char[]
 							{
 								'☆'
 							});
-							if (num2 == 0)
+							if (slot == 0)
 							{
 								this.groupBox1.Visible = true;
 								this.groupBox1.Text = array2[1] + "-" + array2[2];
@@ -693,7 +689,7 @@ namespace GaldaTec
 							}
 							else
 							{
-								if (num2 == 1)
+								if (slot == 1)
 								{
 									this.groupBox2.Visible = true;
 									this.groupBox2.Text = array2[1] + "-" + array2[2];
@@ -702,7 +698,7 @@ namespace GaldaTec
 								}
 								else
 								{
-									if (num2 == 2)
+									if (slot == 2)
 									{
 										this.groupBox3.Visible = true;
 										this.groupBox3.Text = array2[1] + "-" + array2[2];
@@ -711,7 +707,7 @@ namespace GaldaTec
 									}
 									else
 									{
-										if (num2 == 3)
+										if (slot == 3)
 										{
 											this.groupBox4.Visible = true;
 											this.groupBox4.Text = array2[1] + "-" + array2[2];
@@ -720,7 +716,7 @@ namespace GaldaTec
 										}
 										else
 										{
-											if (num2 == 4)
+											if (slot == 4)
 											{
 												this.groupBox5.Visible = true;
 												this.groupBox5.Text = array2[1] + "-" + array2[2];
@@ -729,7 +725,7 @@ namespace GaldaTec
 											}
 											else
 											{
-												if (num2 == 5)
+												if (slot == 5)
 												{
 													this.groupBox6.Visible = true;
 													this.groupBox6.Text = array2[1] + "-" + array2[2];
@@ -741,7 +737,7 @@ namespace GaldaTec
 									}
 								}
 							}
-							if (groupBox.Name.ToString() == "groupBox" + (num2 + 1))
+							if (groupBox.Name == "groupBox" + (slot + 1))
 							{
 								this.addGB(groupBox, 8, 25, 0, 0, array2[3] + "(" + array2[6] + ")", false);
 								string[] array4 = array2[9].Split(new char[]
@@ -771,12 +767,12 @@ namespace GaldaTec
 								{
 									if (array5.Length == 13)
 									{
-										string text4 = array5[3];
+										string weather = array5[3];
 										if (array5[3].Trim() != array5[9].Trim())
 										{
-											text4 = text4 + "转" + array5[9];
+											weather = weather + "转" + array5[9];
 										}
-										this.addGB(groupBox, 8, 75, 0, 0, "今天:" + text4 + " " + array5[10].Replace("低温", "") + "至" + array5[4].Replace("高温", ""), false);
+										this.addGB(groupBox, 8, 75, 0, 0, "今天:" + weather + " " + array5[10].Replace("低温", "") + "至" + array5[4].Replace("高温", ""), false);
 									}
 									else
 									{
@@ -784,28 +780,28 @@ namespace GaldaTec
 									}
 									this.addImg(groupBox, 140, 25, 50, array5[2]);
 								}
-								int num3 = 0;
+								int oldCount = 0;
 								if (this.returnstr != null)
 								{
-									num3 = this.returnstr.Length;
+									oldCount = this.returnstr.Length;
 								}
 								// The records are copied into an array one longer, with the new
 								// record last.
-								string[] array6 = new string[num3 + 1];
-								for (int i = 0; i < num3 + 1; i++)
+								string[] records = new string[oldCount + 1];
+								for (int i = 0; i < oldCount + 1; i++)
 								{
-									if (i == num3)
+									if (i == oldCount)
 									{
-										array6[i] = array[0];
+										records[i] = array[0];
 									}
 									else
 									{
-										array6[i] = this.returnstr[i];
+										records[i] = this.returnstr[i];
 									}
 								}
-								this.returnstr = new string[num3 + 1];
-								this.returnstr = array6;
-								this.coucou = array6.Length;
+								this.returnstr = new string[oldCount + 1];
+								this.returnstr = records;
+								this.recordCount = records.Length;
 							}
 							this.labelDing.Text = "";
 							this.lablet(false, "");
@@ -834,12 +830,12 @@ namespace GaldaTec
 			this.labelDing.Text = "最多只能定制6个城市的天气预报!";
 		}
 
-		private void label2_Click(object sender, EventArgs e)
+		private void labelClose_Click(object sender, EventArgs e)
 		{
 			this.groupBoxShow.Visible = false;
 			this.panelData.Visible = true;
-			this.pictureBox1.Visible = false;
-			this.groupBoxShow.Controls.Remove(this.pictureBox1);
+			this.labelClose.Visible = false;
+			this.groupBoxShow.Controls.Remove(this.labelClose);
 			PublicClass.ClearControls(this.groupBoxShow, this.toolTipStr);
 		}
 
@@ -871,7 +867,7 @@ namespace GaldaTec
 			this.groupBox1 = new GroupBox();
 			this.labelDing = new Label();
 			this.groupBoxShow = new GroupBox();
-			this.pictureBox1 = new Label();
+			this.labelClose = new Label();
 			this.panelData.SuspendLayout();
 			this.groupBoxShow.SuspendLayout();
 			base.SuspendLayout();
@@ -920,7 +916,7 @@ namespace GaldaTec
 			this.buttonAdd.TabIndex = 116;
 			this.buttonAdd.Text = "定制";
 			this.buttonAdd.UseVisualStyleBackColor = true;
-			this.buttonAdd.Click += new EventHandler(this.button1_Click);
+			this.buttonAdd.Click += new EventHandler(this.buttonAdd_Click);
 			this.labelTip.Anchor = AnchorStyles.Top;
 			this.labelTip.AutoSize = true;
 			this.labelTip.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
@@ -991,7 +987,7 @@ namespace GaldaTec
 			this.labelDing.Size = new System.Drawing.Size(0, 12);
 			this.labelDing.TabIndex = 119;
 			this.groupBoxShow.Anchor = AnchorStyles.Top;
-			this.groupBoxShow.Controls.Add(this.pictureBox1);
+			this.groupBoxShow.Controls.Add(this.labelClose);
 			this.groupBoxShow.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
 			this.groupBoxShow.Location = new System.Drawing.Point(2, 36);
 			this.groupBoxShow.Name = "groupBoxShow";
@@ -1000,15 +996,15 @@ namespace GaldaTec
 			this.groupBoxShow.TabStop = false;
 			this.groupBoxShow.Text = "未来7天天气";
 			this.groupBoxShow.Visible = false;
-			this.pictureBox1.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-			this.pictureBox1.AutoSize = true;
-			this.pictureBox1.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
-			this.pictureBox1.Location = new System.Drawing.Point(740, 15);
-			this.pictureBox1.Name = "pictureBox1";
-			this.pictureBox1.Size = new System.Drawing.Size(29, 12);
-			this.pictureBox1.TabIndex = 118;
-			this.pictureBox1.Text = "关闭";
-			this.pictureBox1.Click += new EventHandler(this.label2_Click);
+			this.labelClose.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+			this.labelClose.AutoSize = true;
+			this.labelClose.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.labelClose.Location = new System.Drawing.Point(740, 15);
+			this.labelClose.Name = "pictureBox1";
+			this.labelClose.Size = new System.Drawing.Size(29, 12);
+			this.labelClose.TabIndex = 118;
+			this.labelClose.Text = "关闭";
+			this.labelClose.Click += new EventHandler(this.labelClose_Click);
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.WhiteSmoke;
