@@ -24,7 +24,7 @@ namespace GaldaTec
             InitializeComponent();
             MainPanel.Width = this.Width - 20;
             MainPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.SizeChanged += new EventHandler(Form1_SizeChanged);
+            this.SizeChanged += new EventHandler(MyDesk_SizeChanged);
             string skinPath = "";
             skinPath = CommonClass.ReadConfig("skin");
         }
@@ -530,7 +530,7 @@ namespace GaldaTec
         }
         #endregion
         #region --窗体    尺寸改变事件--
-        private void Form1_SizeChanged(object sender, EventArgs e)
+        private void MyDesk_SizeChanged(object sender, EventArgs e)
         {
             if (columnNum != this.Width / WidthHeight)
             {
