@@ -310,11 +310,11 @@ namespace GaldaTec
             }
             IsShowTip(false, false, "");
         }
-        public void IsShowTip(bool bol, bool bol2, string str)
+        public void IsShowTip(bool show, bool isError, string str)
         {
-            if (bol)
+            if (show)
             {
-                if (bol2)
+                if (isError)
                 {
                     labeltip.ForeColor = System.Drawing.Color.Red;
                 }
@@ -358,7 +358,7 @@ namespace GaldaTec
         }
         private void textBoxName_MouseLeave(object sender, EventArgs e)
         {
-            string keyStr = textBoxName.Text.ToString().Trim();
+            string keyStr = textBoxName.Text.Trim();
             if (keyStr.Length == 0)
             {
                 textBoxName.ForeColor = System.Drawing.Color.Gray;
@@ -371,7 +371,7 @@ namespace GaldaTec
         }
         public void update()
         {
-            string keyStr = textBoxName.Text.ToString().Trim();
+            string keyStr = textBoxName.Text.Trim();
             if (keyStr == "菜名或主料(多个主料用逗号隔开)")
             {
                 textBoxName.ForeColor = System.Drawing.Color.Black;
@@ -402,7 +402,7 @@ namespace GaldaTec
         private void buttonSel_Click(object sender, EventArgs e)
         {
             buttonRev_Click(sender, e); 
-            string nameStr = textBoxName.Text.ToString().Trim();
+            string nameStr = textBoxName.Text.Trim();
             if (nameStr.Length > 0 && nameStr != "菜名或主料(多个主料用逗号隔开)")
             {
                 if (nameStr.IndexOf('☆') == -1 && nameStr.IndexOf("Create") == -1)
@@ -583,8 +583,7 @@ namespace GaldaTec
         }
         public void SelOneType(object sender, EventArgs e)
         {
-            string str = ((Label)sender).Tag.ToString(); 
-            string[] TagStr = str.Split('☆');
+            string[] TagStr = ((Label)sender).Tag.ToString().Split('☆');
             if (TagStr.Length == 2)
             {
                 KeysSql = TagStr[0] + "☆10☆1☆" + TagStr[1];
@@ -713,55 +712,55 @@ namespace GaldaTec
                 {
                     if (CookbookList.Length == 1)
                     {
-                        string[] CookbookList2 = CookbookList[0].Split('☆');
-                        if (CookbookList2.Length == 15)
+                        string[] recipe = CookbookList[0].Split('☆');
+                        if (recipe.Length == 15)
                         {
                             string tablefont = "font-size:12px;font-family:宋体;padding-top:5px;padding-left:0px;line-height:20px;color:#363636;";
                             string titleba = "font-size:12px;font-weight:bold";
-                            string HtmlStr2 = ""; 
-                            string otherstr = "<font style='" + titleba + "'>菜名:</font>" + CookbookList2[1] + "</font><br>" +
-                            "<font style='" + titleba + "'>菜系:</font>" + CookbookList2[2] + "<br>";
-                            otherstr = otherstr + "<font style='" + titleba + "'>菜品:</font>" + CookbookList2[3] + "<br>";
-                            otherstr = otherstr + "<font style='" + titleba + "'>口味:</font>" + CookbookList2[5] + "<br>";
-                            if (CookbookList2[4].Length > 0)
+                            string html = ""; 
+                            string otherstr = "<font style='" + titleba + "'>菜名:</font>" + recipe[1] + "</font><br>" +
+                            "<font style='" + titleba + "'>菜系:</font>" + recipe[2] + "<br>";
+                            otherstr = otherstr + "<font style='" + titleba + "'>菜品:</font>" + recipe[3] + "<br>";
+                            otherstr = otherstr + "<font style='" + titleba + "'>口味:</font>" + recipe[5] + "<br>";
+                            if (recipe[4].Length > 0)
                             {
-                                otherstr = otherstr + "<font style='" + titleba + "'>适应人群:</font>" + CookbookList2[4] + "<br>";
+                                otherstr = otherstr + "<font style='" + titleba + "'>适应人群:</font>" + recipe[4] + "<br>";
                             }
-                            if (CookbookList2[6].Length > 0)
+                            if (recipe[6].Length > 0)
                             {
-                                otherstr = otherstr + "<font style='" + titleba + "'>制作难度:</font>" + CookbookList2[6] + "<br>";
+                                otherstr = otherstr + "<font style='" + titleba + "'>制作难度:</font>" + recipe[6] + "<br>";
                             }
-                            if (CookbookList2[7].Length > 0)
+                            if (recipe[7].Length > 0)
                             {
-                                otherstr = otherstr + "<font style='" + titleba + "'>花费时间:</font>" + CookbookList2[7] + "<br>";
+                                otherstr = otherstr + "<font style='" + titleba + "'>花费时间:</font>" + recipe[7] + "<br>";
                             }
-                            if (CookbookList2[13] != "0")
+                            if (recipe[13] != "0")
                             {
-                                otherstr = otherstr + "您是第" + CookbookList2[13] + "位浏览者";
+                                otherstr = otherstr + "您是第" + recipe[13] + "位浏览者";
                             }
-                            HtmlStr2 = HtmlStr2 + "<div style='padding-left:2px;color:#363636;'><div style='width:100%;border: 1px solid gray;text-align:center;height:162px;'><div style='float:left;padding-top:5px;padding-left:5px;'><img src='http://www.cyvivio.com/images/CookBookImg/" + CookbookList2[14] + "' width='200' height='150'></div><div style='line-height:20px;padding-left:50px;padding-top:10px;float:left;text-align:left;font-size:12px;font-family:宋体;'>" + otherstr + "</div></div>";
-                            HtmlStr2 = HtmlStr2 + "<div style='padding-top:5px;'><div style='" + tablefont + "border: 1px solid gray;'>"; 
-                            if (CookbookList2[8].Length > 0)
+                            html = html + "<div style='padding-left:2px;color:#363636;'><div style='width:100%;border: 1px solid gray;text-align:center;height:162px;'><div style='float:left;padding-top:5px;padding-left:5px;'><img src='http://www.cyvivio.com/images/CookBookImg/" + recipe[14] + "' width='200' height='150'></div><div style='line-height:20px;padding-left:50px;padding-top:10px;float:left;text-align:left;font-size:12px;font-family:宋体;'>" + otherstr + "</div></div>";
+                            html = html + "<div style='padding-top:5px;'><div style='" + tablefont + "border: 1px solid gray;'>"; 
+                            if (recipe[8].Length > 0)
                             {
-                                HtmlStr2 = HtmlStr2 + "【<font style='" + titleba + "'>主料</font>】<div style='padding-left:20px;'>" + CookbookList2[8] + "</div>";
+                                html = html + "【<font style='" + titleba + "'>主料</font>】<div style='padding-left:20px;'>" + recipe[8] + "</div>";
                             }
-                            if (CookbookList2[9].Length > 0)
+                            if (recipe[9].Length > 0)
                             {
-                                HtmlStr2 = HtmlStr2 + "【<font style='" + titleba + "'>辅料</font>】<div style='padding-left:20px;'>" + CookbookList2[9] + "</div>";
+                                html = html + "【<font style='" + titleba + "'>辅料</font>】<div style='padding-left:20px;'>" + recipe[9] + "</div>";
                             }
-                            if (CookbookList2[10].Length > 0)
+                            if (recipe[10].Length > 0)
                             {
-                                HtmlStr2 = HtmlStr2 + "【<font style='" + titleba + "'>详细步骤</font>】<div style='padding-left:20px;'>" + CookbookList2[10] + "</div>";
+                                html = html + "【<font style='" + titleba + "'>详细步骤</font>】<div style='padding-left:20px;'>" + recipe[10] + "</div>";
                             }
-                            if (CookbookList2[11].Length > 0)
+                            if (recipe[11].Length > 0)
                             {
-                                HtmlStr2 = HtmlStr2 + "【<font style='" + titleba + "'>温馨提示</font>】<div style='padding-left:20px;'>" + CookbookList2[11] + "</div>";
+                                html = html + "【<font style='" + titleba + "'>温馨提示</font>】<div style='padding-left:20px;'>" + recipe[11] + "</div>";
                             }
-                            if (CookbookList2[12].Length > 0)
+                            if (recipe[12].Length > 0)
                             {
-                                HtmlStr2 = HtmlStr2 + "【<font style='" + titleba + "'>心情故事</font>】<div style='padding-left:20px;'>" + CookbookList2[12] + "</div>";
+                                html = html + "【<font style='" + titleba + "'>心情故事</font>】<div style='padding-left:20px;'>" + recipe[12] + "</div>";
                             }  
-                            ShowwebBrowser.DocumentText = HtmlStr2 + "</div></div>";
+                            ShowwebBrowser.DocumentText = html + "</div></div>";
                             ShowwebBrowser.Focus();
                         }
                         else
