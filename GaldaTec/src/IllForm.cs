@@ -80,8 +80,7 @@ namespace GaldaTec
                     int sf = 0;
                     for (int fr = 0; fr < i; fr++)
                     {
-                        string str = s[fr];                      
-                        string[] sa = str.Split('☆');
+                        string[] sa = s[fr].Split('☆');
                         // Records must arrive grouped by their first field. Each change of that
                         // field starts a new row with a heading and a first link at x 105, so a
                         // group split in two gets two headings.
@@ -178,8 +177,7 @@ namespace GaldaTec
             int zongl = 0;
             for (int fr = 0; fr < i; fr++)
             {               
-                string st = str[fr];
-                string[] s2 = st.Split('☆');
+                string[] fields = str[fr].Split('☆');
                 
                 if (fr==0)
                 {
@@ -193,13 +191,13 @@ namespace GaldaTec
                     }
                     else
                     {
-                        tabl = AddLable(20, 0, 5, y, s2[1] + "→", "1", false);
-                        tabl = AddLable(20, 0, tabl, y, "[" + s2[2] + "]所有疾病信息", "1", false);
+                        tabl = AddLable(20, 0, 5, y, fields[1] + "→", "1", false);
+                        tabl = AddLable(20, 0, tabl, y, "[" + fields[2] + "]所有疾病信息", "1", false);
                         AddLinkLabel(20, 0, tabl, y, "", "返回科室列表","", "linkLabelType_LinkClicked", false);
                     }
                     // The total match count is read from the first record only. Later records'
                     // sixth field is ignored.
-                    zongl = int.Parse(s2[5]);
+                    zongl = int.Parse(fields[5]);
                 }
                 // Each result box is 55 high on a 60 pitch, which leaves a 5 pixel gap. The first
                 // box sits at y 20, below the heading.
@@ -210,8 +208,8 @@ namespace GaldaTec
                 toolObject.Width = 850;
                 panelData.Controls.Add(toolObject);
                 tabl = addGB(toolObject, 5, 15, "名称:");
-                addGBlink(toolObject, tabl, 15, s2[0],s2[3]);
-                addGB(toolObject, 5, 35, "症状:"+s2[4]);                
+                addGBlink(toolObject, tabl, 15, fields[0],fields[3]);
+                addGB(toolObject, 5, 35, "症状:"+fields[4]);                
             }
             // The pager appears only for more than 25 matches. It sits one row below the last box,
             // at y + 60.
@@ -384,8 +382,7 @@ namespace GaldaTec
         //可点分页
         private void Pages(object sender, System.EventArgs e)
         {
-            string objLinkButton = ((LinkLabel)sender).Tag.ToString();
-            string[] strid = objLinkButton.Split('☆');
+            string[] strid = ((LinkLabel)sender).Tag.ToString().Split('☆');
             if (strid.Length == 3)
             {
                 SubClass = strid[0];
@@ -486,7 +483,7 @@ namespace GaldaTec
             // Switches back to the list view so the message or results are visible, even when a
             // detail page was open.
             Revbutton_Click(sender ,e);
-            string str = textBoxSymptoms.Text.ToString().Trim();
+            string str = textBoxSymptoms.Text.Trim();
             PublicClass.ClearControls(panelData, toolTipStr);
             // Input must be at least 2 characters after trimming, and PublicClass.IsCN must accept
             // it. The name search below has only the length check.
@@ -526,7 +523,7 @@ namespace GaldaTec
         private void buttonSelname_Click(object sender, EventArgs e)
         {
             Revbutton_Click(sender, e);
-            string str = textBoxName.Text.ToString().Trim();
+            string str = textBoxName.Text.Trim();
             PublicClass.ClearControls(panelData, toolTipStr);
             if (str.Length > 1)
             {                
