@@ -18,17 +18,17 @@ namespace GaldaTec
        /// <summary>
        /// 设置文件名,连接URL,文件路径
        /// </summary>
-       /// <param name="fileName1">文件名</param>
-       /// <param name="url1">连接URL</param>
-       /// <param name="filePath1">文件路径</param>
-        public DownloadForm(string fileName1, string url1, string filePath1, string exePath1)
+       /// <param name="fileName">文件名</param>
+       /// <param name="url">连接URL</param>
+       /// <param name="filePath">文件路径</param>
+        public DownloadForm(string fileName, string url, string filePath, string exePath)
         {
             MainForm.pMainWin.NotifyEnableM(9);
             InitializeComponent();
-            fileName = fileName1;
-            url = url1;
-            filePath = filePath1;
-            exePath = exePath1;
+            this.fileName = fileName;
+            this.url = url;
+            this.filePath = filePath;
+            this.exePath = exePath;
         }
         private string fileName;
         private string url;
@@ -79,17 +79,17 @@ namespace GaldaTec
                     progressBar1.Invoke(new setProcess(setProgressBar1_Maximum), (int)(myResponse.ContentLength / 1024));
                     progressBar1.Invoke(new setProcess(setProgressBar1_value), 0);
                     byte[] buffer = new byte[1024];
-                    int tmp = 0;
+                    int bytesRead = 0;
                     int span = 0;
                     bool isOK = false;
                     while (isOK == false)
                     {
-                        tmp = myResponse.GetResponseStream().Read(buffer, 0, buffer.Length);
-                        if (tmp > 0)
+                        bytesRead = myResponse.GetResponseStream().Read(buffer, 0, buffer.Length);
+                        if (bytesRead > 0)
                         {
-                            fstream.Write(buffer, 0, tmp);
-                            span += tmp;
-                            progressBar1.Invoke(new setProcess(addProgressBar1_value), span / 1024 - (span - tmp) / 1024);
+                            fstream.Write(buffer, 0, bytesRead);
+                            span += bytesRead;
+                            progressBar1.Invoke(new setProcess(addProgressBar1_value), span / 1024 - (span - bytesRead) / 1024);
                             labelpro.Invoke(new setText(UpdateText), "", 2);
                         }
                         else
@@ -154,7 +154,7 @@ namespace GaldaTec
         private void UpdateText(string log, int tp)
         {
             if (tp == 1) labelTitle.Text = log;
-            else if (tp == 2) labelpro.Text = (progressBar1.Value * 100 / progressBar1.Maximum).ToString() + "%";
+            else if (tp == 2) labelpro.Text = (progressBar1.Value * 100 / progressBar1.Maximum) + "%";
         }
         private delegate void setProcess(int count);
         /// <summary>
@@ -207,9 +207,8 @@ namespace GaldaTec
                 Directory.CreateDirectory(unZipDir);
             try
             {
-                string[] unZipFilePath = new string[2] { zipFilePath, unZipDir };//解压文件路径的初始化
                 UnZipFloClass unZipClass = new UnZipFloClass();//把需解压的文件及解压到的文件路径放到类中解压
-                unZipClass.unZipFile(unZipFilePath[0], unZipFilePath[1]);
+                unZipClass.unZipFile(zipFilePath, unZipDir);
             }
             catch
             {// 解压文件失败
