@@ -205,7 +205,7 @@ namespace GaldaTec
         private void SelWordbutton_Click(object sender, EventArgs e)
         {
             closeORShow(1);
-            string strPYstr = WordtextBox.Text.ToString().Trim();
+            string strPYstr = WordtextBox.Text.Trim();
             labelError.Visible = true;
             if (strPYstr.Length != 0)
             {
@@ -243,7 +243,7 @@ namespace GaldaTec
         private void PYbutton_Click(object sender, EventArgs e)
         {
             closeORShow(1);
-            string strPYstr = PYtextBox.Text.ToString().Trim();
+            string strPYstr = PYtextBox.Text.Trim();
             PublicClass.ClearControls(panelData, toolTipStr);
             if (strPYstr.Length != 0)
             {
@@ -436,13 +436,13 @@ namespace GaldaTec
         /// 显示单个文字的详细信息
         /// </summary>
         /// <param name="str1">汉字</param>
-        /// <param name="str2">拼音</param>
-        /// <param name="str3">五笔字根</param>
-        /// <param name="str4">部首</param>
-        /// <param name="str5">笔画</param>
-        /// <param name="str6">基本解释</param>
-        /// <param name="str7">详细解释</param>
-        public void showWord(string str1, string str2, string str3, string str4, string str5, string str6, string str7)
+        /// <param name="pinyin">拼音</param>
+        /// <param name="wubi">五笔字根</param>
+        /// <param name="radical">部首</param>
+        /// <param name="strokes">笔画</param>
+        /// <param name="basicExplain">基本解释</param>
+        /// <param name="detailExplain">详细解释</param>
+        public void showWord(string str1, string pinyin, string wubi, string radical, string strokes, string basicExplain, string detailExplain)
         {
             ShowwebBrowser.Visible = true;
             panelData.Visible = false;
@@ -453,22 +453,22 @@ namespace GaldaTec
                 str1 = "<div style='Color:#205AA7;padding-top:0px;text-align:center;font-size:12px'>" + str1 + "</div>";
                 // Empty fields are left out entirely. If str1 is null nothing is written, though
                 // the browser view is still shown.
-                if (str2.Length > 0) str1 += "<div style='" + strstyle + "text-align:center;'>拼音:【" + str2 + "】";
-                if (str3.Length > 0) str1 += "  五笔字根:【" + str3 + "】";
-                if (str4.Length > 0) str1 += "  部首:【" + str4 + "】";
-                if (str5.Length > 0) str1 += "  笔画:【" + str5 + "】";
+                if (pinyin.Length > 0) str1 += "<div style='" + strstyle + "text-align:center;'>拼音:【" + pinyin + "】";
+                if (wubi.Length > 0) str1 += "  五笔字根:【" + wubi + "】";
+                if (radical.Length > 0) str1 += "  部首:【" + radical + "】";
+                if (strokes.Length > 0) str1 += "  笔画:【" + strokes + "】";
                 str1 += "</div>";
-                if (str6.Length > 0)
+                if (basicExplain.Length > 0)
                 {
                     str1 += "<div style='padding-top:5px;'><div style='" + strstyle + "border: 1px solid gray;'>"
                           + "【基本解释】<div style='padding-left:20px;'>"
-                          + str6 + "</div></div></div>";
+                          + basicExplain + "</div></div></div>";
                 }
-                if (str7.Length > 0)
+                if (detailExplain.Length > 0)
                 {
                     str1 += "<div style='padding-top:5px;'><div style='" + strstyle + "border: 1px solid gray;'>"
                           + "【详细解释】<div style='padding-left:20px;'>"
-                          + str7 + "</div></div></div>";
+                          + detailExplain + "</div></div></div>";
                 }
                 this.ShowwebBrowser.DocumentText = "<body style='background-color:WhiteSmoke'>" + str1 + "</body>";
             }
@@ -694,7 +694,7 @@ namespace GaldaTec
         /// <summary>
         /// 鼠标滚动时判断
         /// </summary>
-        private void pnlRight_MouseWheel(object sender, MouseEventArgs e)
+        private void XinhuaDictionaryForm_MouseWheel(object sender, MouseEventArgs e)
         {
             Rectangle rect = this.panelData.ClientRectangle;
             // The handler is attached to the form, so e.Location is in form coordinates. Shifting
@@ -730,7 +730,7 @@ namespace GaldaTec
             ShowwebBrowser.Height = form.Height;
             form.Dispose();
             //鼠标滚动事件
-            this.MouseWheel += pnlRight_MouseWheel;
+            this.MouseWheel += XinhuaDictionaryForm_MouseWheel;
             AddLable(50, 0, 5, 65, "正在获取数据...", "2", false);
             PublicClass.TimeDelay(500);
             System.Threading.Thread t1 = new System.Threading.Thread(new ThreadStart(SelPYlink));
