@@ -37,7 +37,7 @@ namespace GaldaTec
         private void FoodandNutritionForm_Load(object sender, EventArgs e)
         {
             AddLable(20, 0, 5, 5, "正在加载常见食物分类...", "1", false);
-            this.MouseWheel += new MouseEventHandler(pnlRight_MouseWheel);
+            this.MouseWheel += new MouseEventHandler(FoodandNutritionForm_MouseWheel);
             PublicClass.TimeDelay(100);
             System.Threading.Thread myThread = new System.Threading.Thread(new System.Threading.ThreadStart(addFoodType));
             myThread.IsBackground = true;
@@ -583,8 +583,8 @@ namespace GaldaTec
             ((LinkLabel)sender).LinkColor = Color.Blue;
         }
         #endregion
-        #region  注册panelRight_MouseWheel事件
-        private void pnlRight_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+        #region  注册FoodandNutritionForm_MouseWheel事件
+        private void FoodandNutritionForm_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             Rectangle displayRectangle = panelData.ClientRectangle;
             displayRectangle.Offset(panelData.Location);
