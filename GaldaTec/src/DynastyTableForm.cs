@@ -49,7 +49,7 @@ namespace GaldaTec {
         //加载
         private void DynastyTableForm_Load(object sender, EventArgs e) {
             panelData.Focus();
-            this.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.pnlRight_MouseWheel);
+            this.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.DynastyTableForm_MouseWheel);
 
              // Placeholder text; SelNewMethod clears the panel before drawing rows, which removes
              // it.
@@ -90,10 +90,9 @@ namespace GaldaTec {
                             AddLable(20, 200, 555, y, "都城", "4", true);
                             y += 20;
                         }
-                        string AllStr = Allstr[i];
                         // Each record must split into at least four fields: dynasty, period,
                         // founding emperor and capital.
-                        string[] strS = AllStr.Split('☆');
+                        string[] strS = Allstr[i].Split('☆');
 
                         //背景色
                         bool bo = false;
@@ -111,7 +110,7 @@ namespace GaldaTec {
             }
         }
         //鼠标
-        private void pnlRight_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e) {
+        private void DynastyTableForm_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e) {
             // The wheel event arrives on the form, so the panel rectangle is moved into form
             // coordinates before the hit test.
             Rectangle rect = panelData.ClientRectangle;
