@@ -187,7 +187,7 @@ namespace GaldaTec
             this.comboBoxMonth.Name = "comboBoxMonth";
             this.comboBoxMonth.Size = new System.Drawing.Size(42, 20);
             this.comboBoxMonth.TabIndex = 112;
-            this.comboBoxMonth.SelectedIndexChanged += new System.EventHandler(this.comboBoxMonth_TextChanged);
+            this.comboBoxMonth.SelectedIndexChanged += new System.EventHandler(this.comboBoxMonth_SelectedIndexChanged);
             // 
             // comboBoxDays
             // 
@@ -289,26 +289,26 @@ namespace GaldaTec
             string sShu = "属鼠|属牛|属虎|属兔|属龙|属蛇|属马|属羊|属猴|属鸡|属狗|属猪";
             string[] arrShu = sShu.Split('|');
 
-            string[] arrShu1 = new string[12];
-            string[] arrShu2 = new string[12];
+            string[] animals = new string[12];
+            string[] months = new string[12];
             for (int i = 0; i < 12; i++)
             {
-                arrShu1[i] = arrShu[i];
+                animals[i] = arrShu[i];
                 // Month items look like "1月" to "12月". ShowDays depends on this, dropping the last
                 // character to parse the number.
-                arrShu2[i] = (i + 1) + "月";
+                months[i] = (i + 1) + "月";
             }
-            this.comboBoxMonth.DataSource = arrShu2;
-            this.comboBoxTwo.DataSource = arrShu1;
+            this.comboBoxMonth.DataSource = months;
+            this.comboBoxTwo.DataSource = animals;
 
             // The third combo gets its own array. If both combos shared one array, they would
             // share one binding position, and picking an animal in one would change the other.
-            arrShu1 = new string[12];
+            animals = new string[12];
             for (int i = 0; i < 12; i++)
             {
-                arrShu1[i] = arrShu[i];
+                animals[i] = arrShu[i];
             }
-            this.comboBoxThree.DataSource = arrShu1;
+            this.comboBoxThree.DataSource = animals;
 
             // The sizes are read from a newly built instance, so they follow the designed size and
             // not any later resize of this form.
@@ -331,33 +331,33 @@ namespace GaldaTec
         public void ShowDays()
         {
             // The day list is cleared first, so the new array fully replaces the old items.
-            string[] arrTwo = null;
-            this.comboBoxDays.DataSource = arrTwo;
+            string[] days = null;
+            this.comboBoxDays.DataSource = days;
             //获得月份
             string content = this.comboBoxMonth.Text;
             // The month text must be digits followed by one trailing character. For example, "11月"
             // parses to 11.
-            int i = int.Parse(content.Substring(0, content.Length - 1));
-            int ii = 31;
+            int month = int.Parse(content.Substring(0, content.Length - 1));
+            int dayCount = 31;
             //获得每个月份的日期
-            if ((i % 2 == 0 && i < 7) || (i + 1) % 2 == 0 && i > 8)
+            if ((month % 2 == 0 && month < 7) || (month + 1) % 2 == 0 && month > 8)
             {
-                if (i == 2)
+                if (month == 2)
                 {
                     // February always offers 29 days, so the leap day can always be picked.
-                    ii = 29;
+                    dayCount = 29;
                 }
                 else
                 {
-                    ii = 30;
+                    dayCount = 30;
                 }
             }
-            arrTwo = new string[ii];
-            for (int j = 0; j < ii; j++)
+            days = new string[dayCount];
+            for (int j = 0; j < dayCount; j++)
             {
-                arrTwo[j] = (j + 1) + "日";
+                days[j] = (j + 1) + "日";
             }
-            this.comboBoxDays.DataSource = arrTwo;
+            this.comboBoxDays.DataSource = days;
         }
         #endregion
 
@@ -547,12 +547,12 @@ namespace GaldaTec
                 // LinkLabel falls back to PictureBox. Both carry the index in Tag. The label text
                 // is in Text for the link and in Name for the picture.
                 id = ((LinkLabel)sender).Tag.ToString();
-                canshu = ((LinkLabel)sender).Text.ToString();
+                canshu = ((LinkLabel)sender).Text;
             }
             catch
             {
                 id = ((PictureBox)sender).Tag.ToString();
-                canshu = ((PictureBox)sender).Name.ToString();
+                canshu = ((PictureBox)sender).Name;
             }
             if (id.Length > 0 && canshu.Length > 0)
             {
@@ -624,7 +624,7 @@ namespace GaldaTec
 
 
         #region 查询生日
-        private void comboBoxMonth_TextChanged(object sender, EventArgs e)
+        private void comboBoxMonth_SelectedIndexChanged(object sender, EventArgs e)
         {
             ShowDays();
         }
