@@ -91,8 +91,8 @@ namespace GaldaTec
                 labelTip.Visible = true;
 
                 // Trim keeps surrounding spaces from breaking the exact match in the switch.
-                string txtprovince = comboBoxProvince.Text.ToString().Trim();
-                string txtcity = comboBoxCity.Text.ToString().Trim();
+                string txtprovince = comboBoxProvince.Text.Trim();
+                string txtcity = comboBoxCity.Text.Trim();
 
                 // The key is province and city joined with no separator, for example "广东" + "深圳"
                 // gives "广东深圳". The province prefix keeps repeated city names apart, such as
@@ -442,24 +442,24 @@ namespace GaldaTec
         /// <param name="e"></param>
         private void comboBoxProvince_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // num must be a valid index into the province list, because it also indexes the city
+            // provinceIndex must be a valid index into the province list, because it also indexes the city
             // table below.
-            int num = comboBoxProvince.SelectedIndex;
+            int provinceIndex = comboBoxProvince.SelectedIndex;
             // Each '|' segment holds the comma-separated cities of the province at the same index
             // in the list bound on form load, so both lists must keep the same 33 entries in the
             // same order. A new province needs its segment inserted at the matching position.
             // Otherwise every later province shows the wrong cities, or the index runs past the
             // end of the array.
-            string temp = "北京|天津|重庆|上海|高速支队,合肥,六安,淮南,马鞍山,亳州,巢湖|厦门,福州,南平,晋江|甘肃,兰州|广东,广州,深圳,东莞,珠海,佛山,清远,江门,韶关,肇庆,惠州,潮州,茂名,梅州,南海|南宁,其他|贵州,贵阳|海南|河北,唐山,衡水,保定,秦皇岛,邯郸,张家口,承德,邢台|郑州,南阳,信阳,濮阳,鹤壁,安阳,焦作,许昌,新乡,洛阳,商丘,漯河,周口,济源,三门峡,驻马店,平顶山|湖北,武汉,黄石,十堰,宜昌,襄阳,鄂州,荆门|湖南,长沙,衡阳,益阳,怀化,湘西,其他|黑龙江,哈尔滨,牡丹江,齐齐哈尔,鸡西,大庆|长春,白城,延边|南京,无锡,徐州,常州,苏州,南通,连云港,盐城,扬州,镇江,泰州机动车,泰州驾驶人,宿迁,太仓,其他|江西,南昌,赣州,宜春,抚州,九江,景德镇|沈阳,大连,鞍山,抚顺,本溪,丹东,营口,锦州,阜新,辽阳,朝阳,盘锦,铁岭,葫芦岛|内蒙古,包头,乌海,赤峰,通辽,乌兰察布|宁夏|西宁|济南,青岛,枣庄,淄博,东营,烟台,潍坊,济宁,威海,日照,滨州,德州,聊城,临沂,菏泽,莱芜|西安,铜川,宝鸡,咸阳,渭南,汉中,安康,商洛,延安,榆林|山西,太原,大同,长治,晋城,朔州,吕梁,晋中,临汾,运城|四川,成都,绵阳,自贡,泸州,德阳,雅安,宜宾,凉山|西藏|博尔塔拉,巴音郭楞,伊犁,塔城,克拉玛依|高速公路违法,昆明,玉溪,曲靖,红河,德宏|高速公路违法,杭州,宁波,湖州,温州,绍兴,嘉兴,金华,衢州,台州,丽水,舟山|香港|澳门";
-            string[] strArray = temp.Split('|'); 
+            string cityTable = "北京|天津|重庆|上海|高速支队,合肥,六安,淮南,马鞍山,亳州,巢湖|厦门,福州,南平,晋江|甘肃,兰州|广东,广州,深圳,东莞,珠海,佛山,清远,江门,韶关,肇庆,惠州,潮州,茂名,梅州,南海|南宁,其他|贵州,贵阳|海南|河北,唐山,衡水,保定,秦皇岛,邯郸,张家口,承德,邢台|郑州,南阳,信阳,濮阳,鹤壁,安阳,焦作,许昌,新乡,洛阳,商丘,漯河,周口,济源,三门峡,驻马店,平顶山|湖北,武汉,黄石,十堰,宜昌,襄阳,鄂州,荆门|湖南,长沙,衡阳,益阳,怀化,湘西,其他|黑龙江,哈尔滨,牡丹江,齐齐哈尔,鸡西,大庆|长春,白城,延边|南京,无锡,徐州,常州,苏州,南通,连云港,盐城,扬州,镇江,泰州机动车,泰州驾驶人,宿迁,太仓,其他|江西,南昌,赣州,宜春,抚州,九江,景德镇|沈阳,大连,鞍山,抚顺,本溪,丹东,营口,锦州,阜新,辽阳,朝阳,盘锦,铁岭,葫芦岛|内蒙古,包头,乌海,赤峰,通辽,乌兰察布|宁夏|西宁|济南,青岛,枣庄,淄博,东营,烟台,潍坊,济宁,威海,日照,滨州,德州,聊城,临沂,菏泽,莱芜|西安,铜川,宝鸡,咸阳,渭南,汉中,安康,商洛,延安,榆林|山西,太原,大同,长治,晋城,朔州,吕梁,晋中,临汾,运城|四川,成都,绵阳,自贡,泸州,德阳,雅安,宜宾,凉山|西藏|博尔塔拉,巴音郭楞,伊犁,塔城,克拉玛依|高速公路违法,昆明,玉溪,曲靖,红河,德宏|高速公路违法,杭州,宁波,湖州,温州,绍兴,嘉兴,金华,衢州,台州,丽水,舟山|香港|澳门";
+            string[] strArray = cityTable.Split('|'); 
             // Split always returns at least one element, so a segment without commas, such as
             // "海南", yields a one-city list.
-            string[] array = strArray[num].Split(',');
-            if (array != null)
+            string[] cities = strArray[provinceIndex].Split(',');
+            if (cities != null)
             {
-                if (array.Length > 0)
+                if (cities.Length > 0)
                 {
-                    this.comboBoxCity.DataSource = array;
+                    this.comboBoxCity.DataSource = cities;
                 }
             }
         }
