@@ -85,7 +85,7 @@ namespace GaldaTec
             panelData.Visible = true;
             buttonrev.Visible = false;
             PublicClass.ClearControls(panelData, toolTipStr);
-            string curid = pNametextBox.Text.ToString().Trim();
+            string curid = pNametextBox.Text.Trim();
             if (curid.Length > 0)
             {
                 if (curid.IndexOf('☆') == -1)
@@ -113,7 +113,7 @@ namespace GaldaTec
             panelData.Visible = true;
             buttonrev.Visible = false;
             PublicClass.ClearControls(panelData, toolTipStr);
-            string curid = pAothortextBox.Text.ToString().Trim();
+            string curid = pAothortextBox.Text.Trim();
             if (curid.Length > 1)
             {
                 if (curid.IndexOf('☆') == -1)
@@ -142,7 +142,7 @@ namespace GaldaTec
             panelData.Visible = true;
             buttonrev.Visible = false;
             PublicClass.ClearControls(panelData, toolTipStr);
-            string curid = pStrtextBox.Text.ToString().Trim();
+            string curid = pStrtextBox.Text.Trim();
             if (curid.Length >= 4 && curid.Length <= 7)
             {
                 if (curid.IndexOf('☆') == -1)
@@ -196,7 +196,7 @@ namespace GaldaTec
         // 查作者
         private void NewMethodAuthor(int type, int pagenum)
         {
-            string ccsId = pAothortextBox.Text.ToString().Trim();
+            string ccsId = pAothortextBox.Text.Trim();
             string[] ccstr = GetAllServicecs.OldPoetryAll(ccsId + "☆" + pagenum + "☆selauthor");
             PublicClass.ClearControls(panelData, toolTipStr);
             if (ccstr != null)
@@ -245,7 +245,7 @@ namespace GaldaTec
         // 查文章
         private void NewMethodArticleT(int type, int pagenum)
         {
-            string ccsId = pStrtextBox.Text.ToString().Trim();
+            string ccsId = pStrtextBox.Text.Trim();
             string[] ccstr = GetAllServicecs.OldPoetryAll(ccsId + "☆" + pagenum + "☆selArticle");
             PublicClass.ClearControls(panelData, toolTipStr);
             if (ccstr != null)
@@ -294,7 +294,7 @@ namespace GaldaTec
         // 查查诗词名
         private void NewMethodArtistT(int type, int pagenum)
         {
-            string ccsId = pNametextBox.Text.ToString().Trim();
+            string ccsId = pNametextBox.Text.Trim();
             string[] ccstr = GetAllServicecs.OldPoetryAll(ccsId + "☆" + pagenum + "☆selArtist");
             PublicClass.ClearControls(panelData, toolTipStr);
             if (ccstr != null)
@@ -346,18 +346,18 @@ namespace GaldaTec
                     string[] tt = str[i].Split('☆');
                     if (i == 0)
                     {
-                        allcounts = int.Parse(tt[5].ToString());
+                        allcounts = int.Parse(tt[5]);
                     }
                     bool tbg = true;
                     if ((i % 2) == 0)
                     {
                         tbg = false;
                     }
-                    AddLinkLabel(20, 200, 5, yy, tt[0].ToString(), tt[1].ToString(), tt[1].ToString(), tbg, "OnePostry");
-                    AddLable(20, 100, 5 + 200, yy, tt[2].ToString(), "1", tbg);
-                    AddLable(20, 100, 5 + 100 + 200, yy, tt[3].ToString(), "1", tbg);
-                    AddLable(20, 100, 5 + 200 + 200, yy, tt[4].ToString(), "1", tbg);
-                    AddLable(20, 100, 5 + 300 + 200, yy, tt[6].ToString(), "1", tbg);
+                    AddLinkLabel(20, 200, 5, yy, tt[0], tt[1], tt[1], tbg, "OnePostry");
+                    AddLable(20, 100, 5 + 200, yy, tt[2], "1", tbg);
+                    AddLable(20, 100, 5 + 100 + 200, yy, tt[3], "1", tbg);
+                    AddLable(20, 100, 5 + 200 + 200, yy, tt[4], "1", tbg);
+                    AddLable(20, 100, 5 + 300 + 200, yy, tt[6], "1", tbg);
                     yy += 20;
                 }
 
@@ -373,12 +373,12 @@ namespace GaldaTec
                     if (pagenum != 1 && pagenums > 1)
                     {
                         xx = AddLinkLabel(20, 50, xx, yy, type + "|1", "首页", "首页", false, "Pages");
-                        xx = AddLinkLabel(20, 50, xx, yy, type + "|" + (pagenum - 1).ToString(), "上页", "上页", false, "Pages");
+                        xx = AddLinkLabel(20, 50, xx, yy, type + "|" + (pagenum - 1), "上页", "上页", false, "Pages");
                     }
                     if (pagenums != pagenum)
                     {
-                        xx = AddLinkLabel(20, 50, xx, yy, type + "|" + (pagenum + 1).ToString(), "下页", "下页", false, "Pages");
-                        xx = AddLinkLabel(20, 50, xx, yy, type + "|" + pagenums.ToString(), "尾页", "尾页", false, "Pages");
+                        xx = AddLinkLabel(20, 50, xx, yy, type + "|" + (pagenum + 1), "下页", "下页", false, "Pages");
+                        xx = AddLinkLabel(20, 50, xx, yy, type + "|" + pagenums, "尾页", "尾页", false, "Pages");
                     }
                 }
             }
@@ -539,14 +539,14 @@ namespace GaldaTec
                 if (postrystr.Length == 1)
                 {
                     string[] ccc = postrystr[0].Split('☆');
-                    string biaoti = WebUtility.HtmlEncode(ccc[1].ToString());
-                    string zuozhe = WebUtility.HtmlEncode(ccc[2].ToString());
-                    string nianfen = WebUtility.HtmlEncode(ccc[3].ToString());
-                    string tici = WebUtility.HtmlEncode(ccc[4].ToString());
-                    string shici = ccc[5].ToString();
-                    string zhushi = ccc[6].ToString();
-                    string chubian = ccc[7].ToString();
-                    string leibie = WebUtility.HtmlEncode(ccc[8].ToString());
+                    string biaoti = WebUtility.HtmlEncode(ccc[1]);
+                    string zuozhe = WebUtility.HtmlEncode(ccc[2]);
+                    string nianfen = WebUtility.HtmlEncode(ccc[3]);
+                    string tici = WebUtility.HtmlEncode(ccc[4]);
+                    string shici = ccc[5];
+                    string zhushi = ccc[6];
+                    string chubian = ccc[7];
+                    string leibie = WebUtility.HtmlEncode(ccc[8]);
                     string gs = "font-size:12px;font-family:宋体;padding-top:0px;padding-left:0px;line-height:22px;";
                     biaoti = "<div style='Color:#205AA7;padding-top:0px;text-align:center;font-size:13px'>" + biaoti + "</div><br>";
                     if (tici.Length > 0)
