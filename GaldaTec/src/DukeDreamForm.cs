@@ -67,7 +67,7 @@ namespace GaldaTec
                 //数据
                 string allStr = "建筑类,新房,浴室,寺庙,古墓,宫殿,学校,银行,公园;生活类,看病,赶车,大火,做菜,游泳,数钱,算命,被盗;物品类,内衣,内裤,衣服,灯,礼物,飞球,古董,轿车;植物类,果实,大树,蔬菜,庄稼,水果,梅花,荷花,花海;人物类,人潮,亲友,男人,女人,长辈,老板,名人,敌人;情爱类,情敌,相亲,亲热,新娘,性梦,偷情,分手,求爱;自然类,瀑布,星星,岩石,月夜,田地,彩虹,金矿,悬崖;动物类,白蛇,白马,飞禽,猛兽,宠物,大雁,奶牛,兔子;鬼神类,上帝,神仙,棺材,念佛,仙女,女神,葬礼,烧香;身体类,骨头,胸部,秃头,影子,身体,拔牙,剪发,纹身";
                 string[] typeStrs = allStr.Split(';');
-                int x = 20, y = 5;
+                int top = 20, left = 5;
                 PublicClass.ClearControls(panelData, toolTipStr);
                 for (int n = 0; n < typeStrs.Length; n++)
                 {
@@ -78,7 +78,7 @@ namespace GaldaTec
                     {
                         if (i == 0)
                         {
-                            y = 5;
+                            left = 5;
                             //动态创建面板
                             groupbox = new GroupBox();
                             groupbox.Height = 80;
@@ -87,18 +87,18 @@ namespace GaldaTec
                             groupbox.Font = new Font("宋体", 9, FontStyle.Regular);
                             panelData.Controls.Add(groupbox);
                             groupbox.Text = oneStr[0];
-                            addGBlink(groupbox, y, 25, oneStr[1], oneStr[1], "");
+                            addGBlink(groupbox, left, 25, oneStr[1], oneStr[1], "");
                             if ((n + 1) % 2 == 0)
                             {
-                                groupbox.Location = new Point(350, x);
-                                y = 5;
-                                x = x + 90;
+                                groupbox.Location = new Point(350, top);
+                                left = 5;
+                                top = top + 90;
                             }
                             else
                             {
-                                groupbox.Location = new Point(5, x);
+                                groupbox.Location = new Point(5, top);
                             }
-                            y = 65;
+                            left = 65;
                             i++;
                         }
                         else
@@ -106,7 +106,7 @@ namespace GaldaTec
                             if (i > 5)
                             {
                                 if (i == 6)
-                                    y = 5;
+                                    left = 5;
                                 if (i == 8)
                                 {
                                     addGBlink(groupbox, 130, 50, oneStr[i], oneStr[i], "");
@@ -114,14 +114,14 @@ namespace GaldaTec
                                 }
                                 else
                                 {
-                                    addGBlink(groupbox, y, 50, oneStr[i], oneStr[i], "");
-                                    y = y + 60;
+                                    addGBlink(groupbox, left, 50, oneStr[i], oneStr[i], "");
+                                    left = left + 60;
                                 }
                             }
                             else
                             {
-                                addGBlink(groupbox, y, 25, oneStr[i], oneStr[i], "");
-                                y = y + 65;
+                                addGBlink(groupbox, left, 25, oneStr[i], oneStr[i], "");
+                                left = left + 65;
                             }
                         }
                     }
@@ -135,7 +135,7 @@ namespace GaldaTec
             ShowwebBrowser.Visible = false;
             panelData.Visible = true;
             Revbutton.Visible = false;
-            keyWords = WordtextBox.Text.ToString().Trim();
+            keyWords = WordtextBox.Text.Trim();
             if (keyWords.Length < 1)
             {
                 PublicClass.ClearControls(panelData, toolTipStr);
@@ -149,7 +149,7 @@ namespace GaldaTec
                 AddLable(20, 0, 5, 5, "请正确输入梦境关键字", "2", false);
                 return;
             }
-            keyWords = WordtextBox.Text.ToString().Trim();
+            keyWords = WordtextBox.Text.Trim();
             SelType = "SelDreamland";
             PagesNum = 1;
             AddLable(20, 0, 5, 5, "正在查询...", "1", false);
@@ -249,15 +249,14 @@ namespace GaldaTec
             try
             {
                 ShowwebBrowser.DocumentText = "";
-                string str1 = str[0];
-                str = str1.Split('☆');
+                str = str[0].Split('☆');
                 if (str != null)
                 {
                     if (str.Length == 3)
                     {
-                        string str2 = "font-size:12px;font-family:宋体;padding-top:5px;padding-left:0px;line-height:20px;color:#363636;";
+                        string style = "font-size:12px;font-family:宋体;padding-top:5px;padding-left:0px;line-height:20px;color:#363636;";
                         string showText = "<font style='text-align:center;font-size:14px;color:green'>梦见" + WebUtility.HtmlEncode(str[1]) + "</font><br>";
-                        ShowwebBrowser.DocumentText = showText + "<div style='padding-top:5px;'><div style='" + str2 + "border: 1px solid gray;'>" + str[2] + "</div></div>";
+                        ShowwebBrowser.DocumentText = showText + "<div style='padding-top:5px;'><div style='" + style + "border: 1px solid gray;'>" + str[2] + "</div></div>";
                     }
                 }
             }
