@@ -45,10 +45,10 @@ namespace GaldaTec
 			// The link stays hidden during setup and is shown by sel and again whenever a
 			// navigation starts.
 			linkLabel1.Visible = false;
-			string[] city = "北京|天津|重庆|上海|安徽|福建|甘肃|广东|广西|贵州|海南|河北|河南|湖北|湖南|黑龙江|吉林|江苏|江西|辽宁|内蒙古|宁夏|青海|山东|陕西|山西|四川|西藏|新疆|云南|浙江".Split('|');
+			string[] provinces = "北京|天津|重庆|上海|安徽|福建|甘肃|广东|广西|贵州|海南|河北|河南|湖北|湖南|黑龙江|吉林|江苏|江西|辽宁|内蒙古|宁夏|青海|山东|陕西|山西|四川|西藏|新疆|云南|浙江".Split('|');
 			// Binding the provinces raises SelectedIndexChanged, which fills the city list for
 			// index 0. The next lines then bind the city list again with the single default.
-			comboBoxProvince.DataSource = city;
+			comboBoxProvince.DataSource = provinces;
 			comboBoxProvince.SelectedIndex = 0;
 
             string[] cityList = "北京".Split('|');
@@ -65,20 +65,20 @@ namespace GaldaTec
 			linkLabel1.Visible = true;
 
 			// The stored value has the form "province|city", for example "北京|北京".
-			string path = CommonClass.ReadFile("SocialSecurityDB","6");
+			string saved = CommonClass.ReadFile("SocialSecurityDB","6");
 			// When nothing is stored, the default is written and the current 北京/北京 selection is
 			// loaded.
-			if(path!="")//读取上次选择的地区，如果没有就默认输出
+			if(saved!="")//读取上次选择的地区，如果没有就默认输出
 			{
 				// A value with anything other than exactly two parts is not applied; the selection
 				// set in Load stays.
-				if(path.Split('|').Length==2)
+				if(saved.Split('|').Length==2)
 				{
-					string[] strTemp = path.Split('|');
+					string[] parts = saved.Split('|');
 					// The province must be set first. Setting it rebinds the city list through
 					// SelectedIndexChanged, and only then can the city text match an entry.
-					comboBoxProvince.Text = strTemp[0].ToString();
-					comboBoxCity.Text = strTemp[1].ToString();
+					comboBoxProvince.Text = parts[0];
+					comboBoxCity.Text = parts[1];
 				}
 				else
 				{
@@ -109,9 +109,9 @@ namespace GaldaTec
 			// keep the same order and count (31 segments), because the selected province index
 			// picks the segment directly. A segment that repeats the province name, such as 安徽,
 			// offers a province-level lookup, which the switch in buttonAdd_Click keys as "安徽安徽".
-			string QueryWithIdCard=@"北京|天津|重庆|上海|安徽,黄山,六安,马鞍山,巢湖,淮南,滁州,亳州,合肥,宣城,铜陵,安庆,宿州,蚌埠|厦门,三明,泉州|兰州,嘉峪关|广州,东莞,深圳,潮州,清远,珠海,汕头,韶关,江门,湛江,惠州|广西,南宁,柳州,桂林|贵阳,遵义|海南,三亚,海口|邢台|河南,郑州,洛阳,三门峡,新乡,安阳,许昌,平顶山,周口市|武汉,宜昌,十堰,鄂州,仙桃|湖南,长沙,娄底,株洲|大庆|吉林,延边|南京,无锡,苏州,连云港,盐城,扬州,镇江,宿迁,淮安,常州,南通,泰州,徐州|南昌,新余,赣州,吉安|沈阳,鞍山,营口,大连,抚顺,本溪,辽阳|锡林郭勒,满洲里|宁夏|青海|济南,青岛,淄博,东营,枣庄,烟台,济宁,潍坊,泰安,威海,滨州|陕西|太原|成都,雅安,甘孜,阿坝,攀枝花,绵阳,广元,南充,巴中|西藏|乌鲁木齐,阿克苏地,哈密,塔城|昆明,怒江,玉溪,临沧,楚雄|浙江,杭州,宁波,温州,舟山,湖州,绍兴,衢州,丽水,台州,金华,余姚,余杭";
+			string cityTable=@"北京|天津|重庆|上海|安徽,黄山,六安,马鞍山,巢湖,淮南,滁州,亳州,合肥,宣城,铜陵,安庆,宿州,蚌埠|厦门,三明,泉州|兰州,嘉峪关|广州,东莞,深圳,潮州,清远,珠海,汕头,韶关,江门,湛江,惠州|广西,南宁,柳州,桂林|贵阳,遵义|海南,三亚,海口|邢台|河南,郑州,洛阳,三门峡,新乡,安阳,许昌,平顶山,周口市|武汉,宜昌,十堰,鄂州,仙桃|湖南,长沙,娄底,株洲|大庆|吉林,延边|南京,无锡,苏州,连云港,盐城,扬州,镇江,宿迁,淮安,常州,南通,泰州,徐州|南昌,新余,赣州,吉安|沈阳,鞍山,营口,大连,抚顺,本溪,辽阳|锡林郭勒,满洲里|宁夏|青海|济南,青岛,淄博,东营,枣庄,烟台,济宁,潍坊,泰安,威海,滨州|陕西|太原|成都,雅安,甘孜,阿坝,攀枝花,绵阳,广元,南充,巴中|西藏|乌鲁木齐,阿克苏地,哈密,塔城|昆明,怒江,玉溪,临沧,楚雄|浙江,杭州,宁波,温州,舟山,湖州,绍兴,衢州,丽水,台州,金华,余姚,余杭";
                 //具体地区
-			string[] cityList = QueryWithIdCard.Split('|')[index].Split(',');
+			string[] cityList = cityTable.Split('|')[index].Split(',');
 			if(cityList!=null)
 			{
 				if(cityList.Length>0)
@@ -133,8 +133,8 @@ namespace GaldaTec
 			if(!labelTip.Visible)
 			{
 				labelTip.Visible=true;
-				string p=comboBoxProvince.Text.ToString().Trim();
-				string c=comboBoxCity.Text.ToString().Trim();
+				string p=comboBoxProvince.Text.Trim();
+				string c=comboBoxCity.Text.Trim();
 				// The key is province text followed by city text with no separator, so 北京 plus 北京
 				// gives "北京北京". A city entry added to the lists above needs a matching case here,
 				// or choosing it shows the "not supported" message.
