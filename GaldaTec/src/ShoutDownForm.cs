@@ -79,35 +79,35 @@ namespace GaldaTec
                 }
                 else
                 {
-                    int num;
+                    int action;
                     DateTime time;
-                    int num2 = 0;
+                    int daily = 0;
                     if (this.checkBox1.Checked)
                     {
-                        num2 = 1;
+                        daily = 1;
                     }
                     if (this.rBRestart.Checked)
                     {
                         time = Convert.ToDateTime(this.dateTimePicker1.Text);
-                        MainForm.pMainWin.NewShutDownMethod(time, 0, 0, num2);
-                        num = 0;
+                        MainForm.pMainWin.NewShutDownMethod(time, 0, 0, daily);
+                        action = 0;
                     }
                     else if (this.rBShowDow.Checked)
                     {
                         time = Convert.ToDateTime(this.dateTimePicker1.Text);
-                        MainForm.pMainWin.NewShutDownMethod(time, 1, 0, num2);
-                        num = 1;
+                        MainForm.pMainWin.NewShutDownMethod(time, 1, 0, daily);
+                        action = 1;
                     }
                     else
                     {
                         time = Convert.ToDateTime(this.dateTimePicker1.Text);
-                        MainForm.pMainWin.NewShutDownMethod(time, 2, 0, num2);
-                        num = 2;
+                        MainForm.pMainWin.NewShutDownMethod(time, 2, 0, daily);
+                        action = 2;
                     }
                     this.button1.Text = "撤销";
                     // Stored as picker text, action code, daily flag, the order the constructor reads
                     // back, with the same action codes passed to NewShutDownMethod.
-                    CommonClass.WriteFile(this.dateTimePicker1.Text + "," + num + "," + num2, "ShoutDowninfo", "6", "1");
+                    CommonClass.WriteFile(this.dateTimePicker1.Text + "," + action + "," + daily, "ShoutDowninfo", "6", "1");
                 }
             }
             else
