@@ -101,7 +101,7 @@ namespace GaldaTec
             this.SelPairbutton.TabIndex = 94;
             this.SelPairbutton.Text = "立即配对";
             this.SelPairbutton.UseVisualStyleBackColor = true;
-            this.SelPairbutton.Click += new System.EventHandler(this.SelAllbutton_Click);
+            this.SelPairbutton.Click += new System.EventHandler(this.SelPairbutton_Click);
             // 
             // comboBoxTwo
             // 

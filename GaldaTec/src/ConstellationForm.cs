@@ -17,8 +17,7 @@ namespace GaldaTec
         /// </summary>
         private void ConstellationForm_Load(object sender, EventArgs e)
         {
-            string useridLength = "白羊座|金牛座|双子座|巨蟹座|狮子座|处女座|天秤座|天蝎座|射手座|摩羯座|水瓶座|双鱼座";
-            string[] sArray = useridLength.Split('|');
+            string[] sArray = "白羊座|金牛座|双子座|巨蟹座|狮子座|处女座|天秤座|天蝎座|射手座|摩羯座|水瓶座|双鱼座".Split('|');
             // Each combo box gets its own array. If both bound to one array, they would share a
             // binding position, and choosing a sign in one would change the other.
             string[] ss = new string[12];
@@ -56,8 +55,8 @@ namespace GaldaTec
         {
             string constellationName = "";
             string constellationData = "";
-            int heigth = 15;
-            int width = 5;
+            int top = 15;
+            int left = 5;
             for (int i = 1; i <= 12; i++)
             {
                 GroupBox gb = new GroupBox();
@@ -144,17 +143,17 @@ namespace GaldaTec
                 // The date label is 125 wide at (3, 70), below the 50×50 picture at (15, 15) and
                 // the name link at (70, 35).
                 addGBlab(gb, 125, 3, 70, constellationData);
-                gb.Location = new Point(width, heigth);
+                gb.Location = new Point(left, top);
                 // Four boxes per row. Column x values are 5, 155, 305 and 455, and rows start at y
                 // 15, 145 and 275. The 130×100 boxes leave 20-pixel gaps across and 30 down.
                 if (i % 4 == 0)
                 {
-                    width = 5;
-                    heigth += 130;
+                    left = 5;
+                    top += 130;
                 }
                 else
                 {
-                    width += 150;
+                    left += 150;
                 }
 
             }
@@ -211,13 +210,13 @@ namespace GaldaTec
                 // Tag.
                 LinkLabel txt = (LinkLabel)sender;
                 cid = txt.Tag.ToString();
-                cname = txt.Text.ToString();
+                cname = txt.Text;
             }
             catch
             {
                 PictureBox pic = (PictureBox)sender;
                 cid = pic.Tag.ToString();
-                cname = pic.Name.ToString();
+                cname = pic.Name;
             }
             if (cid.Length > 0 && cname.Length > 0)
             {
@@ -314,7 +313,7 @@ namespace GaldaTec
         /// <summary>
         /// 星座配对
         /// </summary>
-        private void SelAllbutton_Click(object sender, EventArgs e)
+        private void SelPairbutton_Click(object sender, EventArgs e)
         {
             // Pairing sends the two displayed sign names joined by "和", not the indices. The same
             // sign may be picked twice.
