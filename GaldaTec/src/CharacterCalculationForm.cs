@@ -207,7 +207,7 @@ namespace GaldaTec
         private void buttonCalculation_Click(object sender, System.EventArgs e)
         {
             // Surrounding spaces are trimmed, so a name of only spaces counts as empty.
-            string Cou = textBoxInputName.Text.ToString().Trim();
+            string Cou = textBoxInputName.Text.Trim();
             int countnumber = Cou.Length;
             // Only the error label is cleared. The name, score and verdict from an earlier run
             // stay shown when this input is rejected.

@@ -27,7 +27,7 @@ namespace GaldaTec
             ShowwebBrowser.Visible = false;//查询相关词语详细内容的浏览器
             panelData.Visible = true;//显示相关词语的列表的panel
             Revbutton.Visible = false;
-            string Findstr = CYtextBox.Text.ToString().Trim();
+            string Findstr = CYtextBox.Text.Trim();
             PublicClass.ClearControls(panelData, toolTipStr);
             if (Findstr.Length >= 2)
             {
@@ -64,7 +64,7 @@ namespace GaldaTec
                 panelData.BeginInvoke(new myDelAuthor(SelNewMethod));
             else
             {
-                string Findstr = CYtextBox.Text.ToString().Trim();
+                string Findstr = CYtextBox.Text.Trim();
                 string[] strTemp = GetAllServicecs.IdiomsAll(Findstr + "☆SelIdioms");//按照条件去查询
                 PublicClass.ClearControls(panelData, toolTipStr);
                 if (strTemp != null)

@@ -12,7 +12,7 @@ namespace GaldaTec {
 
         private void SelNamebutton_Click(object sender, EventArgs e) {
             // At least two characters are needed after trimming; the text box allows at most 10.
-            string str = pNametextBox.Text.ToString().Trim();
+            string str = pNametextBox.Text.Trim();
             labelerror.Text = "";
             if (str.Length > 1) {
                 Selcountryname = str;
