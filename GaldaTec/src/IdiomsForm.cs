@@ -184,22 +184,22 @@ namespace GaldaTec
                 toolTipStr.SetToolTip(lb, tolPit);
             }
             lb.Location = new Point(x, 5);
-            lb.MouseMove += new MouseEventHandler(PYlinkLabel_MouseEnter);
-            lb.MouseLeave += new EventHandler(PYlinkLabel_MouseLeave);
+            lb.MouseMove += new MouseEventHandler(mouseMoveLink);
+            lb.MouseLeave += new EventHandler(mouseLeaveLink);
             pl.Controls.Add(lb);
             return pl;
         }
         /// <summary>
         /// 离开文字变色
         /// </summary>
-        private void PYlinkLabel_MouseLeave(object sender, EventArgs e)
+        private void mouseLeaveLink(object sender, EventArgs e)
         {
             ((LinkLabel)sender).LinkColor = Color.Blue;
         }
         /// <summary>
         /// 鼠标进入 文字变色
         /// </summary>
-        private void PYlinkLabel_MouseEnter(object sender, EventArgs e)
+        private void mouseMoveLink(object sender, EventArgs e)
         {
             ((LinkLabel)sender).LinkColor = Color.Red;
         }
@@ -214,22 +214,22 @@ namespace GaldaTec
         /// <summary>
         /// 展示单个的词语
         /// </summary>
-        public void showWord(String str1, String str2, String str3, String str4, String str5)
+        public void showWord(String word, String pinyin, String meaning, String source, String example)
         {
             ShowwebBrowser.Visible = true;//查询相关词语详细内容的浏览器
             panelData.Visible = false;//显示相关词语的列表的panel
             Revbutton.Visible = true;
-            if (str1 != null)
+            if (word != null)
             {
                 string txtstyle = "font-size:12px;font-family:宋体;padding-top:5px;padding-left:0px;line-height:22px;";
-                str1 = "<div style='Color:#205AA7;padding-top:5px;text-align:center;font-size:13px'>" + str1 + "</div>";
-                if (str2.Length > 0) str1 = str1 + "<div style='" + txtstyle + "text-align:center;'>拼音:【" + str2 + "】</div>";
-                else str1 = str1 + "</div>";
+                word = "<div style='Color:#205AA7;padding-top:5px;text-align:center;font-size:13px'>" + word + "</div>";
+                if (pinyin.Length > 0) word = word + "<div style='" + txtstyle + "text-align:center;'>拼音:【" + pinyin + "】</div>";
+                else word = word + "</div>";
 
-                if (str3.Length > 0) str1 = str1 + "<div style='padding-top:10px;'><div style='" + txtstyle + "border: 1px solid gray;'>【解释】<div style='padding-left:20px;'>" + str3 + "</div></div></div>";
-                if (str4.Length > 0) str1 = str1 + "<div style='padding-top:10px;'><div style='" + txtstyle + "border: 1px solid gray;'>【来至】<div style='padding-left:20px;'>" + str4 + "</div></div></div>";
-                if (str5.Length > 0) str1 = str1 + "<div style='padding-top:10px;'><div style='" + txtstyle + "border: 1px solid gray;'>【例子】<div style='padding-left:20px;'>" + str5 + "</div></div></div>";
-                ShowwebBrowser.DocumentText = "<body style='background-color:WhiteSmoke'>" + str1 + "</body>";
+                if (meaning.Length > 0) word = word + "<div style='padding-top:10px;'><div style='" + txtstyle + "border: 1px solid gray;'>【解释】<div style='padding-left:20px;'>" + meaning + "</div></div></div>";
+                if (source.Length > 0) word = word + "<div style='padding-top:10px;'><div style='" + txtstyle + "border: 1px solid gray;'>【来至】<div style='padding-left:20px;'>" + source + "</div></div></div>";
+                if (example.Length > 0) word = word + "<div style='padding-top:10px;'><div style='" + txtstyle + "border: 1px solid gray;'>【例子】<div style='padding-left:20px;'>" + example + "</div></div></div>";
+                ShowwebBrowser.DocumentText = "<body style='background-color:WhiteSmoke'>" + word + "</body>";
             }
         }
         /// <summary>
