@@ -39,7 +39,7 @@ namespace GaldaTec {
 
                     labelerror.Text = "";
 
-                    int a1 = 5;
+                    int top = 5;
                     // Stays 25 unless the first record reports a total, so the pager appears only
                     // when field 7 exceeds 25.
                     int oldpagenum=25;
@@ -49,7 +49,7 @@ namespace GaldaTec {
 
                         if (i == 0) {
                             Panel tagp = new Panel(); //表头
-                            tagp.Location = new Point(0, a1);
+                            tagp.Location = new Point(0, top);
                             tagp.Width = 790;
                             tagp.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
                                             | AnchorStyles.Right)));
@@ -67,11 +67,11 @@ namespace GaldaTec {
                             // every record needs at least eight fields.
                             oldpagenum = int.Parse(ss[7]);
                             // The header is 25 high but rows start 40 below it, leaving a gap.
-                            a1 += 40;
+                            top += 40;
                         }
 
                         Panel oneP = new Panel();
-                        oneP.Location = new Point(0, a1);
+                        oneP.Location = new Point(0, top);
                         oneP.Width = 790;
                         oneP.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
                                         | AnchorStyles.Right)));
@@ -80,7 +80,7 @@ namespace GaldaTec {
 
                         // The whole field array becomes the flag's Tag so a click can open the
                         // detail view without another request.
-                        AddImg(oneP, 10, a1 - 20, ss[1], ss[0], ss);
+                        AddImg(oneP, 10, top - 20, ss[1], ss[0], ss);
                         AddLinkLabel(oneP, 50, 0, 120, 10, ss, ss[0], ss[0], false, "OneCountry");
 
                         AddLable(oneP, 50, 150, 280, 5, ss[2], "1", false);
@@ -88,7 +88,7 @@ namespace GaldaTec {
                         AddLable(oneP, 50, 150, 600, 5, ss[4], "1", false);
 
                         panelData.Controls.Add(oneP);
-                        a1 += 40;
+                        top += 40;
                     }
                     if (oldpagenum > 25) {
                         Panel pagep = new Panel();
@@ -100,12 +100,12 @@ namespace GaldaTec {
                         // First and previous links are offered only after page 1; next and last
                         // only before the final page.
                         if (pagenum != 1 && pp > 1) {
-                            AddLinkLabel(pagep, 20, 50, 300, a1, (Selcountryname + "|" + SelType + "|1"), "首页", "首页", false, "Pages");
-                            AddLinkLabel(pagep, 20, 50, 350, a1, (Selcountryname + "|" + SelType + "|" + (pagenum - 1)), "上页", "上页", false, "Pages");
+                            AddLinkLabel(pagep, 20, 50, 300, top, (Selcountryname + "|" + SelType + "|1"), "首页", "首页", false, "Pages");
+                            AddLinkLabel(pagep, 20, 50, 350, top, (Selcountryname + "|" + SelType + "|" + (pagenum - 1)), "上页", "上页", false, "Pages");
                         }
                         if (pp != pagenum) {
-                            AddLinkLabel(pagep, 20, 50, 400, a1, (Selcountryname + "|" + SelType + "|" + (pagenum + 1)), "下页", "下页", false, "Pages");
-                            AddLinkLabel(pagep, 20, 50, 450, a1, (Selcountryname + "|" + SelType + "|" + pp), "尾页", "尾页", false, "Pages");
+                            AddLinkLabel(pagep, 20, 50, 400, top, (Selcountryname + "|" + SelType + "|" + (pagenum + 1)), "下页", "下页", false, "Pages");
+                            AddLinkLabel(pagep, 20, 50, 450, top, (Selcountryname + "|" + SelType + "|" + pp), "尾页", "尾页", false, "Pages");
                         }
                     }
                 } else {
