@@ -49,12 +49,12 @@ namespace GaldaTec
         public static void TimeDelay(int it)
         {
             bool b = true;
-            DateTime iTime2;
-            DateTime iTime1 = System.DateTime.Now;
+            DateTime now;
+            DateTime start = System.DateTime.Now;
             while (b)
             {
-                iTime2 = System.DateTime.Now;
-                TimeSpan ts = iTime2 - iTime1;
+                now = System.DateTime.Now;
+                TimeSpan ts = now - start;
                 // Above 1000 ms the wait is counted in seconds, so 2500 ends the loop after 2.5 s.
                 if (it > 1000)
                 {
