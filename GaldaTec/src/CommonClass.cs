@@ -118,7 +118,7 @@ namespace GaldaTec
         /// <returns></returns>
         public static bool WriteFile(string FileContent, string FileName,string type,string writeType)
         {
-            bool flag = false;
+            bool written = false;
             FileStream f=null;
             StreamWriter sw=null;
             try
@@ -130,7 +130,7 @@ namespace GaldaTec
                     sw.Write(CommonClass.Encrypt(FileContent, type));
                     sw.Close();
                     f.Close();
-                    flag = true;
+                    written = true;
                 }
                 else
                 {
@@ -151,7 +151,7 @@ namespace GaldaTec
                     }
                     sw.Close();
                     f.Close();
-                    flag = true;
+                    written = true;
                 }
             }
             catch
@@ -165,7 +165,7 @@ namespace GaldaTec
                 {
                 }
             }
-            return flag;
+            return written;
         }
         /// <summary>
         ///ÎÄ¼þ¶ÁÈ¡½âÃÜ
