@@ -35,8 +35,7 @@ namespace GaldaTec
                 this.lbMessage.Text = "正在提交，请稍等...";
                 // As a background thread it does not keep the process alive if the app exits
                 // mid-submission.
-                ThreadStart start = new ThreadStart(this.UpError);
-                Thread thread = new Thread(start);
+                Thread thread = new Thread(new ThreadStart(this.UpError));
                 thread.IsBackground = true;
                 thread.Start();
             }
