@@ -35,17 +35,17 @@ namespace GaldaTec
                 textBoxDays.Focus();
                 return;
             }
-            string text = "";
+            string result = "";
             for (int i = 1; i <= 3; i++)
             {
                 DateTime start = last.AddDays(cycle * i);
                 // 排卵日在下次月经前14天，排卵期为其前5天到后4天
                 DateTime ovulation = start.AddDays(-14);
-                text += "排卵期：" + ovulation.AddDays(-5).ToString("yyyy-MM-dd") + " 至 " + ovulation.AddDays(4).ToString("yyyy-MM-dd")
+                result += "排卵期：" + ovulation.AddDays(-5).ToString("yyyy-MM-dd") + " 至 " + ovulation.AddDays(4).ToString("yyyy-MM-dd")
                     + "，排卵日：" + ovulation.ToString("yyyy-MM-dd")
                     + "\n第" + i + "次月经：" + start.ToString("yyyy-MM-dd") + " 至 " + start.AddDays(days - 1).ToString("yyyy-MM-dd") + "\n\n";
             }
-            labelResult.Text = text;
+            labelResult.Text = result;
         }
     }
 }
