@@ -19,15 +19,15 @@ namespace GaldaTec
         /// </summary>
         private void Translatebutton_Click(object sender, EventArgs e)
         {
-            string text = SourcetextBox.Text.Trim();
-            if (text == "")
+            string source = SourcetextBox.Text.Trim();
+            if (source == "")
             {
                 MessageBox.Show("请输入要翻译的内容");
                 return;
             }
             ResulttextBox.Text = "";
             labelTip.Text = "";
-            string[] words = GetAllServicecs.TranslationAll(text + (EnCnradioButton.Checked ? "☆EnToCn" : "☆CnToEn"));
+            string[] words = GetAllServicecs.TranslationAll(source + (EnCnradioButton.Checked ? "☆EnToCn" : "☆CnToEn"));
             if (words == null)
             {
                 labelTip.Text = "翻译失败,请检查网络连接";
