@@ -48,24 +48,24 @@ namespace GaldaTec
         /// </summary>
         private void Selbutton_Click(object sender, EventArgs e)
         {
-            string num = NumtextBox.Text.Trim();
-            if (CompanycomboBox.SelectedIndex < 0 || !Regex.IsMatch(num, "^[A-Za-z0-9]{6,30}$"))
+            string waybillNo = NumtextBox.Text.Trim();
+            if (CompanycomboBox.SelectedIndex < 0 || !Regex.IsMatch(waybillNo, "^[A-Za-z0-9]{6,30}$"))
             {
                 MessageBox.Show("请选择快递公司并输入正确的快递单号");
                 return;
             }
-            string[] events = GetAllServicecs.ExpressInfoAll(companyCodes[CompanycomboBox.SelectedIndex] + "☆" + num + "☆SelTrack");
+            string[] events = GetAllServicecs.ExpressInfoAll(companyCodes[CompanycomboBox.SelectedIndex] + "☆" + waybillNo + "☆SelTrack");
             listViewData.Items.Clear();
             listViewData.Columns.Clear();
             labelTip.ForeColor = Color.Red;
             if (events == null)
                 labelTip.Text = "查询失败,请检查网络连接";
             else if (events.Length == 0)
-                labelTip.Text = "没有找到" + CompanycomboBox.Text + "单号" + num + "的跟踪记录";
+                labelTip.Text = "没有找到" + CompanycomboBox.Text + "单号" + waybillNo + "的跟踪记录";
             else
             {
                 labelTip.ForeColor = Color.Black;
-                labelTip.Text = CompanycomboBox.Text + " " + num + " 的跟踪记录";
+                labelTip.Text = CompanycomboBox.Text + " " + waybillNo + " 的跟踪记录";
                 listViewData.Columns.Add("时间", 120);
                 listViewData.Columns.Add("跟踪进度", 500);
                 foreach (string r in events)
