@@ -37,14 +37,14 @@ namespace GaldaTec
         /// </summary>
         private void SelNumbutton_Click(object sender, EventArgs e)
         {
-            string num = NumtextBox.Text.Trim().ToUpper();
-            if (!Regex.IsMatch(num, "^[GDCZTKYL]?[0-9]{1,4}$"))
+            string trainNo = NumtextBox.Text.Trim().ToUpper();
+            if (!Regex.IsMatch(trainNo, "^[GDCZTKYL]?[0-9]{1,4}$"))
             {
                 MessageBox.Show("请输入正确的车次,如G1、T109");
                 return;
             }
-            string[] stops = GetAllServicecs.TrainInfoAll(num + "☆☆SelNum");
-            PublicClass.ShowList(listViewData, labelTip, stops, num + " 次列车经停站", "没有找到" + num + "次列车",
+            string[] stops = GetAllServicecs.TrainInfoAll(trainNo + "☆☆SelNum");
+            PublicClass.ShowList(listViewData, labelTip, stops, trainNo + " 次列车经停站", "没有找到" + trainNo + "次列车",
                 new string[] { "站序", "站名", "到站时间", "开车时间" });
         }
 
