@@ -38,12 +38,12 @@ namespace GaldaTec
         /// </summary>
         public void sel()
         {
-            string[] strTemp = CommonClass.ReadFile("ProvidentFund", "6").Split('|');
-            if (strTemp.Length == 2)
+            string[] saved = CommonClass.ReadFile("ProvidentFund", "6").Split('|');
+            if (saved.Length == 2)
             {
                 // 先选省份，城市列表随之更新后才能选中城市
-                comboBoxProvince.SelectedItem = strTemp[0];
-                comboBoxCity.SelectedItem = strTemp[1];
+                comboBoxProvince.SelectedItem = saved[0];
+                comboBoxCity.SelectedItem = saved[1];
             }
             else
             {
