@@ -223,13 +223,13 @@ namespace GaldaTec
 
         }
 
-        private void SetMenu(System.Windows.Forms.PictureBox pb, string name, string text, int index)
+        private void SetMenu(System.Windows.Forms.PictureBox pb, string name, string caption, int index)
         {
             pb.Cursor = System.Windows.Forms.Cursors.Hand;
             pb.Location = new System.Drawing.Point(20, 20 + index * 70);
             pb.Name = name;
             pb.Size = new System.Drawing.Size(140, 50);
-            pb.Tag = text;
+            pb.Tag = caption;
             pb.Paint += new System.Windows.Forms.PaintEventHandler(this.pbmenu_Paint);
             pb.Click += new System.EventHandler(this.pbmenu_Click);
         }
