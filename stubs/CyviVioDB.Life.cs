@@ -108,18 +108,18 @@ namespace GaldaTec.CyviVioDB
                 return new[] { (month * 100 + day) + "☆" + k[0] + "☆这天出生的人是" + c[1] + "（" + c[2] + "），属" + c[3] + "象星座。" + c[4] };
             }
             string[] pair = k[0].Split('和');
-            string[] x1 = zodiac.FirstOrDefault(z => z[1] == pair[0]);
-            string[] y1 = pair.Length == 2 ? zodiac.FirstOrDefault(z => z[1] == pair[1]) : null;
-            if (k[1] != "selLunarNewYearPairOne" || x1 == null || y1 == null)
+            string[] xAnimal = zodiac.FirstOrDefault(z => z[1] == pair[0]);
+            string[] yAnimal = pair.Length == 2 ? zodiac.FirstOrDefault(z => z[1] == pair[1]) : null;
+            if (k[1] != "selLunarNewYearPairOne" || xAnimal == null || yAnimal == null)
                 return null;
             // 地支相配: 六合 (子丑、寅亥…), 六冲 (相隔六位), 三合 (相隔四位)
-            int x = int.Parse(x1[0]) - 1, y = int.Parse(y1[0]) - 1;
+            int x = int.Parse(xAnimal[0]) - 1, y = int.Parse(yAnimal[0]) - 1;
             string say = x == y ? "同属相，脾性相近，相处融洽。"
-                : (x + y) % 12 == 1 ? x1[2] + y1[2] + "六合，天作之合。"
-                : Math.Abs(x - y) == 6 ? x1[2] + y1[2] + "相冲，相处需多包容。"
-                : (x - y) % 4 == 0 ? x1[2] + y1[2] + "三合，志趣相投。"
+                : (x + y) % 12 == 1 ? xAnimal[2] + yAnimal[2] + "六合，天作之合。"
+                : Math.Abs(x - y) == 6 ? xAnimal[2] + yAnimal[2] + "相冲，相处需多包容。"
+                : (x - y) % 4 == 0 ? xAnimal[2] + yAnimal[2] + "三合，志趣相投。"
                 : "关系平和，相安无事。";
-            return new[] { x1[0] + "☆" + k[0] + "☆属" + x1[1] + "与属" + y1[1] + "：" + say };
+            return new[] { xAnimal[0] + "☆" + k[0] + "☆属" + xAnimal[1] + "与属" + yAnimal[1] + "：" + say };
         }
 
         /// <summary>The page that k (keyword☆pageSize☆page☆…) asks for, each row ending in ☆total; null when empty.</summary>
