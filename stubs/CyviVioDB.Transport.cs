@@ -57,7 +57,7 @@ namespace GaldaTec.CyviVioDB
         }
 
         /// <summary>
-        /// Key "line,city,stop,end" (see the bus contract): suggestions when field 2 or 4 is a
+        /// Key "line,city,stop,end": suggestions when field 2 or 4 is a
         /// command; else line detail, line search, city search, stop search or route search.
         /// </summary>
         public string[] GetTopBus(string key)
