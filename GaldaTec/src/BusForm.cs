@@ -1065,7 +1065,7 @@ namespace GaldaTec
 			panelData.Focus();
 			// The wheel is handled on the form so the panel scrolls even when it does not have
 			// focus.
-			this.MouseWheel += new MouseEventHandler(this.pnlRight_MouseWheel);
+			this.MouseWheel += new MouseEventHandler(this.BusForm_MouseWheel);
             // An empty result means no saved city. In that case 北京 is stored and used, and the
             // search runs at once.
             string city = CommonClass.ReadFile("CityBusAddress","2");
@@ -1373,7 +1373,7 @@ namespace GaldaTec
 			}
 		}
 
-		private void pnlRight_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void BusForm_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// The panel's client rectangle is moved into form coordinates to match e.Location.
 			// Only wheel turns over the panel scroll it.

@@ -33,7 +33,7 @@ namespace GaldaTec
             ShowwebBrowser.Height = frm.Height;
             frm.Dispose();
             //鼠标滚轮
-            this.MouseWheel += new MouseEventHandler(pnlRight_MouseWheel);
+            this.MouseWheel += new MouseEventHandler(DukeDreamForm_MouseWheel);
 
             //加载梦境类别数据
             AddLable(20, 0, 5, 5, "正在加载梦境分类...", "1", false);
@@ -499,7 +499,7 @@ namespace GaldaTec
         /// <summary>
         /// 鼠标滚轮
         /// </summary>
-        private void pnlRight_MouseWheel(object sender, MouseEventArgs e)
+        private void DukeDreamForm_MouseWheel(object sender, MouseEventArgs e)
         {
             Rectangle rect = panelData.ClientRectangle;
             rect.Offset(panelData.Location);

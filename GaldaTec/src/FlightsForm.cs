@@ -68,7 +68,7 @@ namespace GaldaTec
             PublicClass.ShowSkin(MainForm.pMainWin.currentBg, panel1);
             AllAirport();
             panelData.Focus();
-            this.MouseWheel += new MouseEventHandler(pnlRight_MouseWheel);
+            this.MouseWheel += new MouseEventHandler(FlightsForm_MouseWheel);
         }
 
         /// <summary>
@@ -852,7 +852,7 @@ namespace GaldaTec
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void pnlRight_MouseWheel(object sender, MouseEventArgs e)
+        private void FlightsForm_MouseWheel(object sender, MouseEventArgs e)
         {
             //表示 panel 的坐标和大小，相对于Form的工作区的，所以 location属性使用的是相对坐标.
 

@@ -235,7 +235,7 @@ namespace GaldaTec
         /// <summary>
         /// 鼠标滚动滚屏
         /// </summary>
-        private void pnlRight_MouseWheel(object sender, MouseEventArgs e)
+        private void IdiomsForm_MouseWheel(object sender, MouseEventArgs e)
         {
             Rectangle r = panelData.ClientRectangle;
             // 将客户端坐标 转化为控件坐标
@@ -262,7 +262,7 @@ namespace GaldaTec
             ShowwebBrowser.Width = p.Width;
             ShowwebBrowser.Height = p.Height - 35;
             p.Dispose();
-            this.MouseWheel += new MouseEventHandler(pnlRight_MouseWheel);
+            this.MouseWheel += new MouseEventHandler(IdiomsForm_MouseWheel);
             CYtextBox.Text = "亡羊";
             //使用线程加载
             SelCYbutton_Click(null, null);

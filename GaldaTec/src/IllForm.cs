@@ -43,7 +43,7 @@ namespace GaldaTec
         {
             InitializeComponent();
             PublicClass.ShowSkin(GaldaTec.MainForm.pMainWin.currentBg, panel1);
-            this.MouseWheel += new MouseEventHandler(pnlRight_MouseWheel);
+            this.MouseWheel += new MouseEventHandler(IllForm_MouseWheel);
             panelData.Focus();
         }
 
@@ -432,7 +432,7 @@ namespace GaldaTec
         }
 
         //鼠标滚轮事件
-        void pnlRight_MouseWheel(object sender, MouseEventArgs e)
+        void IllForm_MouseWheel(object sender, MouseEventArgs e)
         {
             Rectangle rect = panelData.ClientRectangle;
             // The panel rectangle is shifted into form coordinates to match e.Location. Wheel

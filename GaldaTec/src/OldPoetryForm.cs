@@ -28,7 +28,7 @@ namespace GaldaTec
             webBrowserShow.Width = uu.Width - 132;
             webBrowserShow.Height = uu.Height;
             uu.Dispose();
-            MouseWheel += new MouseEventHandler(pnlRight_MouseWheel);
+            MouseWheel += new MouseEventHandler(OldPoetryForm_MouseWheel);
             // 窗口句柄已建立，查询线程才能把结果交回界面线程
             SelAuthorbutton_Click(null, null);
         }
@@ -592,7 +592,7 @@ namespace GaldaTec
             ((LinkLabel)sender).LinkColor = Color.Blue;
         }
 
-        private void pnlRight_MouseWheel(object sender, MouseEventArgs e)
+        private void OldPoetryForm_MouseWheel(object sender, MouseEventArgs e)
         {
             Rectangle rect = this.panelData.ClientRectangle;
             rect.Offset(this.panelData.Location);

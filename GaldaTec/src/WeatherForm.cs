@@ -1000,7 +1000,7 @@ namespace GaldaTec
 			this.labelClose.AutoSize = true;
 			this.labelClose.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
 			this.labelClose.Location = new System.Drawing.Point(740, 15);
-			this.labelClose.Name = "pictureBox1";
+			this.labelClose.Name = "labelClose";
 			this.labelClose.Size = new System.Drawing.Size(29, 12);
 			this.labelClose.TabIndex = 118;
 			this.labelClose.Text = "关闭";

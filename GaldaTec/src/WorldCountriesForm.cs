@@ -291,7 +291,7 @@ namespace GaldaTec {
             webBrowserShow.DocumentText = "<body style='background-color:WhiteSmoke'>" + stylec + "</body>";
         }
         //鼠标
-        private void pnlRight_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e) {
+        private void WorldCountriesForm_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e) {
             Rectangle rect = panelData.ClientRectangle;
             rect.Offset(panelData.Location);
             if (!rect.Contains(e.Location)) {
@@ -326,7 +326,7 @@ namespace GaldaTec {
         //加载
         private void WorldCountriesForm_Load(object sender, EventArgs e) {
             panelData.Focus();
-            this.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.pnlRight_MouseWheel);
+            this.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.WorldCountriesForm_MouseWheel);
 
             // A second form instance is built only to read the designer size: 790 − 5 = 785 wide
             // and 490 − 100 = 390 high for the browser.
