@@ -126,15 +126,15 @@ namespace GaldaTec
 							// Record fields: [0] is sent as the id on delete, [1] and [2] form the
 							// box title, [3] and [6] the heading, [9] current conditions and [10]
 							// the daily forecasts.
-							string[] array = this.returnstr[i].Split(new char[]
+							string[] record = this.returnstr[i].Split(new char[]
 							{
 								'☆'
 							});
 							if (i == 0)
 							{
 								this.groupBox1.Visible = true;
-								this.groupBox1.Text = array[1] + "-" + array[2];
-								this.groupBox1.Tag = array;
+								this.groupBox1.Text = record[1] + "-" + record[2];
+								this.groupBox1.Tag = record;
 								groupBox = this.groupBox1;
 							}
 							else
@@ -142,8 +142,8 @@ namespace GaldaTec
 								if (i == 1)
 								{
 									this.groupBox2.Visible = true;
-									this.groupBox2.Text = array[1] + "-" + array[2];
-									this.groupBox2.Tag = array;
+									this.groupBox2.Text = record[1] + "-" + record[2];
+									this.groupBox2.Tag = record;
 									groupBox = this.groupBox2;
 								}
 								else
@@ -151,8 +151,8 @@ namespace GaldaTec
 									if (i == 2)
 									{
 										this.groupBox3.Visible = true;
-										this.groupBox3.Text = array[1] + "-" + array[2];
-										this.groupBox3.Tag = array;
+										this.groupBox3.Text = record[1] + "-" + record[2];
+										this.groupBox3.Tag = record;
 										groupBox = this.groupBox3;
 									}
 									else
@@ -160,8 +160,8 @@ namespace GaldaTec
 										if (i == 3)
 										{
 											this.groupBox4.Visible = true;
-											this.groupBox4.Text = array[1] + "-" + array[2];
-											this.groupBox4.Tag = array;
+											this.groupBox4.Text = record[1] + "-" + record[2];
+											this.groupBox4.Tag = record;
 											groupBox = this.groupBox4;
 										}
 										else
@@ -169,8 +169,8 @@ namespace GaldaTec
 											if (i == 4)
 											{
 												this.groupBox5.Visible = true;
-												this.groupBox5.Text = array[1] + "-" + array[2];
-												this.groupBox5.Tag = array;
+												this.groupBox5.Text = record[1] + "-" + record[2];
+												this.groupBox5.Tag = record;
 												groupBox = this.groupBox5;
 											}
 											else
@@ -178,8 +178,8 @@ namespace GaldaTec
 												if (i == 5)
 												{
 													this.groupBox6.Visible = true;
-													this.groupBox6.Text = array[1] + "-" + array[2];
-													this.groupBox6.Tag = array;
+													this.groupBox6.Text = record[1] + "-" + record[2];
+													this.groupBox6.Tag = record;
 													groupBox = this.groupBox6;
 												}
 											}
@@ -191,57 +191,57 @@ namespace GaldaTec
 							// this name check skips the record instead of drawing over slot six.
 							if (groupBox.Name == "groupBox" + (i + 1))
 							{
-								this.addGB(groupBox, 8, 25, 0, 0, array[3] + "(" + array[6] + ")", false);
+								this.addGB(groupBox, 8, 25, 0, 0, record[3] + "(" + record[6] + ")", false);
 								// [9] holds seven '|' values: update time, temperature, wind
 								// direction, wind level, humidity, pressure and wind speed.
-								string[] array3 = array[9].Split(new char[]
+								string[] current = record[9].Split(new char[]
 								{
 									'|'
 								});
 								// Days in [10] are separated by '‖'. Only the first day is used in
 								// the summary box.
-								string[] array4 = array[10].Split(new char[]
+								string[] today = record[10].Split(new char[]
 								{
 									'‖'
 								})[0].Split(new char[]
 								{
 									'|'
 								});
-								if (array3.Length == 7)
+								if (current.Length == 7)
 								{
-									this.addGB(groupBox, 100, 150, 0, 0, "更新时间:" + array3[0], false);
-									// This line reads array4[3] before the length check below. A
+									this.addGB(groupBox, 100, 150, 0, 0, "更新时间:" + current[0], false);
+									// This line reads today[3] before the length check below. A
 									// day entry with fewer than four fields throws here and the
 									// catch reports a load failure.
-									this.addGB(groupBox, 8, 50, 0, 0, "实时天气:" + array4[3] + array3[1], false);
-									this.addGB(groupBox, 8, 100, 0, 0, "湿度:" + array3[4], false);
-									this.addGB(groupBox, 8, 125, 0, 0, "风向:" + array3[2], false);
-									this.addGB(groupBox, 100, 125, 0, 0, "风级:" + array3[3], false);
-									this.addGB(groupBox, 8, 150, 0, 0, "风速:" + array3[6], false);
-									this.addGB(groupBox, 100, 100, 0, 0, "气压:" + array3[5], false);
-									this.addGBlink(groupBox, 125, 170, array, "未来7天预报");
+									this.addGB(groupBox, 8, 50, 0, 0, "实时天气:" + today[3] + current[1], false);
+									this.addGB(groupBox, 8, 100, 0, 0, "湿度:" + current[4], false);
+									this.addGB(groupBox, 8, 125, 0, 0, "风向:" + current[2], false);
+									this.addGB(groupBox, 100, 125, 0, 0, "风级:" + current[3], false);
+									this.addGB(groupBox, 8, 150, 0, 0, "风速:" + current[6], false);
+									this.addGB(groupBox, 100, 100, 0, 0, "气压:" + current[5], false);
+									this.addGBlink(groupBox, 125, 170, record, "未来7天预报");
 									this.addImg(groupBox, 178, 9, 20, "");
 								}
-								if (array4.Length > 4)
+								if (today.Length > 4)
 								{
 									// A 13-field day has two halves, [3]/[4] and [9]/[10]. The
 									// weather texts are joined with "转" when they differ, e.g. "晴"
 									// and "多云" give "晴转多云". The temperatures are shown from [10]
 									// to [4] with their prefixes stripped.
-									if (array4.Length == 13)
+									if (today.Length == 13)
 									{
-										string weather = array4[3];
-										if (array4[3].Trim() != array4[9].Trim())
+										string weather = today[3];
+										if (today[3].Trim() != today[9].Trim())
 										{
-											weather = weather + "转" + array4[9];
+											weather = weather + "转" + today[9];
 										}
-										this.addGB(groupBox, 8, 75, 0, 0, "今天:" + weather + " " + array4[10].Replace("低温", "") + "至" + array4[4].Replace("高温", ""), false);
+										this.addGB(groupBox, 8, 75, 0, 0, "今天:" + weather + " " + today[10].Replace("低温", "") + "至" + today[4].Replace("高温", ""), false);
 									}
 									else
 									{
-										this.addGB(groupBox, 8, 75, 0, 0, array4[3] + " " + array4[4].Replace("低温", ""), false);
+										this.addGB(groupBox, 8, 75, 0, 0, today[3] + " " + today[4].Replace("低温", ""), false);
 									}
-									this.addImg(groupBox, 140, 25, 50, array4[2]);
+									this.addImg(groupBox, 140, 25, 50, today[2]);
 								}
 							}
 						}
@@ -294,7 +294,7 @@ namespace GaldaTec
 				this.groupBoxShow.Visible = true;
 				try
 				{
-					int num = 8;
+					int x = 8;
 					// The county is added to the title only when it differs from the city.
 					if (array[2] != array[3])
 					{
@@ -304,31 +304,31 @@ namespace GaldaTec
 					{
 						this.groupBoxShow.Text = array[1] + "-" + array[2] + "天气预报";
 					}
-					// num is an x cursor. Each addGB returns the right edge of the label it
+					// x is the horizontal cursor. Each addGB returns the right edge of the label it
 					// placed, and a gap is added.
-					num = this.addGB(this.groupBoxShow, 300, 18, 0, 0, array[3] + "(" + array[6] + ")", false) + 20;
+					x = this.addGB(this.groupBoxShow, 300, 18, 0, 0, array[3] + "(" + array[6] + ")", false) + 20;
 					// The postal code is shown only when it is exactly six characters long.
 					if (array[7].Length == 6)
 					{
-						this.addGB(this.groupBoxShow, num, 18, 0, 0, "邮编:(" + array[7] + ")", false);
+						this.addGB(this.groupBoxShow, x, 18, 0, 0, "邮编:(" + array[7] + ")", false);
 					}
-					num = 8;
-					string[] array2 = array[9].Split(new char[]
+					x = 8;
+					string[] current = array[9].Split(new char[]
 					{
 						'|'
 					});
-					// num2 is the y cursor and moves down after each row.
-					int num2 = 38;
-					if (array2.Length == 7)
+					// y is the vertical cursor and moves down after each row.
+					int y = 38;
+					if (current.Length == 7)
 					{
-						num = this.addGB(this.groupBoxShow, 100, num2, 0, 0, "更新时间:" + array2[0], false) + 10;
-						num = this.addGB(this.groupBoxShow, num, num2, 0, 0, "实时气温:" + array2[1], false) + 10;
-						num = this.addGB(this.groupBoxShow, num, num2, 0, 0, "湿度:" + array2[4], false) + 10;
-						num = this.addGB(this.groupBoxShow, num, num2, 0, 0, "风向:" + array2[2], false) + 10;
-						num = this.addGB(this.groupBoxShow, num, num2, 0, 0, "风级:" + array2[3], false) + 10;
-						num = this.addGB(this.groupBoxShow, num, num2, 0, 0, "风速:" + array2[6], false) + 10;
-						num = this.addGB(this.groupBoxShow, num, num2, 0, 0, "气压:" + array2[5], false);
-						num2 += 20;
+						x = this.addGB(this.groupBoxShow, 100, y, 0, 0, "更新时间:" + current[0], false) + 10;
+						x = this.addGB(this.groupBoxShow, x, y, 0, 0, "实时气温:" + current[1], false) + 10;
+						x = this.addGB(this.groupBoxShow, x, y, 0, 0, "湿度:" + current[4], false) + 10;
+						x = this.addGB(this.groupBoxShow, x, y, 0, 0, "风向:" + current[2], false) + 10;
+						x = this.addGB(this.groupBoxShow, x, y, 0, 0, "风级:" + current[3], false) + 10;
+						x = this.addGB(this.groupBoxShow, x, y, 0, 0, "风速:" + current[6], false) + 10;
+						x = this.addGB(this.groupBoxShow, x, y, 0, 0, "气压:" + current[5], false);
+						y += 20;
 					}
 					string[] days = array[10].Split(new char[]
 					{
@@ -355,65 +355,65 @@ namespace GaldaTec
 								this.addGB(this.groupBoxShow, 430, 56, 100, 21, "气温", true);
 								this.addGB(this.groupBoxShow, 530, 56, 100, 21, "风向", true);
 								this.addGB(this.groupBoxShow, 630, 56, 110, 21, "风力", true);
-								num2 += 20;
+								y += 20;
 							}
 							// Rows 1, 4 and 6 are shaded and rows 0, 2, 3 and 5 are not. The
 							// pattern restarts after the banner inserted before day 3.
-							bool flag = true;
+							bool shaded = true;
 							if (i % 2 == 0 && i < 3)
 							{
-								flag = false;
+								shaded = false;
 							}
 							else
 							{
 								if ((i + 1) % 2 == 0 && i >= 3)
 								{
-									flag = false;
+									shaded = false;
 								}
 							}
 							if (i == 3)
 							{
-								this.addGB(this.groupBoxShow, 30, num2, 710, 21, "未来4-7天天气预报 仅供参考", true);
-								num2 += 25;
+								this.addGB(this.groupBoxShow, 30, y, 710, 21, "未来4-7天天气预报 仅供参考", true);
+								y += 25;
 							}
 							// A 7- or 8-field day takes one row. A 13- or 14-field day takes two
 							// rows, with the date cell 41 high spanning both.
 							if (array.Length == 7 || array.Length == 8)
 							{
-								this.addGB(this.groupBoxShow, 30, num2, 100, 21, array[0], flag);
-								this.addGB(this.groupBoxShow, 130, num2, 100, 21, array[1], flag);
+								this.addGB(this.groupBoxShow, 30, y, 100, 21, array[0], shaded);
+								this.addGB(this.groupBoxShow, 130, y, 100, 21, array[1], shaded);
 								// The icon is added before the empty cell label, so it stays in
 								// front of it in z-order. The label only paints the cell
 								// background.
-								this.addImg(this.groupBoxShow, 280, num2 - 1, 100, array[2]);
-								this.addGB(this.groupBoxShow, 230, num2, 100, 21, "", flag);
-								this.addGB(this.groupBoxShow, 330, num2, 100, 21, array[3], flag);
-								this.addGB(this.groupBoxShow, 430, num2, 100, 21, array[4], flag);
-								this.addGB(this.groupBoxShow, 530, num2, 100, 21, array[5], flag);
-								this.addGB(this.groupBoxShow, 630, num2, 110, 21, array[6], flag);
-								num2 += 25;
+								this.addImg(this.groupBoxShow, 280, y - 1, 100, array[2]);
+								this.addGB(this.groupBoxShow, 230, y, 100, 21, "", shaded);
+								this.addGB(this.groupBoxShow, 330, y, 100, 21, array[3], shaded);
+								this.addGB(this.groupBoxShow, 430, y, 100, 21, array[4], shaded);
+								this.addGB(this.groupBoxShow, 530, y, 100, 21, array[5], shaded);
+								this.addGB(this.groupBoxShow, 630, y, 110, 21, array[6], shaded);
+								y += 25;
 							}
 							else
 							{
 								if (array.Length == 13 || array.Length == 14)
 								{
-									this.addGB(this.groupBoxShow, 30, num2, 100, 41, array[0], flag);
-									this.addGB(this.groupBoxShow, 130, num2, 100, 21, array[1], flag);
-									this.addImg(this.groupBoxShow, 280, num2 - 1, 100, array[2]);
-									this.addGB(this.groupBoxShow, 230, num2, 100, 21, "", flag);
-									this.addGB(this.groupBoxShow, 330, num2, 100, 21, array[3], flag);
-									this.addGB(this.groupBoxShow, 430, num2, 100, 21, array[4], flag);
-									this.addGB(this.groupBoxShow, 530, num2, 100, 21, array[5], flag);
-									this.addGB(this.groupBoxShow, 630, num2, 110, 21, array[6], flag);
-									num2 += 20;
-									this.addGB(this.groupBoxShow, 130, num2, 100, 21, array[7], flag);
-									this.addImg(this.groupBoxShow, 280, num2 - 1, 100, array[8]);
-									this.addGB(this.groupBoxShow, 230, num2, 100, 21, "", flag);
-									this.addGB(this.groupBoxShow, 330, num2, 100, 21, array[9], flag);
-									this.addGB(this.groupBoxShow, 430, num2, 100, 21, array[10], flag);
-									this.addGB(this.groupBoxShow, 530, num2, 100, 21, array[11], flag);
-									this.addGB(this.groupBoxShow, 630, num2, 110, 21, array[12], flag);
-									num2 += 25;
+									this.addGB(this.groupBoxShow, 30, y, 100, 41, array[0], shaded);
+									this.addGB(this.groupBoxShow, 130, y, 100, 21, array[1], shaded);
+									this.addImg(this.groupBoxShow, 280, y - 1, 100, array[2]);
+									this.addGB(this.groupBoxShow, 230, y, 100, 21, "", shaded);
+									this.addGB(this.groupBoxShow, 330, y, 100, 21, array[3], shaded);
+									this.addGB(this.groupBoxShow, 430, y, 100, 21, array[4], shaded);
+									this.addGB(this.groupBoxShow, 530, y, 100, 21, array[5], shaded);
+									this.addGB(this.groupBoxShow, 630, y, 110, 21, array[6], shaded);
+									y += 20;
+									this.addGB(this.groupBoxShow, 130, y, 100, 21, array[7], shaded);
+									this.addImg(this.groupBoxShow, 280, y - 1, 100, array[8]);
+									this.addGB(this.groupBoxShow, 230, y, 100, 21, "", shaded);
+									this.addGB(this.groupBoxShow, 330, y, 100, 21, array[9], shaded);
+									this.addGB(this.groupBoxShow, 430, y, 100, 21, array[10], shaded);
+									this.addGB(this.groupBoxShow, 530, y, 100, 21, array[11], shaded);
+									this.addGB(this.groupBoxShow, 630, y, 110, 21, array[12], shaded);
+									y += 25;
 								}
 							}
 						}
@@ -472,24 +472,24 @@ namespace GaldaTec
 				// The slot number is the last character of the box name, e.g. "groupBox3" gives 3
 				// and record index 2. This holds only while the names end in a single digit.
 				slot = slot.Substring(slot.Length - 1, 1);
-				string[] array = this.returnstr;
+				string[] oldRecords = this.returnstr;
 				// The new array is one shorter. The record in the chosen slot is skipped and the
 				// others keep their order.
-				this.returnstr = new string[array.Length - 1];
-				int num = 0;
-				for (int i = 0; i < array.Length; i++)
+				this.returnstr = new string[oldRecords.Length - 1];
+				int kept = 0;
+				for (int i = 0; i < oldRecords.Length; i++)
 				{
 					if (int.Parse(slot) - 1 != i)
 					{
-						this.returnstr[num] = array[i];
-						num++;
+						this.returnstr[kept] = oldRecords[i];
+						kept++;
 					}
 					else
 					{
 						string[] array2 = (string[])groupBox.Tag;
 						// The first element of the server reply must equal the remaining count.
 						// With 4 subscriptions, deleting one needs the reply "3". Any other reply,
-						// an empty one or null restores the old array unchanged.
+						// an empty one or null restores oldRecords unchanged.
 						array2 = GetWeather.GetCityWeather(MainForm.pMainWin.lbUserText.Trim() + "," + array2[0] + "☆DelUserWeather");
 						if (array2 != null)
 						{
@@ -498,21 +498,21 @@ namespace GaldaTec
 							{
 								if (this.returnstr.Length != int.Parse(array2[0]))
 								{
-									this.returnstr = array;
+									this.returnstr = oldRecords;
 									MessageBox.Show("取消定制失败!");
 									return;
 								}
 							}
 							else
 							{
-								this.returnstr = array;
+								this.returnstr = oldRecords;
 								MessageBox.Show("取消定制失败!");
 								return;
 							}
 						}
 						else
 						{
-							this.returnstr = array;
+							this.returnstr = oldRecords;
 							MessageBox.Show("取消定制失败!");
 							return;
 						}
@@ -606,21 +606,21 @@ namespace GaldaTec
 		private void comboBoxProvince_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string text = this.comboBoxProvince.Text.Trim();
-			string[] array = GetWeather.GetCityWeather(text + "☆selCity");
+			string[] cities = GetWeather.GetCityWeather(text + "☆selCity");
 			// An empty or null reply keeps the previous city list.
-			if (array != null && array.Length > 0)
+			if (cities != null && cities.Length > 0)
 			{
-				this.comboBoxCity.DataSource = array;
+				this.comboBoxCity.DataSource = cities;
 			}
 		}
 
 		private void comboBoxCity_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string text = this.comboBoxCity.Text;
-			string[] array = GetWeather.GetCityWeather(text + "☆selCounty");
-			if (array != null && array.Length > 0)
+			string[] counties = GetWeather.GetCityWeather(text + "☆selCounty");
+			if (counties != null && counties.Length > 0)
 			{
-				this.comboBoxCounty.DataSource = array;
+				this.comboBoxCounty.DataSource = counties;
 				// The county named like the city is preselected when present.
 				for (int i = 0; i < this.comboBoxCounty.Items.Count; i++)
 				{
@@ -656,7 +656,7 @@ namespace GaldaTec
 				string county = this.comboBoxCounty.Text.Trim();
 				if (!string.IsNullOrEmpty(MainForm.pMainWin.lbUserText.Trim()))
 				{
-					string[] array = GetWeather.GetCityWeather(string.Concat(new string[]
+					string[] reply = GetWeather.GetCityWeather(string.Concat(new string[]
 					{
 						province,
 						",",
@@ -667,24 +667,24 @@ namespace GaldaTec
 						MainForm.pMainWin.lbUserText.Trim(),
 						"☆selAddUserWeather"
 					}));
-					if (array != null)
+					if (reply != null)
 					{
 						GroupBox groupBox = null;
-						int num = array.Length;
-						if (num > 0)
+						int replyLength = reply.Length;
+						if (replyLength > 0)
 						{
 							// The new record is drawn in slot recordCount+1 and appended to the end of
 							// returnstr, keeping record i in groupBox(i+1) as DelWeather expects.
 							int slot = this.recordCount;
-							string[] array2 = array[0].Split(new char[]
+							string[] record = reply[0].Split(new char[]
 							{
 								'☆'
 							});
 							if (slot == 0)
 							{
 								this.groupBox1.Visible = true;
-								this.groupBox1.Text = array2[1] + "-" + array2[2];
-								this.groupBox1.Tag = array2;
+								this.groupBox1.Text = record[1] + "-" + record[2];
+								this.groupBox1.Tag = record;
 								groupBox = this.groupBox1;
 							}
 							else
@@ -692,8 +692,8 @@ namespace GaldaTec
 								if (slot == 1)
 								{
 									this.groupBox2.Visible = true;
-									this.groupBox2.Text = array2[1] + "-" + array2[2];
-									this.groupBox2.Tag = array2;
+									this.groupBox2.Text = record[1] + "-" + record[2];
+									this.groupBox2.Tag = record;
 									groupBox = this.groupBox2;
 								}
 								else
@@ -701,8 +701,8 @@ namespace GaldaTec
 									if (slot == 2)
 									{
 										this.groupBox3.Visible = true;
-										this.groupBox3.Text = array2[1] + "-" + array2[2];
-										this.groupBox3.Tag = array2;
+										this.groupBox3.Text = record[1] + "-" + record[2];
+										this.groupBox3.Tag = record;
 										groupBox = this.groupBox3;
 									}
 									else
@@ -710,8 +710,8 @@ namespace GaldaTec
 										if (slot == 3)
 										{
 											this.groupBox4.Visible = true;
-											this.groupBox4.Text = array2[1] + "-" + array2[2];
-											this.groupBox4.Tag = array2;
+											this.groupBox4.Text = record[1] + "-" + record[2];
+											this.groupBox4.Tag = record;
 											groupBox = this.groupBox4;
 										}
 										else
@@ -719,8 +719,8 @@ namespace GaldaTec
 											if (slot == 4)
 											{
 												this.groupBox5.Visible = true;
-												this.groupBox5.Text = array2[1] + "-" + array2[2];
-												this.groupBox5.Tag = array2;
+												this.groupBox5.Text = record[1] + "-" + record[2];
+												this.groupBox5.Tag = record;
 												groupBox = this.groupBox5;
 											}
 											else
@@ -728,8 +728,8 @@ namespace GaldaTec
 												if (slot == 5)
 												{
 													this.groupBox6.Visible = true;
-													this.groupBox6.Text = array2[1] + "-" + array2[2];
-													this.groupBox6.Tag = array2;
+													this.groupBox6.Text = record[1] + "-" + record[2];
+													this.groupBox6.Tag = record;
 													groupBox = this.groupBox6;
 												}
 											}
@@ -739,46 +739,46 @@ namespace GaldaTec
 							}
 							if (groupBox.Name == "groupBox" + (slot + 1))
 							{
-								this.addGB(groupBox, 8, 25, 0, 0, array2[3] + "(" + array2[6] + ")", false);
-								string[] array4 = array2[9].Split(new char[]
+								this.addGB(groupBox, 8, 25, 0, 0, record[3] + "(" + record[6] + ")", false);
+								string[] current = record[9].Split(new char[]
 								{
 									'|'
 								});
-								string[] array5 = array2[10].Split(new char[]
+								string[] today = record[10].Split(new char[]
 								{
 									'‖'
 								})[0].Split(new char[]
 								{
 									'|'
 								});
-								if (array4.Length == 7)
+								if (current.Length == 7)
 								{
-									this.addGB(groupBox, 100, 150, 0, 0, "更新时间:" + array4[0], false);
-									this.addGB(groupBox, 8, 50, 0, 0, "实时天气:" + array5[3] + array4[1], false);
-									this.addGB(groupBox, 8, 100, 0, 0, "湿度:" + array4[4], false);
-									this.addGB(groupBox, 8, 125, 0, 0, "风向:" + array4[2], false);
-									this.addGB(groupBox, 100, 125, 0, 0, "风级:" + array4[3], false);
-									this.addGB(groupBox, 8, 150, 0, 0, "风速:" + array4[6], false);
-									this.addGB(groupBox, 100, 100, 0, 0, "气压:" + array4[5], false);
-									this.addGBlink(groupBox, 125, 170, array2, "未来7天预报");
+									this.addGB(groupBox, 100, 150, 0, 0, "更新时间:" + current[0], false);
+									this.addGB(groupBox, 8, 50, 0, 0, "实时天气:" + today[3] + current[1], false);
+									this.addGB(groupBox, 8, 100, 0, 0, "湿度:" + current[4], false);
+									this.addGB(groupBox, 8, 125, 0, 0, "风向:" + current[2], false);
+									this.addGB(groupBox, 100, 125, 0, 0, "风级:" + current[3], false);
+									this.addGB(groupBox, 8, 150, 0, 0, "风速:" + current[6], false);
+									this.addGB(groupBox, 100, 100, 0, 0, "气压:" + current[5], false);
+									this.addGBlink(groupBox, 125, 170, record, "未来7天预报");
 									this.addImg(groupBox, 178, 9, 20, "");
 								}
-								if (array5.Length > 4)
+								if (today.Length > 4)
 								{
-									if (array5.Length == 13)
+									if (today.Length == 13)
 									{
-										string weather = array5[3];
-										if (array5[3].Trim() != array5[9].Trim())
+										string weather = today[3];
+										if (today[3].Trim() != today[9].Trim())
 										{
-											weather = weather + "转" + array5[9];
+											weather = weather + "转" + today[9];
 										}
-										this.addGB(groupBox, 8, 75, 0, 0, "今天:" + weather + " " + array5[10].Replace("低温", "") + "至" + array5[4].Replace("高温", ""), false);
+										this.addGB(groupBox, 8, 75, 0, 0, "今天:" + weather + " " + today[10].Replace("低温", "") + "至" + today[4].Replace("高温", ""), false);
 									}
 									else
 									{
-										this.addGB(groupBox, 8, 75, 0, 0, array5[3] + " " + array5[4].Replace("低温", ""), false);
+										this.addGB(groupBox, 8, 75, 0, 0, today[3] + " " + today[4].Replace("低温", ""), false);
 									}
-									this.addImg(groupBox, 140, 25, 50, array5[2]);
+									this.addImg(groupBox, 140, 25, 50, today[2]);
 								}
 								int oldCount = 0;
 								if (this.returnstr != null)
@@ -792,7 +792,7 @@ namespace GaldaTec
 								{
 									if (i == oldCount)
 									{
-										records[i] = array[0];
+										records[i] = reply[0];
 									}
 									else
 									{
